@@ -481,6 +481,8 @@ namespace TorriDor.UI
             if (!this.IsReadOnly)
             {
                 this.RatingValue = Conversions.ToInteger(btn.Tag);
+                if (RatingClickEvent != null)
+                    RatingClickEvent(this, e);
             }
         }
 

@@ -1,4 +1,3 @@
-using GarveNex;
 using DevComponents.DotNetBar;
 using System;
 using System.Drawing;

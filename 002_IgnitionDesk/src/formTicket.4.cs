@@ -13,10 +13,8 @@ namespace IgnitionDesk
     using DevComponents.AdvTree;
     using DevComponents.DotNetBar;
     using DevComponents.DotNetBar.Controls;
-    using DevComponents.DotNetBar.SuperGrid;
     using DevComponents.Editors;
     using DevComponents.Editors.DateTimeAdv;
-    using HTMLEditor;
     using IgnitionDesk.Data;
     using IgnitionDesk.Dialogs;
     using IgnitionDesk.Properties;

@@ -7,7 +7,6 @@ using System.Media;
 using System.Diagnostics;
 using System.Text.RegularExpressions;
 using System.Threading;
-using IgnitionDesk.NUserControls;
 using System.Collections.Generic;
 using System.Security.Permissions;
 using System.Security.Principal;
@@ -17,15 +16,11 @@ using Microsoft.Office.Interop.Excel;
 
 
 using TorriDor.UI;
-using IgnitionDesk.ModalWindow;
-using HTMLEditorControl;
 using DevComponents.DotNetBar;
 using Microsoft.Samples.Office.UnifiedCommunications.PresenceControls;
 using Microsoft.CSharp;
 using Microsoft.VisualBasic;
 using OutlookGrid;
-using OutlookGrid.Columns;
-using OutlookGrid.Utilities;
 
 namespace IgnitionDesk
 {

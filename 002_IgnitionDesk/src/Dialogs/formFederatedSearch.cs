@@ -3,7 +3,6 @@ namespace IgnitionDesk.Dialogs
     using DevComponents.DotNetBar;
     using DevComponents.DotNetBar.Controls;
     using IgnitionDesk.Controls;
-    using IgnitionDesk.Global_Code;
     using IgnitionDesk.Properties;
     using Microsoft.ConsultingServices.HtmlEditor;
     using TorriDor.UI;

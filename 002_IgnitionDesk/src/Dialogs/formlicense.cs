@@ -10,7 +10,6 @@ namespace IgnitionDesk.Dialogs
 	using DevComponents.DotNetBar;
 	using Infralution.Licensing;
 	using TorriDor.UI;
-	using TorriDor.UI.OutlookUI;
 	using IgnitionDesk.Properties;
 
 	public class formLicense : DevComponents.DotNetBar.Office2007Form

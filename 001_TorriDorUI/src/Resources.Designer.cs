@@ -1,0 +1,58 @@
+namespace TorriDor.UI.My.Resources
+{
+    using System;
+
+    /// <summary>
+    /// A strongly-typed resource class for looking up the library's images. The images are blank
+    /// placeholders.
+    /// </summary>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    internal class Resources
+    {
+        private static global::System.Resources.ResourceManager resourceMan;
+
+        private static global::System.Globalization.CultureInfo resourceCulture;
+
+        internal Resources()
+        {
+        }
+
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Resources.ResourceManager ResourceManager
+        {
+            get
+            {
+                if (object.ReferenceEquals(resourceMan, null))
+                {
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("TorriDor.UI.My.Resources.Resources", typeof(Resources).Assembly);
+                    resourceMan = temp;
+                }
+                return resourceMan;
+            }
+        }
+
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Globalization.CultureInfo Culture
+        {
+            get { return resourceCulture; }
+            set { resourceCulture = value; }
+        }
+
+        internal static System.Drawing.Bitmap EmptyStar
+        {
+            get { return ((System.Drawing.Bitmap)(ResourceManager.GetObject("EmptyStar", resourceCulture))); }
+        }
+
+        internal static System.Drawing.Bitmap Pinned
+        {
+            get { return ((System.Drawing.Bitmap)(ResourceManager.GetObject("Pinned", resourceCulture))); }
+        }
+
+        internal static System.Drawing.Bitmap Unpinned
+        {
+            get { return ((System.Drawing.Bitmap)(ResourceManager.GetObject("Unpinned", resourceCulture))); }
+        }
+    }
+}

@@ -1,0 +1,155 @@
+// Stand-in for DotNetBar's ButtonX, LabelX and PanelEx, built on the Windows Forms controls.
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Windows.Forms;
+
+namespace DevComponents.DotNetBar
+{
+    /// <summary>A push button with DotNetBar's colour and tooltip settings.</summary>
+    public class ButtonX : Button
+    {
+        private ToolTip m_ToolTip;
+        private string m_Tooltip = "";
+        private eButtonTextAlignment m_TextAlignment = eButtonTextAlignment.Center;
+
+        public ButtonX()
+        {
+            FlatStyle = FlatStyle.Standard;
+            TextImageRelation = TextImageRelation.ImageBeforeText;
+        }
+
+        public eButtonColor ColorTable { get; set; }
+        public eHotTrackingStyle HotTrackingStyle { get; set; }
+        public bool FocusCuesEnabled { get; set; } = true;
+        public eDotNetBarStyle Style { get; set; }
+
+        public eButtonTextAlignment TextAlignment
+        {
+            get { return m_TextAlignment; }
+            set
+            {
+                m_TextAlignment = value;
+                TextAlign = value == eButtonTextAlignment.Left ? ContentAlignment.MiddleLeft
+                    : value == eButtonTextAlignment.Right ? ContentAlignment.MiddleRight : ContentAlignment.MiddleCenter;
+            }
+        }
+
+        /// <summary>Text shown when the mouse rests on the button.</summary>
+        public string Tooltip
+        {
+            get { return m_Tooltip; }
+            set
+            {
+                m_Tooltip = value ?? "";
+                if (m_ToolTip == null) m_ToolTip = new ToolTip();
+                m_ToolTip.SetToolTip(this, m_Tooltip);
+            }
+        }
+
+        protected override bool ShowFocusCues
+        {
+            get { return FocusCuesEnabled && base.ShowFocusCues; }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && m_ToolTip != null) m_ToolTip.Dispose();
+            base.Dispose(disposing);
+        }
+    }
+
+    /// <summary>A label with DotNetBar's padding and background style.</summary>
+    public class LabelX : Label
+    {
+        private int m_PaddingLeft;
+
+        public LabelX()
+        {
+            AutoSize = false;
+            TextAlign = ContentAlignment.MiddleLeft;
+        }
+
+        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+        public bool WordWrap { get; set; }
+        public eDotNetBarStyle Style { get; set; }
+
+        public int PaddingLeft
+        {
+            get { return m_PaddingLeft; }
+            set
+            {
+                m_PaddingLeft = value;
+                Padding = new Padding(value, Padding.Top, Padding.Right, Padding.Bottom);
+            }
+        }
+    }
+
+    /// <summary>A panel painted with its Style's colours and border, showing its Text.</summary>
+    public class PanelEx : Panel
+    {
+        private bool m_MouseOver;
+
+        public PanelEx()
+        {
+            SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint, true);
+        }
+
+        public Color CanvasColor { get; set; }
+        public eDotNetBarStyle ColorSchemeStyle { get; set; }
+        public ItemStyle Style { get; } = new ItemStyle();
+        public ItemStyle StyleMouseOver { get; } = new ItemStyle();
+        public ItemStyle StyleMouseDown { get; } = new ItemStyle();
+        public bool AntiAlias { get; set; }
+        public bool DisabledBackColor { get; set; }
+
+        [Browsable(true), EditorBrowsable(EditorBrowsableState.Always), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                base.Text = value;
+                Invalidate();
+            }
+        }
+
+        protected override void OnMouseEnter(System.EventArgs e)
+        {
+            m_MouseOver = true;
+            Invalidate();
+            base.OnMouseEnter(e);
+        }
+
+        protected override void OnMouseLeave(System.EventArgs e)
+        {
+            m_MouseOver = false;
+            Invalidate();
+            base.OnMouseLeave(e);
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            ItemStyle over = m_MouseOver && !StyleMouseOver.BackColor1.Color.IsEmpty ? StyleMouseOver : Style;
+            Rectangle r = ClientRectangle;
+            if (r.Width <= 0 || r.Height <= 0) return;
+            Color c1 = over.BackColor1.Resolve(BackColor);
+            Color c2 = over.BackColor2.Resolve(c1);
+            using (Brush b = new LinearGradientBrush(r, c1, c2, over.GradientAngle))
+                e.Graphics.FillRectangle(b, r);
+            if (Style.BackgroundImage != null)
+                e.Graphics.DrawImage(Style.BackgroundImage, (r.Width - Style.BackgroundImage.Width) / 2, (r.Height - Style.BackgroundImage.Height) / 2);
+            if (Style.Border != eBorderType.None)
+                ControlPaint.DrawBorder(e.Graphics, r, over.BorderColor.Resolve(SystemColors.ControlDark), ButtonBorderStyle.Solid);
+            if (!string.IsNullOrEmpty(Text))
+            {
+                Rectangle textRect = new Rectangle(r.X + Style.MarginLeft, r.Y, r.Width - Style.MarginLeft - Style.MarginRight, r.Height);
+                TextFormatFlags flags = TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis
+                    | (Style.Alignment == StringAlignment.Center ? TextFormatFlags.HorizontalCenter
+                    : Style.Alignment == StringAlignment.Far ? TextFormatFlags.Right : TextFormatFlags.Left)
+                    | (Style.WordWrap ? TextFormatFlags.WordBreak : TextFormatFlags.SingleLine);
+                TextRenderer.DrawText(e.Graphics, Text, Style.Font ?? Font, textRect, Style.ForeColor.Resolve(ForeColor), flags);
+            }
+        }
+    }
+}
