@@ -36,7 +36,7 @@ namespace IgnitionDesk.Data
                 Program.frmMain.barStatus_User_DisplayName.Text = (string)DataQuery.GetField("Users", "DisplayName", "Username='" + EscapeSql(userName.ToLower()) + "'");
                 // A NULL IsAdmin column is treated the same as false, so the admin button stays
                 // hidden.
-                if (DataQuery.GetField("Users", "IsAdmin", "Username='" + EscapeSql(userName.ToLower()) + "'") is System.DBNull)
+                if (DataQuery.GetField("Users", "IsAdmin", "Username='" + EscapeSql(userName.ToLower()) + "'") == null)
                     Program.frmMain.RTI_Admin.Visible = false;
                 else
                     if ((bool)DataQuery.GetField("Users", "IsAdmin", "Username='" + EscapeSql(userName.ToLower()) + "'") == true)
@@ -57,7 +57,7 @@ namespace IgnitionDesk.Data
         {
             // A NULL flag counts as not admin; this reads the user stored by Authenticated, not a
             // fresh login.
-            if (DataQuery.GetField("Users", "IsAdmin", "Username='" + EscapeSql(IgnitionDesk.Properties.Settings.Default.Username) + "'") is System.DBNull)
+            if (DataQuery.GetField("Users", "IsAdmin", "Username='" + EscapeSql(IgnitionDesk.Properties.Settings.Default.Username) + "'") == null)
             {
                 return false;
             }

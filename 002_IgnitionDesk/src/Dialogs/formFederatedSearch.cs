@@ -781,7 +781,7 @@ namespace IgnitionDesk.Dialogs
         /// <param name="SearchString">String to search library with.</param>
         private void Search_MSKB(string SearchString)
         {
-            this.rssReader = new XmlTextReader("http://search.live.com/results.aspx?q=site%3Asupport.microsoft.com+" + SearchString + "+language%3Aen&num=10&format=rss&AppId=YOUR_APP_ID");
+            this.rssReader = new XmlTextReader(Settings.Default.MSKB_SearchURL + "?q=site%3Asupport.microsoft.com+" + SearchString + "+language%3Aen&num=10&format=rss&AppId=YOUR_APP_ID");
             // With Ignore, a DOCTYPE in the response is skipped instead of being processed.
             this.rssReader.DtdProcessing = DtdProcessing.Ignore;
             this.rssDoc = new XmlDocument();

@@ -61,7 +61,7 @@ namespace IgnitionDesk.Dialogs
         private void formOptions_Load(object sender, EventArgs e)
         {
             //Load Admin
-            if (Data.Users.IsAdmin())
+            if (Variables.IgnitionDeskDB != "" && Data.Users.IsAdmin())
             {
                 OT_Admin.Visible = true;
                 txtLANDesk_Password.TextBox.PasswordChar = Convert.ToChar("*");
