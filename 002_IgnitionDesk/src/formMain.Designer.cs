@@ -186,7 +186,6 @@ namespace IgnitionDesk
             this.ribbonControl1.TabGroupHeight = 14;
             this.ribbonControl1.TabIndex = 0;
             this.ribbonControl1.Text = "rc";
-            this.ribbonControl1.Invalidated += new System.Windows.Forms.InvalidateEventHandler(ribbonControl1_Invalidated);
             // 
             // ribbonPanel1
             // 

@@ -566,11 +566,11 @@ namespace IgnitionDesk
             m_SortingColumn_Audit = new_sorting_column;
             if (sort_order == SortOrder.Ascending)
             {
-                m_SortingColumn_Audit.Text = ">  " + m_SortingColumn_Audit.Text;
+                m_SortingColumn_Audit.Text = "> " + m_SortingColumn_Audit.Text;
             }
             else
             {
-                m_SortingColumn_Audit.Text = "<  " + m_SortingColumn_Audit.Text;
+                m_SortingColumn_Audit.Text = "< " + m_SortingColumn_Audit.Text;
             }
 
             // A new comparer is built on every click with the column index and direction, then

@@ -1870,6 +1870,7 @@ namespace IgnitionDesk
             this.TI_Audit.Text = "Audit Log";
             this.TI_Audit.Click += new System.EventHandler(this.TI_Audit_Click);
             // HTML_Check_Incident
+            this.HTML_Check_Incident.Enabled = true;
             this.HTML_Check_Incident.Interval = 200;
             this.HTML_Check_Incident.Tick += new System.EventHandler(this.HTML_Check_Incident_Tick);
             // ErrorProvider1

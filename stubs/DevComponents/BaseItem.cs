@@ -100,6 +100,7 @@ namespace DevComponents.DotNetBar
         private bool m_Visible = true;
         private bool m_Enabled = true;
         private string m_Text = "";
+        private bool m_Displayed;
 
         public BaseItem() : this("", "") { }
 
@@ -131,8 +132,23 @@ namespace DevComponents.DotNetBar
         public eItemAlignment ItemAlignment { get; set; }
         public BaseItem Parent { get; internal set; }
 
+        /// <summary>The item's text without markup tags such as &lt;b&gt;.</summary>
+        internal string PlainText
+        {
+            get { return TextMarkup.Strip(m_Text); }
+        }
+
         /// <summary>True while a host shows the item.</summary>
-        public bool Displayed { get; set; }
+        public bool Displayed
+        {
+            get { return m_Displayed; }
+            set
+            {
+                if (m_Displayed == value) return;
+                m_Displayed = value;
+                OnDisplayedChanged();
+            }
+        }
 
         public virtual string Text
         {
@@ -141,7 +157,7 @@ namespace DevComponents.DotNetBar
             {
                 m_Text = value ?? "";
                 TextChanged?.Invoke(this, EventArgs.Empty);
-                Refresh();
+                RefreshLayout();
             }
         }
 
@@ -222,6 +238,33 @@ namespace DevComponents.DotNetBar
             RefreshLayout();
         }
 
+        /// <summary>Called when a host starts or stops showing the item.</summary>
+        protected virtual void OnDisplayedChanged()
+        {
+        }
+
+        /// <summary>A click on the item in a host; buttons with sub items open them instead.</summary>
+        internal virtual void HostClick(Control host, Point p)
+        {
+            RaiseClick();
+        }
+
+        /// <summary>The font the item draws with: its host's font.</summary>
+        internal Font HostFont
+        {
+            get
+            {
+                Control c = m_ContainerControl as Control;
+                return c != null ? c.Font : SystemFonts.MenuFont;
+            }
+        }
+
+        /// <summary>True when the item is shown in a drop-down menu.</summary>
+        internal bool InMenu
+        {
+            get { return m_ContainerControl is PopupItemControl; }
+        }
+
         /// <summary>Works out the item's size; the default is its text's size.</summary>
         public virtual void RecalcSize()
         {
@@ -245,6 +288,7 @@ namespace DevComponents.DotNetBar
         public virtual void RaiseClick()
         {
             if (!m_Enabled) return;
+            if (InMenu) ItemDropDown.CloseAll();
             OnClick();
         }
 
@@ -290,6 +334,18 @@ namespace DevComponents.DotNetBar
                 c.PerformLayout();
                 c.Invalidate();
             }
+        }
+    }
+
+    /// <summary>Shows text markup as plain text: tags are dropped, &lt;br/&gt; and div breaks become new lines.</summary>
+    internal static class TextMarkup
+    {
+        public static string Strip(string text)
+        {
+            if (string.IsNullOrEmpty(text) || text.IndexOf('<') < 0) return text ?? "";
+            text = System.Text.RegularExpressions.Regex.Replace(text, @"<br\s*/?>|</div>\s*", "\n", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            text = System.Text.RegularExpressions.Regex.Replace(text, @"<[^>]*>", "");
+            return text.Replace("\r\n", "\n").Replace("&lt;", "<").Replace("&gt;", ">").Trim();
         }
     }
 

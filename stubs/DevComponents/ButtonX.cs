@@ -1,4 +1,5 @@
 // Stand-in for DotNetBar's ButtonX, LabelX and PanelEx, built on the Windows Forms controls.
+using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -12,6 +13,7 @@ namespace DevComponents.DotNetBar
         private ToolTip m_ToolTip;
         private string m_Tooltip = "";
         private eButtonTextAlignment m_TextAlignment = eButtonTextAlignment.Center;
+        private bool m_Checked;
 
         public ButtonX()
         {
@@ -23,6 +25,25 @@ namespace DevComponents.DotNetBar
         public eHotTrackingStyle HotTrackingStyle { get; set; }
         public bool FocusCuesEnabled { get; set; } = true;
         public eDotNetBarStyle Style { get; set; }
+        public ShapeDescriptor Shape { get; set; }
+
+        /// <summary>Clicking toggles Checked when set.</summary>
+        public bool AutoCheckOnClick { get; set; }
+
+        public event EventHandler CheckedChanged;
+
+        /// <summary>A checked button is drawn with a highlighted frame.</summary>
+        public bool Checked
+        {
+            get { return m_Checked; }
+            set
+            {
+                if (m_Checked == value) return;
+                m_Checked = value;
+                Invalidate();
+                CheckedChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
 
         public eButtonTextAlignment TextAlignment
         {
@@ -52,6 +73,20 @@ namespace DevComponents.DotNetBar
             get { return FocusCuesEnabled && base.ShowFocusCues; }
         }
 
+        protected override void OnClick(EventArgs e)
+        {
+            if (AutoCheckOnClick) Checked = !Checked;
+            base.OnClick(e);
+        }
+
+        protected override void OnPaint(PaintEventArgs pevent)
+        {
+            base.OnPaint(pevent);
+            if (!m_Checked) return;
+            using (Pen pen = new Pen(SystemColors.Highlight, 2))
+                pevent.Graphics.DrawRectangle(pen, 1, 1, Width - 3, Height - 3);
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && m_ToolTip != null) m_ToolTip.Dispose();
@@ -59,10 +94,14 @@ namespace DevComponents.DotNetBar
         }
     }
 
-    /// <summary>A label with DotNetBar's padding and background style.</summary>
+    /// <summary>A label with DotNetBar's padding, alignment and an image beside the text.</summary>
     public class LabelX : Label
     {
         private int m_PaddingLeft;
+        private Image m_Image;
+        private eImagePosition m_ImagePosition = eImagePosition.Left;
+        private StringAlignment m_TextAlignment = StringAlignment.Near;
+        private StringAlignment m_TextLineAlignment = StringAlignment.Center;
 
         public LabelX()
         {
@@ -73,6 +112,8 @@ namespace DevComponents.DotNetBar
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public bool WordWrap { get; set; }
         public eDotNetBarStyle Style { get; set; }
+        public bool AntiAlias { get; set; }
+        public Color SingleLineColor { get; set; }
 
         public int PaddingLeft
         {
@@ -80,8 +121,80 @@ namespace DevComponents.DotNetBar
             set
             {
                 m_PaddingLeft = value;
-                Padding = new Padding(value, Padding.Top, Padding.Right, Padding.Bottom);
+                UpdatePadding();
             }
+        }
+
+        /// <summary>Drawn beside the text (on the side ImagePosition names).</summary>
+        public new Image Image
+        {
+            get { return m_Image; }
+            set
+            {
+                m_Image = value;
+                UpdatePadding();
+            }
+        }
+
+        public eImagePosition ImagePosition
+        {
+            get { return m_ImagePosition; }
+            set
+            {
+                m_ImagePosition = value;
+                UpdatePadding();
+            }
+        }
+
+        public StringAlignment TextAlignment
+        {
+            get { return m_TextAlignment; }
+            set
+            {
+                m_TextAlignment = value;
+                UpdateAlign();
+            }
+        }
+
+        public StringAlignment TextLineAlignment
+        {
+            get { return m_TextLineAlignment; }
+            set
+            {
+                m_TextLineAlignment = value;
+                UpdateAlign();
+            }
+        }
+
+        private void UpdateAlign()
+        {
+            int col = (int)m_TextAlignment, row = (int)m_TextLineAlignment;
+            // ContentAlignment: 1, 2, 4 on the top row; each lower row is 16 times the one above.
+            TextAlign = (ContentAlignment)((1 << col) << (4 * row));
+        }
+
+        private void UpdatePadding()
+        {
+            int w = m_Image == null ? 0 : m_Image.Width + 4, h = m_Image == null ? 0 : m_Image.Height + 4;
+            Padding = new Padding(m_PaddingLeft + (m_ImagePosition == eImagePosition.Left ? w : 0), m_ImagePosition == eImagePosition.Top ? h : 0,
+                m_ImagePosition == eImagePosition.Right ? w : 0, m_ImagePosition == eImagePosition.Bottom ? h : 0);
+            Invalidate();
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (m_Image == null) return;
+            int w = m_Image.Width, h = m_Image.Height;
+            Point p;
+            switch (m_ImagePosition)
+            {
+                case eImagePosition.Right: p = new Point(Width - w - 2, (Height - h) / 2); break;
+                case eImagePosition.Top: p = new Point((Width - w) / 2, 2); break;
+                case eImagePosition.Bottom: p = new Point((Width - w) / 2, Height - h - 2); break;
+                default: p = new Point(m_PaddingLeft + 2, (Height - h) / 2); break;
+            }
+            e.Graphics.DrawImage(m_Image, p.X, p.Y, w, h);
         }
     }
 

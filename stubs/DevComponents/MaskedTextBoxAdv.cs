@@ -6,11 +6,15 @@ using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar.Controls
 {
-    /// <summary>Settings of an input button beside a text box.</summary>
+    /// <summary>Settings of an input button beside a text box; Changed follows every change.</summary>
     public class InputButtonSettings
     {
         public event EventHandler VisibleChanged;
+        public event EventHandler Changed;
         private bool m_Visible;
+        private Image m_Image;
+        private string m_Text;
+        private bool m_Enabled = true;
 
         public bool Visible
         {
@@ -19,12 +23,32 @@ namespace DevComponents.DotNetBar.Controls
             {
                 m_Visible = value;
                 VisibleChanged?.Invoke(this, EventArgs.Empty);
+                OnChanged();
             }
         }
 
-        public Image Image { get; set; }
-        public string Text { get; set; }
-        public bool Enabled { get; set; } = true;
+        public Image Image
+        {
+            get { return m_Image; }
+            set { m_Image = value; OnChanged(); }
+        }
+
+        public string Text
+        {
+            get { return m_Text; }
+            set { m_Text = value; OnChanged(); }
+        }
+
+        public bool Enabled
+        {
+            get { return m_Enabled; }
+            set { m_Enabled = value; OnChanged(); }
+        }
+
+        private void OnChanged()
+        {
+            Changed?.Invoke(this, EventArgs.Empty);
+        }
     }
 
     public class MaskedTextBoxAdv : UserControl
@@ -88,6 +112,12 @@ namespace DevComponents.DotNetBar.Controls
         {
             get { return m_TextBox.InsertKeyMode; }
             set { m_TextBox.InsertKeyMode = value; }
+        }
+
+        public bool HidePromptOnLeave
+        {
+            get { return m_TextBox.HidePromptOnLeave; }
+            set { m_TextBox.HidePromptOnLeave = value; }
         }
 
         public bool ReadOnly

@@ -132,7 +132,7 @@ namespace IgnitionDesk.Data
                         thisAssignment = thisAssignment.Replace("{ASSIGNMENT:ACKNOWLEDGE}", WebUtility.HtmlEncode(dr["AcknowledgeDate"].ToString()));
                         thisAssignment = thisAssignment.Replace("{ASSIGNMENT:RESOLVEDDATETIME}", WebUtility.HtmlEncode(dr["ResolvedDate"].ToString()));
                         thisAssignment = thisAssignment.Replace("{ASSIGNMENT:RESOLVEDTIMESPENT}", WebUtility.HtmlEncode(dr["ResolvedTime"].ToString()));
-                        thisAssignment = thisAssignment.Replace("{ASSIGNMENT:RESOLVEDJOURNAL}", WebUtility.HtmlEncode(DataQuery.GetField("Journals", "Title", "JournalID='" + dr["ResolvedJournalID"] + "'").ToString()));
+                        thisAssignment = thisAssignment.Replace("{ASSIGNMENT:RESOLVEDJOURNAL}", WebUtility.HtmlEncode(DataQuery.GetField("Journals", "Title", "JournalID='" + dr["ResolvedJournalID"] + "'")?.ToString()));
                         thisAssignment = thisAssignment.Replace("{ASSIGNMENT:NOTES}", WebUtility.HtmlEncode(dr["Notes"].ToString()));
                         thisAssignment = thisAssignment.Replace("{ASSIGNMENT:CREATEDBY}", WebUtility.HtmlEncode(DataQuery.GetField("Users", "DisplayName", "UserID='" + dr["CreatedBy"] + "'").ToString()));
                         thisAssignment = thisAssignment.Replace("{ASSIGNMENT:CREATEDDATE}", WebUtility.HtmlEncode(dr["CreatedDate"].ToString()));
