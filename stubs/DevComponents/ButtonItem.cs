@@ -143,6 +143,7 @@ namespace DevComponents.DotNetBar
             bool inArrow = ImagePosition == eImagePosition.Top ? p.Y > m_Rect.Bottom - ArrowWidth : p.X > m_Rect.Right - ArrowWidth;
             if (HasShownSubItems && (AutoExpandOnClick || InMenu || inArrow))
             {
+                if (ItemDropDown.JustClosed(this)) return;
                 Point at = InMenu ? new Point(m_Rect.Right, m_Rect.Top)
                     : PopupSide == ePopupSide.Top ? new Point(m_Rect.Left, m_Rect.Top)
                     : new Point(m_Rect.Left, m_Rect.Bottom);

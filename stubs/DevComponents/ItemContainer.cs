@@ -357,13 +357,14 @@ namespace DevComponents.DotNetBar
         public bool AutoScroll { get; set; }
 
         private VScrollBar m_Scroll;
+        private bool m_ScrollShown;
 
         internal override Rectangle ItemArea
         {
             get
             {
-                int top = m_Scroll != null && m_Scroll.Visible ? -m_Scroll.Value : 0;
-                int scrollWidth = m_Scroll != null && m_Scroll.Visible ? m_Scroll.Width : 0;
+                int top = m_ScrollShown ? -m_Scroll.Value : 0;
+                int scrollWidth = m_ScrollShown ? m_Scroll.Width : 0;
                 return new Rectangle(Padding.Left, Padding.Top + top, Math.Max(ClientSize.Width - Padding.Horizontal - scrollWidth, 0), 0);
             }
         }
@@ -376,13 +377,15 @@ namespace DevComponents.DotNetBar
             if (m_Scroll == null)
             {
                 if (!need) return;
-                m_Scroll = new VScrollBar { Dock = DockStyle.Right };
+                m_Scroll = new VScrollBar { Dock = DockStyle.Right, Visible = false };
                 m_Scroll.ValueChanged += delegate { PerformLayout(); };
                 Controls.Add(m_Scroll);
             }
-            if (m_Scroll.Visible != need)
+            if (m_ScrollShown != need)
             {
+                m_ScrollShown = need;
                 m_Scroll.Visible = need;
+                if (!need) m_Scroll.Value = 0;
                 base.ArrangeItems();
             }
             m_Scroll.Maximum = Math.Max(ContentSize.Height, 1);
@@ -393,7 +396,7 @@ namespace DevComponents.DotNetBar
         protected override void OnMouseWheel(MouseEventArgs e)
         {
             base.OnMouseWheel(e);
-            if (m_Scroll == null || !m_Scroll.Visible) return;
+            if (!m_ScrollShown) return;
             int max = Math.Max(m_Scroll.Maximum - m_Scroll.LargeChange + 1, 0);
             m_Scroll.Value = Math.Max(0, Math.Min(max, m_Scroll.Value - e.Delta / 120 * m_Scroll.SmallChange));
         }

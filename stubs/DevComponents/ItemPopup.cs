@@ -65,6 +65,9 @@ namespace DevComponents.DotNetBar
     internal sealed class ItemDropDown : ToolStripDropDown
     {
         private static readonly List<ItemDropDown> s_Open = new List<ItemDropDown>();
+        private static readonly OutsideClickFilter s_Filter = new OutsideClickFilter();
+        private static BaseItem s_ClickedAway;
+        private static DateTime s_ClickedAwayAt;
         private readonly BaseItem m_Owner;
         private readonly PopupItemControl m_Panel;
         private readonly ToolStripControlHost m_Host;
@@ -79,6 +82,11 @@ namespace DevComponents.DotNetBar
             DropShadowEnabled = false;
             Font = font;
             Items.Add(m_Host);
+            // Mono's finalizer of a host disposes the hosted control off the UI thread and
+            // crashes. A closed drop-down is not disposed either: Mono's message loop may still
+            // hold it as the tool strip that has the keyboard.
+            GC.SuppressFinalize(m_Host);
+            GC.SuppressFinalize(this);
         }
 
         /// <summary>Opens the owner's sub items at a screen point; a drop-down opened from another
@@ -96,10 +104,36 @@ namespace DevComponents.DotNetBar
             ItemDropDown dd = new ItemDropDown(owner, host != null ? host.Font : SystemFonts.MenuFont);
             if (parent != null) dd.OwnerItem = parent.m_Host;
             if (above) screen.Y -= dd.m_Panel.Height;
+            if (s_Open.Count == 0) Application.AddMessageFilter(s_Filter);
             s_Open.Add(dd);
             ButtonItem button = owner as ButtonItem;
             if (button != null) button.Expanded = true;
             dd.Show(screen);
+        }
+
+        /// <summary>True just after a click outside closed the owner's drop-down: the click on the
+        /// owner that closed it must not open it again.</summary>
+        public static bool JustClosed(BaseItem owner)
+        {
+            return s_ClickedAway == owner && (DateTime.Now - s_ClickedAwayAt).TotalMilliseconds < 500;
+        }
+
+        /// <summary>Closes the open drop-downs when the mouse is pressed outside them.</summary>
+        private sealed class OutsideClickFilter : IMessageFilter
+        {
+            public bool PreFilterMessage(ref Message m)
+            {
+                // Left, right and middle button down, in the client or the non-client area.
+                if (m.Msg != 0x201 && m.Msg != 0x204 && m.Msg != 0x207 && m.Msg != 0xA1 && m.Msg != 0xA4) return false;
+                Control target = Control.FromChildHandle(m.HWnd);
+                foreach (ItemDropDown open in s_Open)
+                    if (target != null && (target == open || open.Contains(target))) return false;
+                if (s_Open.Count == 0) return false;
+                s_ClickedAway = s_Open[0].m_Owner;
+                s_ClickedAwayAt = DateTime.Now;
+                CloseAll();
+                return false;
+            }
         }
 
         public static void CloseAll()
@@ -113,16 +147,18 @@ namespace DevComponents.DotNetBar
             base.OnClosed(e);
             s_Open.Remove(this);
             m_Panel.Closed = true;
+            if (s_Open.Count == 0) Application.RemoveMessageFilter(s_Filter);
             ButtonItem button = m_Owner as ButtonItem;
             if (button != null) button.Expanded = false;
             // The items leave the panel (RecentItem takes its button out) once the click that
-            // closed it is over; then the drop-down goes.
-            m_Panel.BeginInvoke(new MethodInvoker(delegate
+            // closed it is over.
+            MethodInvoker release = delegate
             {
                 foreach (BaseItem item in m_Owner.SubItems)
                     if (item.ContainerControl == m_Panel) item.ContainerControl = null;
-                Dispose();
-            }));
+            };
+            if (m_Panel.IsHandleCreated) m_Panel.BeginInvoke(release);
+            else release();
         }
     }
 }
