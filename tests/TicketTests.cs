@@ -1,0 +1,160 @@
+using System;
+using System.Windows.Forms;
+using DevComponents.Editors;
+using Xunit;
+
+namespace IgnitionDesk.Tests
+{
+    [Collection("Program")]
+    public class TicketTests
+    {
+        /// <summary>A new ticket window for a customer, as File > New Ticket opens it.</summary>
+        private static formTicket NewTicket(int customer)
+        {
+            formTicket form = new formTicket(null, customer) { MdiParent = Program.frmMain };
+            form.Show();
+            return form;
+        }
+
+        private static int Category(string name, string template = null)
+        {
+            return Db.Insert("INSERT INTO Categories (CategoryName, Selectable, CategoryTemplate) VALUES (@N, 1, @T)", "@N", name, "@T", template);
+        }
+
+        /// <summary>Fills what a ticket needs: the person's choices in the tree and the lists.</summary>
+        private static void Fill(formTicket form, int category, string incident)
+        {
+            int priority = Db.Insert("INSERT INTO Priorities (PriorityName, TargetDate, TargetTime) VALUES ('Normal', 2, 4)");
+            int impact = Seed.Lookup("Impact", "Department"), source = Seed.Lookup("Source", "E-mail");
+            form.LoadPriorities();
+            form.LoadImpacts();
+            form.LoadSources();
+            form.LoadCategories();
+            // The category tree drops down under its box, and the person clicks the category.
+            form.CategoryInput.ShowDropDown();
+            UI.Raise(form.Tree_Categories, "OnNodeMouseClick",
+                new TreeNodeMouseClickEventArgs(form.Tree_Categories.FindNodeByName("CatNode_" + category), MouseButtons.Left, 1, 0, 0));
+            form.SelectItem(form.CBE_Priority, priority.ToString());
+            form.SelectItem(form.CBE_Impact, impact.ToString());
+            form.SelectItem(form.CBE_Sources, source.ToString());
+            if (incident != null)
+                form.HtmlEditorControl_Incident.InnerHtml = incident;
+        }
+
+        [Fact]
+        public void NewTicket_SavedOnClose_WithJournal_ReopensWithItsFields()
+        {
+            UI.Run(delegate
+            {
+                int customer = Seed.Customer("Ticket");
+                int category = Category("Email");
+                formTicket form = NewTicket(customer);
+                Fill(form, category, "Printer jams");
+
+                UI.Expect("MessageBoxForm", box => UI.Click(box, "Yes"));
+                form.Close();
+
+                int id = Convert.ToInt32(Db.Scalar("SELECT MAX(TicketID) FROM Tickets WHERE CustomerID=@C", "@C", customer));
+                Assert.Equal(category, (int)Db.Scalar("SELECT Category FROM Tickets WHERE TicketID=@T", "@T", id));
+                Assert.Equal(true, Db.Scalar("SELECT IsOpen FROM Tickets WHERE TicketID=@T", "@T", id));
+                // The priority puts the target day 2 days and the target time 4 hours from now.
+                DateTime target = (DateTime)Db.Scalar("SELECT TargetDate FROM Tickets WHERE TicketID=@T", "@T", id);
+                DateTime now = DateTime.Now;
+                Assert.InRange(target, now.AddDays(2).Date + now.AddHours(4).AddMinutes(-5).TimeOfDay, now.AddDays(2).Date + now.AddHours(4).TimeOfDay);
+                Assert.Equal(1, Db.Count("TicketLogs", "TicketID=@T AND Description='Created ticket'", "@T", id));
+                Assert.Equal(1, Db.Count("RecentTickets", "TicketID=@T", "@T", id));
+
+                formTicket again = new formTicket(id) { MdiParent = Program.frmMain };
+                again.Show();
+                Assert.Equal("Printer jams", again.HtmlEditorControl_Incident.InnerText);
+                Assert.Equal("Email", again.CategoryInput.Text);
+                Assert.Equal("Ticket #" + id, again.Text);
+
+                UI.Expect("formJournal_New", dialog =>
+                {
+                    UI.Find<TextBox>(dialog, "txtTitle").Text = "Called back";
+                    UI.Click(dialog, "OK");
+                });
+                again.NewJournal();
+                Assert.Equal(1, Db.Count("Journals", "TicketID=@T AND Title='Called back'", "@T", id));
+                Assert.Equal(1, Db.Count("TicketLogs", "TicketID=@T AND Description='Created journal ''Called back'''", "@T", id));
+
+                again.mCloseReason = formTicket.CloseReason.Saving;
+                again.Close();
+            });
+        }
+
+        [Fact]
+        public void Ticket_MissingChoices_CannotBeSaved_ClosingCanBeCancelled()
+        {
+            UI.Run(delegate
+            {
+                int customer = Seed.Customer("Missing");
+                formTicket form = NewTicket(customer);
+                form.HtmlEditorControl_Incident.InnerHtml = "No category chosen";
+
+                // Yes to saving, but a category is missing: the window stays open.
+                UI.Expect("MessageBoxForm", box => UI.Click(box, "Yes"));
+                UI.Expect("MessageBoxForm", box => UI.Click(box, "OK"));
+                form.Close();
+                Assert.False(form.IsDisposed);
+
+                UI.Expect("MessageBoxForm", box => UI.Click(box, "Cancel"));
+                form.Close();
+                Assert.False(form.IsDisposed);
+
+                UI.Expect("MessageBoxForm", box => UI.Click(box, "No"));
+                form.Close();
+                Assert.True(form.IsDisposed);
+                Assert.Equal(0, Db.Count("Tickets", "CustomerID=@C", "@C", customer));
+            });
+        }
+
+        [Fact]
+        public void Ticket_StatusAndCustomerChange_AreSavedAndAudited()
+        {
+            UI.Run(delegate
+            {
+                int customer = Seed.Customer("Status"), other = Seed.Customer("Other");
+                int id = Seed.Ticket(customer, "Screen flickers");
+                formTicket form = new formTicket(id) { MdiParent = Program.frmMain };
+                form.Show();
+
+                UI.Raise(form.btnTicketStatus, "OnClick", EventArgs.Empty);
+                Assert.Equal("Ticket is Closed", form.btnTicketStatus.Text);
+                UI.Expect("formCustomer_Select", dialog =>
+                {
+                    ListView list = UI.Find<ListView>(dialog, "LV_Customers");
+                    foreach (ListViewItem item in list.Items)
+                        item.Selected = item.Name == other.ToString();
+                    UI.Click(dialog, "OK");
+                });
+                UI.Call(form, "BarTicket_ChangeCustomer_Click", form, EventArgs.Empty);
+                form.SaveTicket();
+
+                Assert.Equal(false, Db.Scalar("SELECT IsOpen FROM Tickets WHERE TicketID=@T", "@T", id));
+                Assert.Equal(other, (int)Db.Scalar("SELECT CustomerID FROM Tickets WHERE TicketID=@T", "@T", id));
+                Assert.Equal(1, Db.Count("TicketLogs", "TicketID=@T AND Description='Closed ticket'", "@T", id));
+                Assert.Equal(1, Db.Count("TicketLogs", "TicketID=@T AND Description LIKE 'Changed customer%Other%'", "@T", id));
+                form.mCloseReason = formTicket.CloseReason.Saving;
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void Category_Template_FillsTheCustomersDetailsIntoTheIncident()
+        {
+            UI.Run(delegate
+            {
+                int customer = Seed.Customer("Template");
+                int category = Category("Password reset", "<p>Reset for {CUSTOMER:FULLNAME} ({CUSTOMER:USERNAME}) in {CUSTOMER:DIVISION}</p>");
+                formTicket form = NewTicket(customer);
+                Fill(form, category, null);
+
+                Assert.Contains("Reset for Ann Template (template) in Finance", form.HtmlEditorControl_Incident.InnerText);
+                form.mCloseReason = formTicket.CloseReason.Saving;
+                form.Close();
+            });
+        }
+    }
+}
