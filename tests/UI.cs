@@ -30,6 +30,12 @@ namespace IgnitionDesk.Tests
             return (T)parent.Controls.Find(name, true)[0];
         }
 
+        /// <summary>A control of a form that the form keeps to itself.</summary>
+        public static T Get<T>(object form, string field)
+        {
+            return (T)form.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
         /// <summary>Calls a method of the program that only its own events call.</summary>
         public static object Call(object target, string method, params object[] args)
         {
