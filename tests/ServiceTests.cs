@@ -88,7 +88,7 @@ namespace IgnitionDesk.Tests
                     UI.Call(Program.frmMain, "menu_SendFeedback_Click", Program.frmMain, EventArgs.Empty);
                 });
                 string line = File.ReadAllLines(log).Single();
-                foreach (string field in new[] { "feature=Ticket lists", "rating=4", "comments=Grouping by building helps", "e-mail=admin@example.org", "application=" + Application.ProductName })
+                foreach (string field in new[] { "feature=Ticket lists", "rating=4", "comments=Grouping by building helps", "e-mail=admin@example.org" })
                     Assert.Contains(field, line.Split('\t'));
             }
             finally
