@@ -30,6 +30,18 @@ namespace IgnitionDesk.Tests
             return (T)parent.Controls.Find(name, true)[0];
         }
 
+        /// <summary>Every control of a type inside a window.</summary>
+        public static IEnumerable<T> All<T>(Control parent) where T : Control
+        {
+            foreach (Control control in parent.Controls)
+            {
+                if (control is T)
+                    yield return (T)control;
+                foreach (T inner in All<T>(control))
+                    yield return inner;
+            }
+        }
+
         /// <summary>A control of a form that the form keeps to itself.</summary>
         public static T Get<T>(object form, string field)
         {

@@ -1,0 +1,104 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using IgnitionDesk.Administration;
+using IgnitionDesk.Dialogs;
+using Microsoft.Win32;
+using Xunit;
+
+namespace IgnitionDesk.Tests
+{
+    [Collection("Program")]
+    public class AdminTests
+    {
+        private readonly ProgramFixture m_Program;
+
+        public AdminTests(ProgramFixture program)
+        {
+            m_Program = program;
+        }
+
+        private static void Name(string name)
+        {
+            UI.Expect("formDialog_New_Division", dialog =>
+            {
+                ((formDialog_New_Division)dialog).DivisionName = name;
+                UI.Click(dialog, "OK");
+            });
+        }
+
+        [Fact]
+        public void ImpactsList_AddRenameDelete_ButNotOneInUse()
+        {
+            UI.Run(delegate
+            {
+                int used = Seed.Lookup("Impact", "Whole site");
+                Db.Exec("UPDATE Tickets SET Impact=@I WHERE TicketID=@T", "@I", used, "@T", Seed.Ticket(Seed.Customer("Impacted"), "down"));
+                Program.frmMain.RB_Admin_Data_Impacts.RaiseClick();
+                formAdmin_List list = Program.frmMain.MdiChildren.OfType<formAdmin_List>().Single();
+                ListView items = UI.Get<ListView>(list, "LV_Items");
+
+                Name("Two users");
+                UI.Click(list, "Add...");
+                int added = Convert.ToInt32(Db.Scalar("SELECT ImpactID FROM Impacts WHERE ImpactName='Two users'"));
+
+                items.Items.Find(added.ToString(), false)[0].Selected = true;
+                Name("A few users");
+                UI.Click(list, "Rename...");
+                Assert.Equal("A few users", Db.Scalar("SELECT ImpactName FROM Impacts WHERE ImpactID=@I", "@I", added));
+
+                items.Items.Find(used.ToString(), false)[0].Selected = true;
+                UI.Expect("MessageBoxForm", box => UI.Click(box, "OK"));
+                UI.Click(list, "Delete");
+                Assert.Equal(1, Db.Count("Impacts", "ImpactID=@I", "@I", used));
+
+                items.Items.Find(added.ToString(), false)[0].Selected = true;
+                UI.Expect("MessageBoxForm", box => UI.Click(box, "Yes"));
+                UI.Click(list, "Delete");
+                Assert.Equal(0, Db.Count("Impacts", "ImpactID=@I", "@I", added));
+                list.Close();
+            });
+        }
+
+        [Fact]
+        public void Options_SaveTheConnection_AndFillAnEmptyShare()
+        {
+            string share = Path.Combine(m_Program.Folder, "newshare");
+            Directory.CreateDirectory(share);
+            string connection = (string)Registry.LocalMachine.OpenSubKey(@"Software\TorriDor\IgnitionDesk").GetValue("IgnitionDeskDB");
+            string server = connection.Split(';')[0].Substring("Server=".Length);
+            try
+            {
+                UI.Run(delegate
+                {
+                    UI.Expect("formOptions", dialog =>
+                    {
+                        formOptions options = (formOptions)dialog;
+                        options.txt_Database_Server.Text = server;
+                        options.CheckBox_Database_SQL.Checked = true;
+                        options.txt_Database_Username.Text = "test";
+                        options.txt_Database_Password.Text = "test";
+                        options.txtAdmin_IgniteShare.TextBox.Text = share;
+                        UI.Click(dialog, "OK");
+                    });
+                    Program.frmMain.menu_Options.RaiseClick();
+                });
+                RegistryKey key = Registry.LocalMachine.OpenSubKey(@"Software\TorriDor\IgnitionDesk");
+                Assert.Equal(connection, key.GetValue("IgnitionDeskDB"));
+                Assert.Equal(server, key.GetValue("DB_Server"));
+                Assert.Equal("SQL", key.GetValue("DB_AuthType"));
+                Assert.Equal(connection, Variables.IgnitionDeskDB);
+                Assert.Equal(share + "\\", Db.Scalar("SELECT ConfigValue FROM Configurations WHERE ConfigName='SharePath'"));
+                // The shipped templates and images are copied in from beside the program, which a
+                // test runner is not.
+                foreach (string folder in new[] { "TicketTemplates", "Images", "Attachments", "HTMLTemplates" })
+                    Assert.True(Directory.Exists(Path.Combine(share, folder)), folder);
+            }
+            finally
+            {
+                Db.Exec("UPDATE Configurations SET ConfigValue=@V WHERE ConfigName='SharePath'", "@V", m_Program.Share);
+            }
+        }
+    }
+}
