@@ -30,8 +30,10 @@ namespace IgnitionDesk.Tests
 
             int port = FreePort();
             m_Server = StartStub("SqlServer.exe", "--port " + port + " --data \"" + Path.Combine(Folder, "sql") + "\" --user test --password test"
-                + " --run \"IgnitionDesk=" + Path.Combine(Here, "Database", "IgnitionDesk.sql") + "\"");
+                + " --run \"IgnitionDesk=" + Path.Combine(Here, "Database", "IgnitionDesk.sql") + "\""
+                + " --run \"LANDesk=" + Path.Combine(Here, "Database", "LANDesk.sql") + "\"");
             Variables.IgnitionDeskDB = "Server=127.0.0.1," + port + ";Database=IgnitionDesk;Uid=test;Pwd=test;";
+            LANDesk = Variables.IgnitionDeskDB.Replace("IgnitionDesk", "LANDesk");
 
             Db.Exec("UPDATE Configurations SET ConfigValue=@V WHERE ConfigName='SharePath'", "@V", Share);
             UserID = Db.Insert("INSERT INTO Users (Username, DisplayName, Email, IsAdmin) VALUES (@U, 'Test Admin', 'admin@example.org', 1)",
@@ -59,6 +61,9 @@ namespace IgnitionDesk.Tests
         public string Folder { get; private set; }
         public string Share { get; private set; }
         public int UserID { get; private set; }
+
+        /// <summary>The connection string of the LANDesk inventory database on the same server.</summary>
+        public string LANDesk { get; private set; }
 
         public static int FreePort()
         {
@@ -115,7 +120,12 @@ namespace IgnitionDesk.Tests
 
         public static void Exec(string sql, params object[] parameters)
         {
-            using (SqlConnection connection = new SqlConnection(Variables.IgnitionDeskDB))
+            ExecOn(Variables.IgnitionDeskDB, sql, parameters);
+        }
+
+        public static void ExecOn(string database, string sql, params object[] parameters)
+        {
+            using (SqlConnection connection = new SqlConnection(database))
             {
                 connection.Open();
                 Command(connection, sql, parameters).ExecuteNonQuery();
