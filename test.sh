@@ -5,7 +5,10 @@ set -uo pipefail
 cd "$(dirname "$0")"
 dotnet build IgnitionDesk.sln -c Debug -nologo -v:q || exit 1
 out=$(mktemp)
-runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
+# The runner is started from beside the program, as the program's own folder (Images,
+# HTMLTemplates) is where it looks for the files it ships with.
+cp "$HOME"/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/* tests/bin/Debug/net48/
+runner=tests/bin/Debug/net48/xunit.console.exe
 # The tests get a registry and a home folder of their own, so they leave the machine's alone.
 home=$(mktemp -d)
 HOME=$home MONO_REGISTRY_PATH=$home/registry MONO_IOMAP=all timeout 1200 xvfb-run -a -s "-screen 0 1280x1024x24" \

@@ -90,10 +90,10 @@ namespace IgnitionDesk.Tests
                 Assert.Equal("SQL", key.GetValue("DB_AuthType"));
                 Assert.Equal(connection, Variables.IgnitionDeskDB);
                 Assert.Equal(share + "\\", Db.Scalar("SELECT ConfigValue FROM Configurations WHERE ConfigName='SharePath'"));
-                // The shipped templates and images are copied in from beside the program, which a
-                // test runner is not.
                 foreach (string folder in new[] { "TicketTemplates", "Images", "Attachments", "HTMLTemplates" })
                     Assert.True(Directory.Exists(Path.Combine(share, folder)), folder);
+                Assert.True(File.Exists(Path.Combine(share, "HTMLTemplates", "Ticket.html")));
+                Assert.True(File.Exists(Path.Combine(share, "Images", "Logo.png")));
             }
             finally
             {

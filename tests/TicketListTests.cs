@@ -30,11 +30,53 @@ namespace IgnitionDesk.Tests
                 Assert.Equal(new object[] { overdue }, listed.Where(id => new object[] { overdue, future, closed, others }.Contains(id)).ToArray());
                 Assert.Equal("Ann Listed", grid.Rows[0].Cells["CustomerID"].Value);
 
+                UI.Expect("formTicketLists_Summary", summary =>
+                {
+                    Assert.Equal(grid.Rows.Count + " ticket(s) listed", UI.Get<Label>(summary, "lblTotal").Text);
+                    summary.Close();
+                });
+                UI.Call(lists, "btnTicket_Summary_Click", lists, EventArgs.Empty);
+
                 UI.Call(lists, "OutlookGrid1_CellMouseDoubleClick", grid, new DataGridViewCellMouseEventArgs(0, 0, 1, 1, new MouseEventArgs(MouseButtons.Left, 2, 1, 1, 0)));
                 formTicket opened = Program.frmMain.FindTicketForm(overdue);
                 Assert.NotNull(opened);
                 opened.mCloseReason = formTicket.CloseReason.Saving;
                 opened.Close();
+            });
+        }
+    
+        [Fact]
+        public void QueryList_AddsToMyListsOnce_RemovesThem_DeletesForEveryone()
+        {
+            UI.Run(delegate
+            {
+                int query = Db.Insert("INSERT INTO Queries (QueryTitle, QuerySearch) VALUES ('All open tickets', 'SELECT * FROM Tickets WHERE IsOpen=1')");
+                Db.Exec("INSERT INTO QueryMemberships (QueryID, UserID) VALUES (@Q, 999)", "@Q", query);
+                string mine = "QueryID=@Q AND UserID=@U";
+                object[] args = { "@Q", query, "@U", Properties.Settings.Default.UserID };
+                UI.Expect("formTicketLists_QueryList", dialog =>
+                {
+                    ListView queries = UI.Find<ListView>(dialog, "LV_Queries");
+                    Action pick = delegate { queries.Items.Find(query.ToString(), false)[0].Selected = true; };
+                    pick();
+                    UI.Click(dialog, "Add to My Lists");
+                    pick();
+                    UI.Click(dialog, "Add to My Lists");
+                    Assert.Equal(1, Db.Count("QueryMemberships", mine, args));
+                    Assert.Contains(Program.frmTicketLists.Combo_Queries.Items.Cast<DevComponents.Editors.ComboItem>(), item => item.Text == "All open tickets");
+
+                    pick();
+                    UI.Click(dialog, "Remove from My Lists");
+                    Assert.Equal(0, Db.Count("QueryMemberships", mine, args));
+
+                    pick();
+                    UI.Expect("MessageBoxForm", box => UI.Click(box, "Yes"));
+                    UI.Click(dialog, "Delete Query");
+                    dialog.Close();
+                });
+                UI.Call(Program.frmTicketLists, "btnTickets_Queries_Click", Program.frmTicketLists, EventArgs.Empty);
+                Assert.Equal(0, Db.Count("Queries", "QueryID=@Q", "@Q", query));
+                Assert.Equal(0, Db.Count("QueryMemberships", "QueryID=@Q", "@Q", query));
             });
         }
     }

@@ -14,6 +14,7 @@ namespace IgnitionDesk.Tests
     internal static class UI
     {
         private static Form s_Host;
+        private static Exception s_AnswerError;
         private static readonly Queue<KeyValuePair<string, Action<Form>>> s_Dialogs = new Queue<KeyValuePair<string, Action<Form>>>();
 
         public static Form Show(Control control)
@@ -95,6 +96,8 @@ namespace IgnitionDesk.Tests
             if (!done.AsyncWaitHandle.WaitOne(TimeSpan.FromMinutes(2)))
                 throw new TimeoutException("the test body did not finish; a dialog may be waiting");
             s_Dialogs.Clear();
+            error = s_AnswerError ?? error;
+            s_AnswerError = null;
             if (error != null)
                 ExceptionDispatchInfo.Capture(error).Throw();
         }
@@ -119,7 +122,11 @@ namespace IgnitionDesk.Tests
                     // Answered from the message loop, not from inside the timer, so a dialog that
                     // the answer opens is answered in turn.
                     Action<Form> answer = s_Dialogs.Dequeue().Value;
-                    s_Host.BeginInvoke((MethodInvoker)delegate { answer(form); });
+                    s_Host.BeginInvoke((MethodInvoker)delegate
+                    {
+                        try { answer(form); }
+                        catch (Exception e) { s_AnswerError = s_AnswerError ?? e; form.Close(); }
+                    });
                     return;
                 }
             }
