@@ -91,6 +91,20 @@ namespace IgnitionDesk
             }
             RB_View_ShowHide_Welcome.Checked = Convert.ToBoolean(showWelcome);
             UpdateTicketCommands();
+            // Mono raises no MdiChildActivate when a window closes, so the tabs follow then too.
+            foreach (Control control in Controls)
+            {
+                if (control is MdiClient)
+                {
+                    control.ControlRemoved += delegate
+                    {
+                        if (!IsDisposed && !Disposing)
+                        {
+                            UpdateTicketCommands();
+                        }
+                    };
+                }
+            }
         }
 
         /// <summary>
@@ -505,10 +519,18 @@ namespace IgnitionDesk
                     WriteChoice(xml, "PriorityID", ticket.CBE_Priority);
                     WriteChoice(xml, "ImpactID", ticket.CBE_Impact);
                     WriteChoice(xml, "SourceID", ticket.CBE_Sources);
-                    xml.WriteElementString("TargetDate", ((int)(ticket.Target_Date.Value.Date - opened.Date).TotalDays).ToString(CultureInfo.CurrentCulture));
-                    xml.WriteElementString("TargetTime", Math.Round((ticket.Target_Time.Value.TimeOfDay - opened.TimeOfDay).TotalHours, 2).ToString(CultureInfo.CurrentCulture));
+                    // The whole offset both times: TicketTemplate.Start puts now plus TargetDate days
+                    // into the date input and now plus TargetTime hours into the time input, and
+                    // the ticket takes its day from the one and its time from the other.
+                    TimeSpan offset = (ticket.Target_Date.Value.Date + ticket.Target_Time.Value.TimeOfDay) - opened;
+                    xml.WriteElementString("TargetDate", Math.Round(offset.TotalDays, 4).ToString(CultureInfo.CurrentCulture));
+                    xml.WriteElementString("TargetTime", Math.Round(offset.TotalHours, 2).ToString(CultureInfo.CurrentCulture));
                     xml.WriteEndElement();
                 }
+            }
+            if (IsOpen(Program.frmWelcome))
+            {
+                Program.frmWelcome.LoadTemplates();
             }
         }
 
@@ -718,6 +740,7 @@ namespace IgnitionDesk
                     {
                         SelectedUserNode user = (SelectedUserNode)node;
                         Assignments.NewAssignment(ticket.mTicketID.Value, user.UserID, user.GroupID);
+                        Audit.RecordAction(ticket.mTicketID.Value, Properties.Settings.Default.UserID, "Assigned ticket to " + user.Text);
                     }
                     ticket.LoadAssignments();
                 }
@@ -793,6 +816,7 @@ namespace IgnitionDesk
             if (ticket != null && ticket.mTicketID.HasValue)
             {
                 ticket.LoadTicket();
+                ticket.Invalidate(true);
             }
         }
 

@@ -101,7 +101,7 @@ namespace IgnitionDesk
             Target_Date.CustomFormat = "M/d/yyyy";
 
 			Target_Time.Value = mTicket.TargetDate;
-            Target_Time.Format = eDateTimePickerFormat.Short;
+            Target_Time.Format = eDateTimePickerFormat.Custom;
             Target_Time.CustomFormat = "h:m:ss tt";
 
 			if ((bool)DataQuery.GetField("Tickets", "IsOpen", "TicketID='" + mTicket.ID + "'") == true) {

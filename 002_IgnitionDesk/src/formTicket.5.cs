@@ -27,6 +27,20 @@ namespace IgnitionDesk
 		{
 		}
 
+		protected override void OnLoad(EventArgs e)
+		{
+			// These buttons show only an icon, and the icons are blank placeholders here, so they
+			// are given words (the bar under the title is widened for them).
+			BarTicket_ChangeCustomer.Text = "Change Customer";
+			BarTicket_MapCustomer.Text = "Map";
+			BarTicket_Hyperlink.Text = "Copy Link";
+			Bar2.Width = 230;
+			Rating1.Left = Bar2.Right + 6;
+			IC_Journal_Navigate_Back.Text = IC_Assignment_Navigate_Back.Text = "< Back";
+			IC_Journal_Navigate_Next.Text = IC_Assignment_Navigate_Next.Text = "Next >";
+			base.OnLoad(e);
+		}
+
 		#region Saving
 		/// <summary>
 		/// Writes the form's fields into the ticket's Tickets row: a new row when mTicketID is null
@@ -113,6 +127,8 @@ namespace IgnitionDesk
 			TI_Attachments.Visible = true;
 			TI_Audit.Visible = true;
 			LoadTicket();
+			// The overdue colour may have changed; the panel does not repaint by itself.
+			Panel_CustomerInformation.Invalidate(true);
 			try {
 				Program.frmTicketLists.RefreshQueries();
 			} catch {}

@@ -124,7 +124,7 @@ namespace IgnitionDesk
             this.btnTickets_Refresh.Image = ((System.Drawing.Image)(resources.GetObject("btnTickets_Refresh.Image")));
             this.btnTickets_Refresh.ImagePaddingHorizontal = 8;
             this.btnTickets_Refresh.Name = "btnTickets_Refresh";
-            this.btnTickets_Refresh.Text = "Ticket Summary";
+            this.btnTickets_Refresh.Text = "Refresh";
             this.btnTickets_Refresh.Tooltip = "Refresh";
             this.btnTickets_Refresh.Click += new System.EventHandler(this.btnTickets_Refresh_Click);
             // 
@@ -135,7 +135,7 @@ namespace IgnitionDesk
             this.btnTickets_Timer.Image = ((System.Drawing.Image)(resources.GetObject("btnTickets_Timer.Image")));
             this.btnTickets_Timer.ImagePaddingHorizontal = 8;
             this.btnTickets_Timer.Name = "btnTickets_Timer";
-            this.btnTickets_Timer.Text = "Ticket Summary";
+            this.btnTickets_Timer.Text = "Auto Refresh";
             this.btnTickets_Timer.Tooltip = "Automatically refresh queries";
             this.btnTickets_Timer.Click += new System.EventHandler(this.btnTickets_Timer_Click);
             // 

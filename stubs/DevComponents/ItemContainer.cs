@@ -325,6 +325,9 @@ namespace DevComponents.DotNetBar
             base.OnMouseUp(e);
             if (e.Button != MouseButtons.Left) return;
             BaseItem item = HitTest(e.Location);
+            // A click may open a window that takes the mouse, so the hover highlight goes first.
+            m_Hot = null;
+            Invalidate();
             if (item != null && item.Enabled) item.HostClick(this, e.Location);
         }
 

@@ -63,7 +63,8 @@ namespace DevComponents.DotNetBar
                 | (TextAlignment == StringAlignment.Center ? TextFormatFlags.HorizontalCenter
                 : TextAlignment == StringAlignment.Far ? TextFormatFlags.Right : TextFormatFlags.Left);
             Color color = !Enabled ? SystemColors.GrayText : !ForeColor.IsEmpty && ForeColor.A > 0 ? ForeColor : ItemDraw.TextColor(pa.Control);
-            TextRenderer.DrawText(g, PlainText, LabelFont, text, color, flags);
+            // Text in a transparent colour is not seen (labels used as spacers).
+            if (ForeColor.IsEmpty || ForeColor.A > 0) TextRenderer.DrawText(g, PlainText, LabelFont, text, color, flags);
             if (BorderType == eBorderType.None) return;
             using (Pen p = new Pen(SingleLineColor.IsEmpty ? SystemColors.ControlDark : SingleLineColor))
             {

@@ -60,7 +60,8 @@ namespace DevComponents.DotNetBar.Ribbon
         {
             Button add = new Button { Text = "Add >>", Width = 80 };
             Button remove = new Button { Text = "<< Remove", Width = 80 };
-            ListControlConvertEventHandler format = delegate (object s, ListControlConvertEventArgs e) { e.Value = ((BaseItem)e.ListItem).PlainText; };
+            // "&&" in a command's text stands for one "&".
+            ListControlConvertEventHandler format = delegate (object s, ListControlConvertEventArgs e) { e.Value = ((BaseItem)e.ListItem).PlainText.Replace("&&", "&"); };
             m_Commands.Format += format;
             m_Qat.Format += format;
             add.Click += delegate
@@ -130,8 +131,8 @@ namespace DevComponents.DotNetBar.Ribbon
             foreach (ButtonItem source in m_Qat.Items)
             {
                 Image image = source.ImageSmall ?? (source.Image != null ? new Bitmap(source.Image, 16, 16) : null);
-                ButtonItem button = new ButtonItem("qat_" + source.Name) { Image = image, Tooltip = source.PlainText };
-                if (button.Image == null) button.Text = source.Text;
+                // The text shows when the image is missing or blank, as on any button.
+                ButtonItem button = new ButtonItem("qat_" + source.Name) { Image = image, Text = source.Text, Tooltip = source.PlainText };
                 button.Tag = new QatCommand(source);
                 button.Click += delegate { source.RaiseClick(); };
                 qat.Insert(at++, button);

@@ -201,7 +201,28 @@ namespace OutlookGrid
                     Rows[i].Visible = !header.Collapsed;
                 }
             }
+            m_HeaderCellClicked = e.RowIndex < 0;
             base.OnCellClick(e);
+            CellClick?.Invoke(this, e);
+        }
+
+        /// <summary>
+        /// A click on a cell, or on a column header (RowIndex -1), which the callers group on. Mono's
+        /// grid raises no CellClick for a column header (its OnCellClick needs a row), so this
+        /// event is raised from the header click when the click brought none.
+        /// </summary>
+        public new event DataGridViewCellEventHandler CellClick;
+
+        private bool m_HeaderCellClicked;
+
+        protected override void OnColumnHeaderMouseClick(DataGridViewCellMouseEventArgs e)
+        {
+            if (!m_HeaderCellClicked)
+            {
+                CellClick?.Invoke(this, new DataGridViewCellEventArgs(e.ColumnIndex, -1));
+            }
+            m_HeaderCellClicked = false;
+            base.OnColumnHeaderMouseClick(e);
         }
     }
 }

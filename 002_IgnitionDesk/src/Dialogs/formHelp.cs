@@ -184,7 +184,7 @@ namespace IgnitionDesk.Dialogs
             this.toolbar_Forward.Image = ((System.Drawing.Image)(resources.GetObject("toolbar_Forward.Image")));
             this.toolbar_Forward.ImagePaddingHorizontal = 8;
             this.toolbar_Forward.Name = "toolbar_Forward";
-            this.toolbar_Forward.Text = "Back";
+            this.toolbar_Forward.Text = "Forward";
             this.toolbar_Forward.Click += new System.EventHandler(this.toolbar_Forward_Click);
             // 
             // toolbar_Stop
@@ -193,7 +193,7 @@ namespace IgnitionDesk.Dialogs
             this.toolbar_Stop.Image = ((System.Drawing.Image)(resources.GetObject("toolbar_Stop.Image")));
             this.toolbar_Stop.ImagePaddingHorizontal = 8;
             this.toolbar_Stop.Name = "toolbar_Stop";
-            this.toolbar_Stop.Text = "Back";
+            this.toolbar_Stop.Text = "Stop";
             this.toolbar_Stop.Click += new System.EventHandler(this.toolbar_Stop_Click);
             // 
             // toolbar_Refresh
@@ -202,7 +202,7 @@ namespace IgnitionDesk.Dialogs
             this.toolbar_Refresh.Image = ((System.Drawing.Image)(resources.GetObject("toolbar_Refresh.Image")));
             this.toolbar_Refresh.ImagePaddingHorizontal = 8;
             this.toolbar_Refresh.Name = "toolbar_Refresh";
-            this.toolbar_Refresh.Text = "Back";
+            this.toolbar_Refresh.Text = "Refresh";
             this.toolbar_Refresh.Click += new System.EventHandler(this.toolbar_Refresh_Click);
             // 
             // toolbar_Home
