@@ -6,6 +6,8 @@ set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build IgnitionDesk.sln -c Debug -nologo -v:q >/dev/null
 mkdir -p data/sql data/kb
+# The Outlook stand-in (stubs/Office) is registered as Outlook 2007, as an installed Office is.
+csharp -e 'Microsoft.Win32.Registry.ClassesRoot.CreateSubKey(@"Outlook.Application\CurVer").SetValue("", "Outlook.Application.12");'
 
 bin=bin/Debug/net48
 pids=()

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using DevComponents.Editors;
 using Xunit;
@@ -152,6 +153,31 @@ namespace IgnitionDesk.Tests
                 Fill(form, category, null);
 
                 Assert.Contains("Reset for Ann Template (template) in Finance", form.HtmlEditorControl_Incident.InnerText);
+                form.mCloseReason = formTicket.CloseReason.Saving;
+                form.Close();
+            });
+        }
+    
+        [Fact]
+        public void Journal_SentToTheCustomer_OpensAMessageInOutlook()
+        {
+            UI.Run(delegate
+            {
+                // Outlook 2007 is installed, as Office records it.
+                Microsoft.Win32.Registry.ClassesRoot.CreateSubKey(@"Outlook.Application\CurVer").SetValue("", "Outlook.Application.12");
+                int ticket = Seed.Ticket(Seed.Customer("Mailed"), "Cannot print");
+                Db.Exec("INSERT INTO Journals (TicketID, Title, ExternalNotes, CreatedBy, CreatedDate) VALUES (@T, 'Driver updated', '<p>Please try again &amp; tell us</p>', 1, @D)",
+                    "@T", ticket, "@D", DateTime.Now);
+                formTicket form = new formTicket(ticket) { MdiParent = Program.frmMain };
+                form.Show();
+
+                UI.Call(form, "JournalActions_Send_Customer_Click", form, EventArgs.Empty);
+                Form message = Application.OpenForms.Cast<Form>().Single(f => f.Text == "Message");
+                string text = message.Controls[0].Text;
+                message.Close();
+                Assert.Contains("To:\tann@example.org", text);
+                Assert.Contains("Subject:\tTicket #" + ticket + " - Driver updated", text);
+                Assert.Contains("Please try again & tell us", text);
                 form.mCloseReason = formTicket.CloseReason.Saving;
                 form.Close();
             });
