@@ -100,5 +100,45 @@ namespace IgnitionDesk.Tests
                 Db.Exec("UPDATE Configurations SET ConfigValue=@V WHERE ConfigName='SharePath'", "@V", m_Program.Share);
             }
         }
+    
+        [Fact]
+        public void Users_TheSignedInUserJoinsANewGroup_ANewUserIsSaved()
+        {
+            UI.Run(delegate
+            {
+                UI.Expect("formUser", dialog =>
+                {
+                    UI.Get<DevComponents.DotNetBar.TabControl>(dialog, "TabControl1").SelectedTab = UI.Get<DevComponents.DotNetBar.TabItem>(dialog, "TabItem1");
+                    Name("Network Team");
+                    UI.Click(dialog, "New Group");
+                    DevComponents.AdvTree.AdvTree available = UI.Get<DevComponents.AdvTree.AdvTree>(dialog, "List_AvailableGroups");
+                    DevComponents.AdvTree.Node group = available.Nodes.Cast<DevComponents.AdvTree.Node>().Single(n => n.Text == "Network Team");
+                    available.SelectedNode = group;
+                    UI.Call(dialog, "List_AvailableGroups_NodeDoubleClick", available, new DevComponents.AdvTree.TreeNodeMouseEventArgs(group, MouseButtons.Left, 2, 0, 0, 0));
+                    UI.Call(dialog, "List_AvailableGroups_NodeDoubleClick", available, new DevComponents.AdvTree.TreeNodeMouseEventArgs(group, MouseButtons.Left, 2, 0, 0, 0));
+                    UI.Get<TextBox>(dialog, "txtUser_DisplayName").Text = "Test Admin (IT)";
+                    UI.Get<DevComponents.DotNetBar.ButtonItem>(dialog, "btnSave").RaiseClick();
+                });
+                Program.frmMain.barStatus_User_DisplayName.RaiseClick();
+                int group = Convert.ToInt32(Db.Scalar("SELECT GroupID FROM Groups WHERE GroupName='Network Team'"));
+                Assert.Equal(1, Db.Count("GroupMemberships", "GroupID=@G AND UserID=@U", "@G", group, "@U", Properties.Settings.Default.UserID));
+                Assert.Equal("Test Admin (IT)", Program.frmMain.barStatus_User_DisplayName.Text);
+
+                UI.Expect("formUser", dialog =>
+                {
+                    UI.Get<TextBox>(dialog, "txtUser_ADUsername").Text = "CORP\\newbie";
+                    UI.Get<TextBox>(dialog, "txtUser_DisplayName").Text = "New Bie";
+                    // Without an e-mail address the user is not saved.
+                    UI.Expect("MessageBoxForm", box => UI.Click(box, "OK"));
+                    UI.Get<DevComponents.DotNetBar.ButtonItem>(dialog, "btnSave").RaiseClick();
+                    Assert.False(dialog.IsDisposed);
+                    UI.Get<TextBox>(dialog, "txtUser_Email").Text = "newbie@example.org";
+                    UI.Get<DevComponents.DotNetBar.ButtonItem>(dialog, "btnSave").RaiseClick();
+                });
+                new formUser(null).ShowDialog(Program.frmMain);
+                Assert.Equal(false, Db.Scalar("SELECT IsAdmin FROM Users WHERE Username='CORP\\newbie' AND Email='newbie@example.org'"));
+                Db.Exec("UPDATE Users SET DisplayName='Test Admin' WHERE UserID=@U", "@U", Properties.Settings.Default.UserID);
+            });
+        }
     }
 }

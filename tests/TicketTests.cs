@@ -182,5 +182,53 @@ namespace IgnitionDesk.Tests
                 form.Close();
             });
         }
+    
+        [Fact]
+        public void FormatText_RibbonCommands_FormatTheSelectedIncidentText()
+        {
+            UI.Run(delegate
+            {
+                int ticket = Seed.Ticket(Seed.Customer("Formatted"), "Restart the spooler");
+                formTicket form = new formTicket(ticket) { MdiParent = Program.frmMain };
+                form.Show();
+                form.Activate();
+                Microsoft.ConsultingServices.HtmlEditor.HtmlEditorControl editor = form.HtmlEditorControl_Incident;
+
+                editor.TextSelectAll();
+                Program.frmMain.RB_FormatText_Font_Bold.RaiseClick();
+                Assert.True(editor.IsFontBold());
+                Program.frmMain.RB_FormatText_PG_Numbering.RaiseClick();
+                Assert.Contains("<ol>", editor.InnerHtml.ToLower());
+                Assert.Equal("Restart the spooler", editor.InnerText.Trim());
+
+                // A saved ticket keeps the formatting.
+                form.SaveTicket();
+                string saved = ((string)Db.Scalar("SELECT TicketIncident FROM Tickets WHERE TicketID=@T", "@T", ticket)).ToLower();
+                Assert.Contains("<ol>", saved);
+                Assert.True(saved.Contains("<b>") || saved.Contains("<strong>"));
+                form.mCloseReason = formTicket.CloseReason.Saving;
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void Welcome_BlankTicket_OpensANewTicketForTheChosenCustomer()
+        {
+            UI.Run(delegate
+            {
+                int customer = Seed.Customer("Welcomed");
+                UI.Expect("formCustomer_Select", dialog =>
+                {
+                    foreach (ListViewItem item in UI.Find<ListView>(dialog, "LV_Customers").Items)
+                        item.Selected = item.Name == customer.ToString();
+                    UI.Click(dialog, "OK");
+                });
+                UI.Call(Program.frmWelcome, "blankTicket_Click", Program.frmWelcome, EventArgs.Empty);
+                formTicket started = Program.frmMain.MdiChildren.OfType<formTicket>().Single(t => !t.mTicketID.HasValue);
+                Assert.Equal("Untitled Ticket - Ann Welcomed", started.Text);
+                started.mCloseReason = formTicket.CloseReason.Saving;
+                started.Close();
+            });
+        }
     }
 }
