@@ -73,7 +73,7 @@ namespace IgnitionDesk.Tests
 
                 UI.Expect("formJournal_New", dialog =>
                 {
-                    UI.Find<TextBox>(dialog, "txtTitle").Text = "Called back";
+                    ((Dialogs.formDialog_New_Division)dialog).DivisionName = "Called back";
                     UI.Click(dialog, "OK");
                 });
                 again.NewJournal();
