@@ -116,6 +116,16 @@ namespace IgnitionDesk.Tests
                     available.SelectedNode = group;
                     UI.Call(dialog, "List_AvailableGroups_NodeDoubleClick", available, new DevComponents.AdvTree.TreeNodeMouseEventArgs(group, MouseButtons.Left, 2, 0, 0, 0));
                     UI.Call(dialog, "List_AvailableGroups_NodeDoubleClick", available, new DevComponents.AdvTree.TreeNodeMouseEventArgs(group, MouseButtons.Left, 2, 0, 0, 0));
+                    // Remove reloads the memberships: nothing is selected any more, so Remove is off.
+                    DevComponents.AdvTree.AdvTree selected = UI.Get<DevComponents.AdvTree.AdvTree>(dialog, "List_SelectedGroups");
+                    Button remove = UI.Get<Button>(dialog, "btnRemove");
+                    selected.SelectedNode = selected.Nodes.Single(n => n.Text == "Network Team");
+                    remove.PerformClick();
+                    Assert.DoesNotContain(selected.Nodes, n => n.Text == "Network Team");
+                    Assert.False(remove.Enabled);
+                    UI.Call(dialog, "List_AvailableGroups_NodeDoubleClick", available, new DevComponents.AdvTree.TreeNodeMouseEventArgs(group, MouseButtons.Left, 2, 0, 0, 0));
+                    selected.SelectedNode = selected.Nodes.Single(n => n.Text == "Network Team");
+                    Assert.True(remove.Enabled);
                     UI.Get<TextBox>(dialog, "txtUser_DisplayName").Text = "Test Admin (IT)";
                     UI.Get<DevComponents.DotNetBar.ButtonItem>(dialog, "btnSave").RaiseClick();
                 });

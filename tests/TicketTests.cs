@@ -112,6 +112,29 @@ namespace IgnitionDesk.Tests
         }
 
         [Fact]
+        public void Ticket_EmptiedTargetDate_IsMarked_AndCtrlSRefusesToSave()
+        {
+            UI.Run(delegate
+            {
+                int customer = Seed.Customer("Undated");
+                formTicket form = NewTicket(customer);
+                Fill(form, Category("Phone"), "No date");
+                form.Target_Date.Value = DateTime.MinValue;
+
+                UI.Expect("MessageBoxForm", box => UI.Click(box, "OK"));
+                UI.Raise(Program.frmMain, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.S));
+                Assert.Equal("Enter a target date.", UI.Get<ErrorProvider>(form, "ErrorProvider1").GetError(form.Target_Date));
+                Assert.Equal(0, Db.Count("Tickets", "CustomerID=@C", "@C", customer));
+
+                form.Target_Date.Value = DateTime.Today.AddDays(1);
+                UI.Raise(Program.frmMain, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.S));
+                Assert.Equal(1, Db.Count("Tickets", "CustomerID=@C", "@C", customer));
+                form.mCloseReason = formTicket.CloseReason.Saving;
+                form.Close();
+            });
+        }
+
+        [Fact]
         public void Ticket_StatusAndCustomerChange_AreSavedAndAudited()
         {
             UI.Run(delegate
@@ -211,24 +234,34 @@ namespace IgnitionDesk.Tests
             });
         }
 
+        /// <summary>Starts a ticket as the person does: the customer choice opens, the customer is
+        /// chosen, and a new ticket for them opens (and is closed again).</summary>
+        private static void StartsANewTicket(string last, Action start)
+        {
+            int customer = Seed.Customer(last);
+            UI.Expect("formCustomer_Select", dialog =>
+            {
+                foreach (ListViewItem item in UI.Find<ListView>(dialog, "LV_Customers").Items)
+                    item.Selected = item.Name == customer.ToString();
+                UI.Click(dialog, "OK");
+            });
+            start();
+            formTicket started = Program.frmMain.MdiChildren.OfType<formTicket>().Single(t => !t.mTicketID.HasValue);
+            Assert.Equal("Untitled Ticket - Ann " + last, started.Text);
+            started.mCloseReason = formTicket.CloseReason.Saving;
+            started.Close();
+        }
+
         [Fact]
         public void Welcome_BlankTicket_OpensANewTicketForTheChosenCustomer()
         {
-            UI.Run(delegate
-            {
-                int customer = Seed.Customer("Welcomed");
-                UI.Expect("formCustomer_Select", dialog =>
-                {
-                    foreach (ListViewItem item in UI.Find<ListView>(dialog, "LV_Customers").Items)
-                        item.Selected = item.Name == customer.ToString();
-                    UI.Click(dialog, "OK");
-                });
-                UI.Call(Program.frmWelcome, "blankTicket_Click", Program.frmWelcome, EventArgs.Empty);
-                formTicket started = Program.frmMain.MdiChildren.OfType<formTicket>().Single(t => !t.mTicketID.HasValue);
-                Assert.Equal("Untitled Ticket - Ann Welcomed", started.Text);
-                started.mCloseReason = formTicket.CloseReason.Saving;
-                started.Close();
-            });
+            UI.Run(() => StartsANewTicket("Welcomed", () => UI.Call(Program.frmWelcome, "blankTicket_Click", Program.frmWelcome, EventArgs.Empty)));
+        }
+
+        [Fact]
+        public void CtrlN_InTheMainWindow_OpensANewTicketForTheChosenCustomer()
+        {
+            UI.Run(() => StartsANewTicket("Shortcut", () => UI.Raise(Program.frmMain, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.N))));
         }
     }
 }

@@ -110,10 +110,22 @@ namespace DevComponents.AdvTree
     public class NodeCollection : IEnumerable<Node>
     {
         private readonly TreeNodeCollection m_Nodes;
+        private readonly TreeNode m_Parent;
+        private readonly AdvTree m_Tree;
 
-        internal NodeCollection(TreeNodeCollection nodes)
+        internal NodeCollection(TreeNodeCollection nodes, TreeNode parent, AdvTree tree)
         {
             m_Nodes = nodes;
+            m_Parent = parent;
+            m_Tree = tree;
+        }
+
+        /// <summary>Removes nodes through the tree, which reports a selection that went with them.</summary>
+        private void Removing(Action remove)
+        {
+            AdvTree tree = m_Tree ?? m_Parent.TreeView as AdvTree;
+            if (tree != null) tree.RemoveNodes(remove);
+            else remove();
         }
 
         public int Add(Node node)
@@ -131,12 +143,12 @@ namespace DevComponents.AdvTree
 
         public void Remove(Node node)
         {
-            m_Nodes.Remove(node);
+            Removing(delegate { m_Nodes.Remove(node); });
         }
 
         public void Clear()
         {
-            m_Nodes.Clear();
+            Removing(m_Nodes.Clear);
         }
 
         public IEnumerator<Node> GetEnumerator()
@@ -157,7 +169,7 @@ namespace DevComponents.AdvTree
 
         public Node()
         {
-            Nodes = new NodeCollection(base.Nodes);
+            Nodes = new NodeCollection(base.Nodes, this, null);
         }
 
         public new NodeCollection Nodes { get; private set; }
@@ -195,10 +207,11 @@ namespace DevComponents.AdvTree
     {
         private bool m_Suspended;
         private TreeNode m_LastSelected;
+        private bool m_Removing;
 
         public AdvTree()
         {
-            Nodes = new NodeCollection(base.Nodes);
+            Nodes = new NodeCollection(base.Nodes, null, this);
             HideSelection = false;
         }
 
@@ -263,6 +276,26 @@ namespace DevComponents.AdvTree
                 NodeAttached(child);
         }
 
+        /// <summary>Removes nodes; the tree may pass its selection through them while they go,
+        /// which is not reported. Once they are gone a changed selection is reported as DotNetBar
+        /// does: the selected node, or none when it went with them.</summary>
+        internal void RemoveNodes(Action remove)
+        {
+            m_Removing = true;
+            try
+            {
+                remove();
+            }
+            finally
+            {
+                m_Removing = false;
+            }
+            if (base.SelectedNode == m_LastSelected) return;
+            m_LastSelected = base.SelectedNode;
+            AfterNodeSelect?.Invoke(this, new AdvTreeNodeEventArgs(eTreeAction.Code, SelectedNode));
+            SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
+        }
+
         void ISupportInitialize.BeginInit() { }
 
         void ISupportInitialize.EndInit() { }
@@ -279,7 +312,7 @@ namespace DevComponents.AdvTree
             base.OnAfterSelect(e);
             // A click selects the node before NodeClick; the tree's own selection of it after the
             // click is not reported again.
-            if (e.Node == m_LastSelected) return;
+            if (m_Removing || e.Node == m_LastSelected) return;
             m_LastSelected = e.Node;
             eTreeAction action = e.Action == TreeViewAction.ByMouse ? eTreeAction.Mouse
                 : e.Action == TreeViewAction.ByKeyboard ? eTreeAction.Keyboard : eTreeAction.Code;

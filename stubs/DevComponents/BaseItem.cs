@@ -1,9 +1,12 @@
 // Stand-in for the DotNetBar item model (DevComponents.DotNetBar): items are components that a
 // host control lays out, paints and hit-tests, built on Windows Forms.
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar
@@ -337,15 +340,160 @@ namespace DevComponents.DotNetBar
         }
     }
 
-    /// <summary>Shows text markup as plain text: tags are dropped, &lt;br/&gt; and div breaks become new lines.</summary>
+    /// <summary>DotNetBar's text markup: &lt;b&gt;, &lt;i&gt;, &lt;u&gt; and &lt;font color size&gt; format the
+    /// text, &lt;br/&gt; and a &lt;div&gt; break the line, other tags are not shown.</summary>
     internal static class TextMarkup
     {
+        private static readonly Regex s_Tag = new Regex(@"</?[a-zA-Z][^<>]*>");
+        private static readonly Regex s_Token = new Regex(@"<(/?)([a-zA-Z]+)([^<>]*)>|[^<]+|<");
+
+        /// <summary>The text without its tags: &lt;br/&gt; and div breaks become new lines.</summary>
         public static string Strip(string text)
         {
             if (string.IsNullOrEmpty(text) || text.IndexOf('<') < 0) return text ?? "";
-            text = System.Text.RegularExpressions.Regex.Replace(text, @"<br\s*/?>|</div>\s*", "\n", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-            text = System.Text.RegularExpressions.Regex.Replace(text, @"<[^>]*>", "");
+            text = Regex.Replace(text, @"<br\s*/?>|</div>\s*", "\n", RegexOptions.IgnoreCase);
+            text = Regex.Replace(text, @"<[^>]*>", "");
             return text.Replace("\r\n", "\n").Replace("&lt;", "<").Replace("&gt;", ">").Trim();
+        }
+
+        public static bool IsMarkup(string text)
+        {
+            return !string.IsNullOrEmpty(text) && s_Tag.IsMatch(text);
+        }
+
+        /// <summary>A piece of text in one font and colour, placed on its line.</summary>
+        private class Run
+        {
+            public string Text;
+            public Font Font;
+            public Color Color;
+            public Size Size;
+        }
+
+        /// <summary>The lines of runs the markup makes; with a width, words that go past it start a new line.</summary>
+        private static List<List<Run>> Layout(string text, Font font, Color color, int width, Dictionary<string, Font> fonts)
+        {
+            List<List<Run>> lines = new List<List<Run>> { new List<Run>() };
+            int bold = 0, italic = 0, underline = 0, x = 0;
+            float size = font.Size;
+            Stack<Tuple<Color, float>> outer = new Stack<Tuple<Color, float>>();
+            foreach (Match m in s_Token.Matches(text.Replace("\r", "").Replace('\n', ' ')))
+            {
+                string tag = m.Groups[2].Value.ToLowerInvariant();
+                bool end = m.Groups[1].Length > 0;
+                List<Run> line = lines[lines.Count - 1];
+                if (tag == "b") bold += end ? -1 : 1;
+                else if (tag == "i") italic += end ? -1 : 1;
+                else if (tag == "u") underline += end ? -1 : 1;
+                else if (tag == "font" && end && outer.Count > 0)
+                {
+                    color = outer.Peek().Item1;
+                    size = outer.Pop().Item2;
+                }
+                else if (tag == "font" && !end)
+                {
+                    outer.Push(Tuple.Create(color, size));
+                    Match c = Regex.Match(m.Groups[3].Value, "color=\"([^\"]*)\"", RegexOptions.IgnoreCase);
+                    Match s = Regex.Match(m.Groups[3].Value, "size=\"([^\"]*)\"", RegexOptions.IgnoreCase);
+                    float f;
+                    if (c.Success) color = ColorTranslator.FromHtml(c.Groups[1].Value);
+                    if (s.Success && float.TryParse(s.Groups[1].Value, NumberStyles.Float, CultureInfo.InvariantCulture, out f)) size = f;
+                }
+                else if (tag == "br" || (tag == "div" && (end || line.Count > 0)))
+                {
+                    lines.Add(new List<Run>());
+                    x = 0;
+                }
+                else if (tag.Length == 0)
+                {
+                    FontStyle style = (bold > 0 ? FontStyle.Bold : 0) | (italic > 0 ? FontStyle.Italic : 0) | (underline > 0 ? FontStyle.Underline : 0);
+                    string key = style + "/" + size;
+                    Font runFont;
+                    if (!fonts.TryGetValue(key, out runFont)) fonts[key] = runFont = new Font(font.FontFamily, size, style);
+                    // Spaces are measured apart, as a word's measure leaves out the spaces after it.
+                    int space = TextRenderer.MeasureText("x x", runFont, Size.Empty, TextFormatFlags.NoPadding).Width
+                        - TextRenderer.MeasureText("xx", runFont, Size.Empty, TextFormatFlags.NoPadding).Width;
+                    foreach (Match word in Regex.Matches(m.Value.Replace("&lt;", "<").Replace("&gt;", ">").Replace("&amp;", "&"), @"\S+|\s+"))
+                    {
+                        bool blank = word.Value.Trim().Length == 0;
+                        Size wordSize = blank ? new Size(space * word.Length, runFont.Height) : TextRenderer.MeasureText(word.Value, runFont, Size.Empty, TextFormatFlags.NoPadding);
+                        if (width > 0 && x > 0 && !blank && x + wordSize.Width > width)
+                        {
+                            lines.Add(line = new List<Run>());
+                            x = 0;
+                        }
+                        if (x == 0 && blank) continue;
+                        line.Add(new Run { Text = word.Value, Font = runFont, Color = color, Size = wordSize });
+                        x += wordSize.Width;
+                    }
+                }
+            }
+            if (lines.Count > 1 && lines[lines.Count - 1].Count == 0) lines.RemoveAt(lines.Count - 1);
+            return lines;
+        }
+
+        private static int LineHeight(List<Run> line, Font font)
+        {
+            int h = font.Height;
+            foreach (Run run in line)
+                h = Math.Max(h, run.Size.Height);
+            return h;
+        }
+
+        private static int LineWidth(List<Run> line)
+        {
+            int w = 0;
+            foreach (Run run in line)
+                w += run.Size.Width;
+            return w;
+        }
+
+        /// <summary>The size the text takes, a line to each break (plain text as TextRenderer measures it).</summary>
+        public static Size Measure(string text, Font font)
+        {
+            if (!IsMarkup(text)) return TextRenderer.MeasureText(text, font);
+            Dictionary<string, Font> fonts = new Dictionary<string, Font>();
+            int w = 0, h = 0;
+            foreach (List<Run> line in Layout(text, font, Color.Empty, 0, fonts))
+            {
+                w = Math.Max(w, LineWidth(line));
+                h += LineHeight(line, font);
+            }
+            foreach (Font f in fonts.Values)
+                f.Dispose();
+            return new Size(w + font.Height / 3, h);
+        }
+
+        /// <summary>Draws the text in the rectangle as TextRenderer does, formatted by its markup.</summary>
+        public static void Draw(Graphics g, string text, Font font, Rectangle r, Color color, TextFormatFlags flags)
+        {
+            if (!IsMarkup(text))
+            {
+                TextRenderer.DrawText(g, text, font, r, color, flags);
+                return;
+            }
+            r.Inflate(-font.Height / 6, 0);
+            Dictionary<string, Font> fonts = new Dictionary<string, Font>();
+            List<List<Run>> lines = Layout(text, font, color, (flags & TextFormatFlags.WordBreak) != 0 ? r.Width : 0, fonts);
+            int height = 0;
+            foreach (List<Run> line in lines)
+                height += LineHeight(line, font);
+            int y = (flags & TextFormatFlags.VerticalCenter) != 0 ? r.Y + (r.Height - height) / 2 : (flags & TextFormatFlags.Bottom) != 0 ? r.Bottom - height : r.Y;
+            foreach (List<Run> line in lines)
+            {
+                int w = LineWidth(line), h = LineHeight(line, font);
+                int x = (flags & TextFormatFlags.HorizontalCenter) != 0 ? r.X + (r.Width - w) / 2 : (flags & TextFormatFlags.Right) != 0 ? r.Right - w : r.X;
+                foreach (Run run in line)
+                {
+                    if (x < r.Right)
+                        TextRenderer.DrawText(g, run.Text, run.Font, new Rectangle(x, y + h - run.Size.Height, r.Right - x, run.Size.Height), run.Color,
+                            TextFormatFlags.NoPadding | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis);
+                    x += run.Size.Width;
+                }
+                y += h;
+            }
+            foreach (Font f in fonts.Values)
+                f.Dispose();
         }
     }
 

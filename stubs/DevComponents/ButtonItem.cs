@@ -204,7 +204,7 @@ namespace DevComponents.DotNetBar
         public override void RecalcSize()
         {
             Size img = ImageSize;
-            Size text = ShowsText ? TextRenderer.MeasureText(PlainText, ItemFont) : Size.Empty;
+            Size text = ShowsText ? TextMarkup.Measure(Text, ItemFont) : Size.Empty;
             int arrow = ShowsArrow ? ArrowWidth : 0;
             int w, h;
             if (ImageAbove)
@@ -255,7 +255,7 @@ namespace DevComponents.DotNetBar
             if (ShowsText)
             {
                 Color color = !enabled ? SystemColors.GrayText : ForeColor.IsEmpty ? ItemDraw.TextColor(pa.Control) : ForeColor;
-                TextRenderer.DrawText(g, PlainText, ItemFont, textRect, color, flags);
+                TextMarkup.Draw(g, Text, ItemFont, textRect, color, flags);
             }
             if (arrow > 0)
             {

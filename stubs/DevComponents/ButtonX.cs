@@ -173,6 +173,13 @@ namespace DevComponents.DotNetBar
             TextAlign = (ContentAlignment)((1 << col) << (4 * row));
         }
 
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            if (!TextMarkup.IsMarkup(Text)) return base.GetPreferredSize(proposedSize);
+            Size text = TextMarkup.Measure(Text, Font);
+            return new Size(text.Width + Padding.Horizontal, text.Height + Padding.Vertical);
+        }
+
         private void UpdatePadding()
         {
             int w = m_Image == null ? 0 : m_Image.Width + 4, h = m_Image == null ? 0 : m_Image.Height + 4;
@@ -181,9 +188,19 @@ namespace DevComponents.DotNetBar
             Invalidate();
         }
 
+        /// <summary>Text with markup is drawn formatted, never with its tags.</summary>
         protected override void OnPaint(PaintEventArgs e)
         {
-            base.OnPaint(e);
+            if (!TextMarkup.IsMarkup(Text)) base.OnPaint(e);
+            else
+            {
+                int align = (int)TextAlign;
+                TextFormatFlags flags = ((align & 0x444) != 0 ? TextFormatFlags.Right : (align & 0x222) != 0 ? TextFormatFlags.HorizontalCenter : TextFormatFlags.Left)
+                    | (align >= 0x100 ? TextFormatFlags.Bottom : align >= 0x10 ? TextFormatFlags.VerticalCenter : TextFormatFlags.Top)
+                    | (WordWrap ? TextFormatFlags.WordBreak : TextFormatFlags.SingleLine);
+                Rectangle r = new Rectangle(Padding.Left, Padding.Top, Width - Padding.Horizontal, Height - Padding.Vertical);
+                TextMarkup.Draw(e.Graphics, Text, Font, r, Enabled ? ForeColor : SystemColors.GrayText, flags);
+            }
             if (m_Image == null) return;
             int w = m_Image.Width, h = m_Image.Height;
             Point p;
@@ -261,7 +278,7 @@ namespace DevComponents.DotNetBar
                     | (Style.Alignment == StringAlignment.Center ? TextFormatFlags.HorizontalCenter
                     : Style.Alignment == StringAlignment.Far ? TextFormatFlags.Right : TextFormatFlags.Left)
                     | (Style.WordWrap ? TextFormatFlags.WordBreak : TextFormatFlags.SingleLine);
-                TextRenderer.DrawText(e.Graphics, Text, Style.Font ?? Font, textRect, Style.ForeColor.Resolve(ForeColor), flags);
+                TextMarkup.Draw(e.Graphics, Text, Style.Font ?? Font, textRect, Style.ForeColor.Resolve(ForeColor), flags);
             }
         }
     }

@@ -2,7 +2,6 @@
 // collapses to the title and back, and a splitter whose click hides or shows a control.
 using System;
 using System.Drawing;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar
@@ -148,9 +147,8 @@ namespace DevComponents.DotNetBar
                 else
                     ControlPaint.DrawScrollButton(e.Graphics, b, m_Expanded ? ScrollButton.Up : ScrollButton.Down, ButtonState.Flat);
             }
-            string text = Regex.Replace(m_TitleText, "<[^>]*>", "");
             Rectangle textRect = new Rectangle(left, 0, Math.Max(Width - left - right, 0), m_TitleHeight);
-            TextRenderer.DrawText(e.Graphics, text, TitleStyle.Font ?? Font, textRect, TitleStyle.ForeColor.Resolve(ForeColor),
+            TextMarkup.Draw(e.Graphics, m_TitleText, TitleStyle.Font ?? Font, textRect, TitleStyle.ForeColor.Resolve(ForeColor),
                 TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis);
         }
     }

@@ -331,6 +331,56 @@ namespace DevComponents.DotNetBar
             if (item != null && item.Enabled) item.HostClick(this, e.Location);
         }
 
+        private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Form, object> s_ShortcutForms =
+            new System.Runtime.CompilerServices.ConditionalWeakTable<Form, object>();
+
+        /// <summary>Watches the keys pressed in the host's form (its MDI children included), once a form.</summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            Form form = FindForm();
+            object watched;
+            if (form == null || s_ShortcutForms.TryGetValue(form, out watched)) return;
+            s_ShortcutForms.Add(form, form);
+            form.KeyPreview = true;
+            form.KeyDown += Form_KeyDown;
+        }
+
+        /// <summary>A key pressed in the form raises the click of the enabled item, anywhere in the
+        /// form's item hosts, whose Shortcuts hold that key (Ctrl+Shift+N is CtrlShiftN).</summary>
+        private static void Form_KeyDown(object sender, KeyEventArgs e)
+        {
+            eShortcut key;
+            string name = (e.Control ? "Ctrl" : "") + (e.Shift ? "Shift" : "") + (e.Alt ? "Alt" : "") + e.KeyCode;
+            if (e.Handled || !Enum.TryParse(name, out key) || key == eShortcut.None) return;
+            ButtonItem item = FindShortcut(((Control)sender).Controls, key);
+            if (item == null) return;
+            e.Handled = e.SuppressKeyPress = true;
+            item.RaiseClick();
+        }
+
+        private static ButtonItem FindShortcut(Control.ControlCollection controls, eShortcut key)
+        {
+            foreach (Control c in controls)
+            {
+                ItemHostControl host = c as ItemHostControl;
+                ButtonItem item = host != null ? FindShortcut(host.HostItems, key) : null;
+                if ((item = item ?? FindShortcut(c.Controls, key)) != null) return item;
+            }
+            return null;
+        }
+
+        private static ButtonItem FindShortcut(SubItemsCollection items, eShortcut key)
+        {
+            foreach (BaseItem item in items)
+            {
+                ButtonItem button = item as ButtonItem;
+                if (button != null && button.Enabled && button.Shortcuts.Contains(key)) return button;
+                if ((button = FindShortcut(item.SubItems, key)) != null) return button;
+            }
+            return null;
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && m_ToolTip != null) m_ToolTip.Dispose();

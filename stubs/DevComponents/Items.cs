@@ -45,7 +45,7 @@ namespace DevComponents.DotNetBar
 
         public override void RecalcSize()
         {
-            Size text = TextRenderer.MeasureText(PlainText.Length > 0 ? PlainText : " ", LabelFont);
+            Size text = TextMarkup.Measure(PlainText.Length > 0 ? Text : " ", LabelFont);
             int w = Width > 0 ? Width : text.Width + PaddingLeft + PaddingRight + 4;
             int h = Math.Max(text.Height + PaddingTop + PaddingBottom + 4, 20);
             m_Rect = new Rectangle(m_Rect.X, m_Rect.Y, Math.Max(m_Rect.Width, w), h);
@@ -64,7 +64,7 @@ namespace DevComponents.DotNetBar
                 : TextAlignment == StringAlignment.Far ? TextFormatFlags.Right : TextFormatFlags.Left);
             Color color = !Enabled ? SystemColors.GrayText : !ForeColor.IsEmpty && ForeColor.A > 0 ? ForeColor : ItemDraw.TextColor(pa.Control);
             // Text in a transparent colour is not seen (labels used as spacers).
-            if (ForeColor.IsEmpty || ForeColor.A > 0) TextRenderer.DrawText(g, PlainText, LabelFont, text, color, flags);
+            if (ForeColor.IsEmpty || ForeColor.A > 0) TextMarkup.Draw(g, Text, LabelFont, text, color, flags);
             if (BorderType == eBorderType.None) return;
             using (Pen p = new Pen(SingleLineColor.IsEmpty ? SystemColors.ControlDark : SingleLineColor))
             {
