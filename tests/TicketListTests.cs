@@ -46,6 +46,26 @@ namespace IgnitionDesk.Tests
         }
     
         [Fact]
+        public void SavedQuery_DateAddAndDateDiffOnNow_ListTheTicketDueWithinTheWindow()
+        {
+            UI.Run(delegate
+            {
+                int customer = Seed.Customer("Windowed");
+                int soon = Seed.Ticket(customer, "due tomorrow"), later = Seed.Ticket(customer, "due next week");
+                Db.Exec("UPDATE Tickets SET TargetDate=@D WHERE TicketID=@T", "@D", DateTime.Now.AddDays(1), "@T", soon);
+                Db.Exec("UPDATE Tickets SET TargetDate=@D WHERE TicketID=@T", "@D", DateTime.Now.AddDays(7), "@T", later);
+                int query = Db.Insert("INSERT INTO Queries (QueryTitle, QuerySearch) VALUES ('Due in two days', @Q)", "@Q",
+                    "SELECT * FROM Tickets WHERE IsOpen = 1 AND TargetDate < DATEADD(day, 2, '###_CURRENT_DATETIME_###')"
+                    + " AND DATEDIFF(hh, '###_CURRENT_DATETIME_###', TargetDate) > 0");
+
+                Program.frmTicketLists.GetData(query);
+                object[] listed = Program.frmTicketLists.OutlookGrid1.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["TicketID"].Value).ToArray();
+                Assert.Contains(soon, listed);
+                Assert.DoesNotContain(later, listed);
+            });
+        }
+
+        [Fact]
         public void QueryList_AddsToMyListsOnce_RemovesThem_DeletesForEveryone()
         {
             UI.Run(delegate

@@ -113,6 +113,59 @@ namespace SqlServer
         }
     }
 
+    /// <summary>
+    /// T-SQL's DATEADD(part, n, date) on dates as they are stored; the translator gives the part as
+    /// text. Mono.Data.Sqlite registers every class bearing SqliteFunction in the loaded assemblies.
+    /// </summary>
+    [SqliteFunction(Name = "DATEADD", Arguments = 3, FuncType = FunctionType.Scalar)]
+    class DateAdd : SqliteFunction
+    {
+        protected static readonly Dictionary<string, long> Ticks = new Dictionary<string, long>
+        {
+            { "week", 7 * TimeSpan.TicksPerDay }, { "day", TimeSpan.TicksPerDay }, { "hour", TimeSpan.TicksPerHour },
+            { "minute", TimeSpan.TicksPerMinute }, { "second", TimeSpan.TicksPerSecond }
+        };
+
+        public override object Invoke(object[] args)
+        {
+            DateTime date;
+            if (args[1] is DBNull || !Date(args[2], out date))
+                return null;
+            int n = (int)System.Convert.ToDouble(args[1], CultureInfo.InvariantCulture);
+            string part = (string)args[0];
+            date = part == "year" ? date.AddYears(n) : part == "month" ? date.AddMonths(n) : date.AddTicks(n * Ticks[part]);
+            return date.ToString(Translator.DateFormat, CultureInfo.InvariantCulture);
+        }
+
+        protected static bool Date(object value, out DateTime date)
+        {
+            return Translator.TryDate(System.Convert.ToString(value, CultureInfo.InvariantCulture), out date);
+        }
+    }
+
+    /// <summary>T-SQL's DATEDIFF(part, start, end): the number of the part's boundaries crossed, as SQL Server counts.</summary>
+    [SqliteFunction(Name = "DATEDIFF", Arguments = 3, FuncType = FunctionType.Scalar)]
+    class DateDiff : DateAdd
+    {
+        public override object Invoke(object[] args)
+        {
+            DateTime start, end;
+            if (!Date(args[1], out start) || !Date(args[2], out end))
+                return null;
+            return Boundaries(end, (string)args[0]) - Boundaries(start, (string)args[0]);
+        }
+
+        static long Boundaries(DateTime date, string part)
+        {
+            if (part == "year")
+                return date.Year;
+            if (part == "month")
+                return date.Year * 12 + date.Month;
+            // 1 January of year 1 was a Monday: a day more puts the week boundaries on Sundays.
+            return (date.Ticks + (part == "week" ? TimeSpan.TicksPerDay : 0)) / Ticks[part];
+        }
+    }
+
     /// <summary>One client's connection to one database file.</summary>
     class Database : IDisposable
     {

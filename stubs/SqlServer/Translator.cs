@@ -62,6 +62,15 @@ namespace SqlServer
             "yyyy-MM-dd HH:mm:ss.fff", "yyyy-MM-ddTHH:mm:ss", "yyyy-MM-ddTHH:mm:ss.fff"
         };
 
+        /// <summary>The date parts of DATEADD and DATEDIFF, by each name T-SQL gives them.</summary>
+        static readonly Dictionary<string, string> DateParts = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+        {
+            { "year", "year" }, { "yy", "year" }, { "yyyy", "year" }, { "month", "month" }, { "m", "month" }, { "mm", "month" },
+            { "week", "week" }, { "wk", "week" }, { "ww", "week" }, { "day", "day" }, { "d", "day" }, { "dd", "day" },
+            { "hour", "hour" }, { "hh", "hour" }, { "minute", "minute" }, { "mi", "minute" }, { "n", "minute" },
+            { "second", "second" }, { "s", "second" }, { "ss", "second" }
+        };
+
         static readonly HashSet<string> TextTypes = new HashSet<string> { "NVARCHAR", "VARCHAR", "NCHAR", "CHAR", "NTEXT", "TEXT" };
 
         /// <summary>Reads a date written as SQL Server accepts it (US or ISO order) into the stored form.</summary>
@@ -269,6 +278,20 @@ namespace SqlServer
                         token = new Token(TokenKind.Word, "IFNULL");
                     else if (word == "LEN")
                         token = new Token(TokenKind.Word, "LENGTH");
+                    else if ((word == "DATEADD" || word == "DATEDIFF") && after != null && after.IsSymbol("("))
+                    {
+                        // The date part is a bare word in T-SQL; the engine's DATEADD and DATEDIFF take it as text.
+                        int part = Next(tokens, next);
+                        string name;
+                        if (part < 0 || !DateParts.TryGetValue(tokens[part].Text, out name))
+                            throw new SqlFailure(155, 15, "'" + (part < 0 ? "" : tokens[part].Text) + "' is not a recognized " + word.ToLowerInvariant() + " option.");
+                        output.Add(token);
+                        output.Add(after);
+                        output.Add(new Token(TokenKind.String, name));
+                        depth++;
+                        i = part;
+                        continue;
+                    }
                     else if (word == "TOP" && depth == 0 && limit == null && before != null && (before.Is("SELECT") || before.Is("DISTINCT")))
                     {
                         int n = next;
