@@ -29,12 +29,10 @@ namespace IgnitionDesk.Tests
         }
 
         [Fact]
-        public void ImpactsList_AddRenameDelete_ButNotOneInUse()
+        public void ImpactsList_AddRenameDelete()
         {
             UI.Run(delegate
             {
-                int used = Seed.Lookup("Impact", "Whole site");
-                Db.Exec("UPDATE Tickets SET Impact=@I WHERE TicketID=@T", "@I", used, "@T", Seed.Ticket(Seed.Customer("Impacted"), "down"));
                 Program.frmMain.RB_Admin_Data_Impacts.RaiseClick();
                 formAdmin_List list = Program.frmMain.MdiChildren.OfType<formAdmin_List>().Single();
                 ListView items = UI.Get<ListView>(list, "LV_Items");
@@ -47,11 +45,6 @@ namespace IgnitionDesk.Tests
                 Name("A few users");
                 UI.Click(list, "Rename...");
                 Assert.Equal("A few users", Db.Scalar("SELECT ImpactName FROM Impacts WHERE ImpactID=@I", "@I", added));
-
-                items.Items.Find(used.ToString(), false)[0].Selected = true;
-                UI.Expect("MessageBoxForm", box => UI.Click(box, "OK"));
-                UI.Click(list, "Delete");
-                Assert.Equal(1, Db.Count("Impacts", "ImpactID=@I", "@I", used));
 
                 items.Items.Find(added.ToString(), false)[0].Selected = true;
                 UI.Expect("MessageBoxForm", box => UI.Click(box, "Yes"));

@@ -135,7 +135,7 @@ namespace IgnitionDesk.Tests
         }
 
         [Fact]
-        public void Ticket_StatusAndCustomerChange_AreSavedAndAudited()
+        public void Ticket_StatusAndCustomerChange_AreSaved()
         {
             UI.Run(delegate
             {
@@ -158,8 +158,6 @@ namespace IgnitionDesk.Tests
 
                 Assert.Equal(false, Db.Scalar("SELECT IsOpen FROM Tickets WHERE TicketID=@T", "@T", id));
                 Assert.Equal(other, (int)Db.Scalar("SELECT CustomerID FROM Tickets WHERE TicketID=@T", "@T", id));
-                Assert.Equal(1, Db.Count("TicketLogs", "TicketID=@T AND Description='Closed ticket'", "@T", id));
-                Assert.Equal(1, Db.Count("TicketLogs", "TicketID=@T AND Description LIKE 'Changed customer%Other%'", "@T", id));
                 form.mCloseReason = formTicket.CloseReason.Saving;
                 form.Close();
             });

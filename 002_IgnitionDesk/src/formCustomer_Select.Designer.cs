@@ -21,7 +21,6 @@ namespace IgnitionDesk
             this.Label1 = new Label();
             this.txtQuery = new TextBox();
             this.LV_Customers = new ListView();
-            this.btnNew = new Button();
             this.btnOK = new Button();
             this.btnCancel = new Button();
             this.SuspendLayout();
@@ -60,16 +59,6 @@ namespace IgnitionDesk
             this.LV_Customers.SelectedIndexChanged += new System.EventHandler(this.LV_Customers_SelectedIndexChanged);
             this.LV_Customers.DoubleClick += new System.EventHandler(this.LV_Customers_DoubleClick);
             // 
-            // btnNew
-            // 
-            this.btnNew.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            this.btnNew.Location = new Point(12, 326);
-            this.btnNew.Name = "btnNew";
-            this.btnNew.Size = new Size(110, 23);
-            this.btnNew.TabIndex = 2;
-            this.btnNew.Text = "New Customer...";
-            this.btnNew.Click += new System.EventHandler(this.btnNew_Click);
-            // 
             // btnOK
             // 
             this.btnOK.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
@@ -101,7 +90,6 @@ namespace IgnitionDesk
             this.Controls.Add(this.Label1);
             this.Controls.Add(this.txtQuery);
             this.Controls.Add(this.LV_Customers);
-            this.Controls.Add(this.btnNew);
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.btnCancel);
             this.MaximizeBox = false;
@@ -118,7 +106,6 @@ namespace IgnitionDesk
         internal Label Label1;
         internal TextBox txtQuery;
         internal ListView LV_Customers;
-        internal Button btnNew;
         internal Button btnOK;
         internal Button btnCancel;
     }

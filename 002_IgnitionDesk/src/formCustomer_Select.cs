@@ -2,13 +2,11 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using IgnitionDesk.Administration;
 
 namespace IgnitionDesk
 {
     /// <summary>
-    /// Lets the person pick the customer a new ticket is for. CustomerID holds the choice after
-    /// OK; the customer can also be created here first.
+    /// Lets the person pick the customer a new ticket is for. CustomerID holds the choice after OK.
     /// </summary>
     public partial class formCustomer_Select : DevComponents.DotNetBar.Office2007Form
     {
@@ -73,26 +71,6 @@ namespace IgnitionDesk
             CustomerID = Convert.ToInt32(LV_Customers.SelectedItems[0].Name);
             DialogResult = DialogResult.OK;
             Close();
-        }
-
-        private void btnNew_Click(object sender, EventArgs e)
-        {
-            using (formCustomer frmCustomer = new formCustomer(null))
-            {
-                if (frmCustomer.ShowDialog(this) != DialogResult.OK || !frmCustomer.CustomerID.HasValue)
-                {
-                    return;
-                }
-                // Show the whole list again with the new customer chosen.
-                txtQuery.Text = "";
-                FillCustomers(LV_Customers, "");
-                ListViewItem[] found = LV_Customers.Items.Find(frmCustomer.CustomerID.Value.ToString(), false);
-                if (found.Length > 0)
-                {
-                    found[0].Selected = true;
-                    found[0].EnsureVisible();
-                }
-            }
         }
     }
 }

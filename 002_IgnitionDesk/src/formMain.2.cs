@@ -78,7 +78,6 @@ namespace IgnitionDesk
             }
 
             LoadRecentTickets();
-            RB_ES_LANDesk.Enabled = DataQuery.GetField("Configurations", "ConfigValue", "ConfigName='LANDesk_Connection'") != null;
 
             Program.frmTicketLists = new formTicketLists();
             RB_View_ShowHide_TicketLists.Checked = true;
@@ -740,7 +739,6 @@ namespace IgnitionDesk
                     {
                         SelectedUserNode user = (SelectedUserNode)node;
                         Assignments.NewAssignment(ticket.mTicketID.Value, user.UserID, user.GroupID);
-                        Audit.RecordAction(ticket.mTicketID.Value, Properties.Settings.Default.UserID, "Assigned ticket to " + user.Text);
                     }
                     ticket.LoadAssignments();
                 }

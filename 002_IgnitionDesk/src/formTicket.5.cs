@@ -45,15 +45,13 @@ namespace IgnitionDesk
 		/// <summary>
 		/// Writes the form's fields into the ticket's Tickets row: a new row when mTicketID is null
 		/// (its TicketID then goes into mTicketID), the existing row otherwise. The shown journal
-		/// and assignment notes are saved too, and each action goes into the audit log. Callers
-		/// check CanSave first. While the form is closing it is not filled again.
+		/// and assignment notes are saved too, and a new ticket's creation goes into the audit log.
+		/// Callers check CanSave first. While the form is closing it is not filled again.
 		/// </summary>
 		public void SaveTicket()
 		{
 			int userID = Properties.Settings.Default.UserID;
 			bool isNew = mTicketID.HasValue == false;
-			bool wasOpen = true;
-			int oldCustomerID = mCustomer.ID;
 			// The target is the day of Target_Date at the time of Target_Time.
 			DateTime target = Target_Date.Value.Date + Target_Time.Value.TimeOfDay;
 
@@ -65,9 +63,6 @@ namespace IgnitionDesk
 				cmd.Parameters.AddWithValue("@TRACKER", userID);
 				cmd.Parameters.AddWithValue("@TRACKERDATE", DateTime.Now);
 			} else {
-				// The stored state is read first, so the audit log can say what changed.
-				wasOpen = Convert.ToBoolean(DataQuery.GetField("Tickets", "IsOpen", "TicketID='" + mTicketID + "'"));
-				oldCustomerID = Convert.ToInt32(DataQuery.GetField("Tickets", "CustomerID", "TicketID='" + mTicketID + "'"));
 				cmd = new SqlCommand("UPDATE Tickets SET CustomerID=@CID, TicketIncident=@INCIDENT, Category=@CAT, Priority=@PRI, Impact=@IMP, Source=@SRC, " +
 					"TargetDate=@TARGET, IsOpen=@OPEN, Rating=@RATING WHERE TicketID=@TID", cn);
 				cmd.Parameters.AddWithValue("@TID", mTicketID.Value);
@@ -92,14 +87,6 @@ namespace IgnitionDesk
 
 			if (isNew) {
 				Audit.RecordAction(mTicketID.Value, userID, "Created ticket");
-			} else {
-				Audit.RecordAction(mTicketID.Value, userID, "Saved ticket");
-				if (wasOpen != btnTicketStatus.Checked) {
-					Audit.RecordAction(mTicketID.Value, userID, btnTicketStatus.Checked ? "Reopened ticket" : "Closed ticket");
-				}
-				if (oldCustomerID != mCustomer.ID) {
-					Audit.RecordAction(mTicketID.Value, userID, "Changed customer to '" + mCustomer.FullName + "'");
-				}
 			}
 
 			// The journal and the assignment on show keep the notes typed into them.

@@ -166,19 +166,6 @@ namespace IgnitionDesk.Administration
             }
             ListViewItem item = LV_Items.SelectedItems[0];
             int id = Convert.ToInt32(item.Name);
-
-            // A row that tickets still use stays, so no ticket is left pointing at nothing.
-            SqlConnection sqlCon = new SqlConnection(Variables.IgnitionDeskDB);
-            SqlCommand countCmd = new SqlCommand("SELECT COUNT(*) FROM Tickets WHERE " + mItem + "=@ID", sqlCon);
-            countCmd.Parameters.AddWithValue("@ID", id);
-            sqlCon.Open();
-            int used = Convert.ToInt32(countCmd.ExecuteScalar());
-            sqlCon.Close();
-            if (used > 0)
-            {
-                MessageBox.Show("\"" + item.Text + "\" is used by " + used + " ticket(s) and cannot be deleted. Rename it instead.", mTable, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                return;
-            }
             if (MessageBox.Show("Delete \"" + item.Text + "\"?", mTable, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 Execute("DELETE FROM " + mTable + " WHERE " + mItem + "ID=@ID", null, id);

@@ -116,11 +116,6 @@ namespace IgnitionDesk.Dialogs
             {
                 return;
             }
-            if (!Users.IsAdmin())
-            {
-                MessageBox.Show("Only an administrator can delete a query.", "Queries", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                return;
-            }
             if (MessageBox.Show("Delete the query \"" + LV_Queries.SelectedItems[0].Text + "\" for every user?", "Queries", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
             {
                 return;
