@@ -55,6 +55,26 @@ namespace IgnitionDesk.Tests
         }
 
         [Fact]
+        public void Categories_RenamedAndUncheckedInTheTree_AreStored()
+        {
+            int category = Db.Insert("INSERT INTO Categories (CategoryName, Selectable) VALUES ('Scanners', 1)");
+            UI.Run(delegate
+            {
+                UI.Expect("formAdmin_Categories", dialog =>
+                {
+                    formAdmin_Categories admin = (formAdmin_Categories)dialog;
+                    DevComponents.AdvTree.Node node = admin.AdvTree1.FindNodeByName("CatNode_" + category);
+                    UI.Raise(admin.AdvTree1, "OnAfterLabelEdit", new NodeLabelEditEventArgs(node, "Document scanners"));
+                    node.Checked = false;
+                    admin.Close();
+                });
+                Program.frmMain.RB_Admin_Data_Categories.RaiseClick();
+            });
+            Assert.Equal("Document scanners", Db.Scalar("SELECT CategoryName FROM Categories WHERE CategoryID=@C", "@C", category));
+            Assert.Equal(false, Db.Scalar("SELECT Selectable FROM Categories WHERE CategoryID=@C", "@C", category));
+        }
+
+        [Fact]
         public void Options_SaveTheConnection_AndFillAnEmptyShare()
         {
             string share = Path.Combine(m_Program.Folder, "newshare");

@@ -52,6 +52,12 @@ namespace IgnitionDesk.Tests
                 Assignments.ResolveAssignment(mine, 45, 0);
                 Assert.Equal(45, Column(mine, "ResolvedTime"));
                 Assert.IsType<DateTime>(Column(mine, "ResolvedDate"));
+                // My resolved assignment, read first, does not keep a newer one from being acknowledged.
+                Assignments.NewAssignment(ticket, me, group);
+                int newer = Convert.ToInt32(Db.Scalar("SELECT MAX(AssignmentID) FROM Assignments WHERE TicketID=@T", "@T", ticket));
+                Program.frmMain.RB_Ticket_Assignments_Acknowledge.RaiseClick();
+                Assert.IsType<DateTime>(Column(newer, "AcknowledgeDate"));
+                Assignments.DeleteAssignment(newer);
                 Assignments.ClearResolution(mine);
                 Assert.IsType<DBNull>(Column(mine, "ResolvedDate"));
                 Assert.IsType<DBNull>(Column(mine, "ResolvedTime"));

@@ -39,6 +39,19 @@ namespace IgnitionDesk.Tests
             Assert.Equal(new object[] { second, third, first }, items.Select(i => i.Tag).ToArray());
             Assert.True(items[0].IsPinned);
             Assert.Equal(3, Db.Count("RecentTickets", "UserID=@U", "@U", Properties.Settings.Default.UserID));
+
+            // Recording a ticket gives its connections back: a pool of two is enough, time after time.
+            string database = Variables.IgnitionDeskDB;
+            Variables.IgnitionDeskDB = database + "Max Pool Size=2;Connect Timeout=2;";
+            try
+            {
+                for (int i = 0; i < 3; i++)
+                    Program.frmMain.AddRecentTicket(third);
+            }
+            finally
+            {
+                Variables.IgnitionDeskDB = database;
+            }
             });
         }
     }

@@ -20,12 +20,13 @@ namespace IgnitionDesk.Tests
             return Db.Insert("INSERT INTO " + table + "s (" + table + "Name) VALUES (@N)", "@N", name);
         }
 
-        public static int Ticket(int customerID, string incident)
+        /// <summary>A ticket; with a number, the ticket takes that number.</summary>
+        public static int Ticket(int customerID, string incident, int? number = null)
         {
             int category = Db.Insert("INSERT INTO Categories (CategoryName, Selectable) VALUES ('Printers', 1)");
-            return Db.Insert("INSERT INTO Tickets (CustomerID, TicketIncident, Category, Priority, Impact, Source, TargetDate, TrackerID)"
-                + " VALUES (@C, @I, @Cat, @P, @Im, @S, @T, @U)",
-                "@C", customerID, "@I", incident, "@Cat", category, "@P", Db.Insert("INSERT INTO Priorities (PriorityName, TargetDate, TargetTime) VALUES ('High', 1, 2)"),
+            return Db.Insert("INSERT INTO Tickets (" + (number.HasValue ? "TicketID, " : "") + "CustomerID, TicketIncident, Category, Priority, Impact, Source, TargetDate, TrackerID)"
+                + " VALUES (" + (number.HasValue ? "@N, " : "") + "@C, @I, @Cat, @P, @Im, @S, @T, @U)",
+                "@N", number, "@C", customerID, "@I", incident, "@Cat", category, "@P", Db.Insert("INSERT INTO Priorities (PriorityName, TargetDate, TargetTime) VALUES ('High', 1, 2)"),
                 "@Im", Lookup("Impact", "Single user"), "@S", Lookup("Source", "Phone"), "@T", DateTime.Now.AddDays(1), "@U", Properties.Settings.Default.UserID);
         }
     }

@@ -176,6 +176,14 @@ namespace IgnitionDesk.Tests
                 Assert.Contains("Reset for Ann Template (template) in Finance", form.HtmlEditorControl_Incident.InnerText);
                 form.mCloseReason = formTicket.CloseReason.Saving;
                 form.Close();
+
+                // A username with no domain before it is the user name as a whole.
+                Db.Exec("UPDATE Customers SET DomainUsername='tplain' WHERE CustomerID=@C", "@C", customer);
+                formTicket plain = NewTicket(customer);
+                Fill(plain, category, null);
+                Assert.Contains("Reset for Ann Template (tplain) in Finance", plain.HtmlEditorControl_Incident.InnerText);
+                plain.mCloseReason = formTicket.CloseReason.Saving;
+                plain.Close();
             });
         }
     
@@ -204,6 +212,53 @@ namespace IgnitionDesk.Tests
             });
         }
     
+        [Fact]
+        public void TicketsAndJournalsNumberedAbove32767_OpenFromTheLists_AndTheJournalsPage()
+        {
+            UI.Run(delegate
+            {
+                int ticket = Seed.Ticket(Seed.Customer("Numbered"), "Monitor flickers", 40000);
+                foreach (int journal in new[] { 40001, 40002 })
+                    Db.Exec("INSERT INTO Journals (JournalID, TicketID, Title, ExternalNotes, CreatedBy, CreatedDate) VALUES (@J, @T, 'Visit', '<p>Seen</p>', 1, @D)",
+                        "@J", journal, "@T", ticket, "@D", DateTime.Now);
+                try
+                {
+                    // From the recent tickets; its journals page forward, each saved on the way.
+                    Program.frmMain.AddRecentTicket(ticket);
+                    UI.Call(Program.frmMain, "LoadRecentTickets");
+                    Program.frmMain.RecentTicket_Click(Program.frmMain.galleryContainer2.SubItems.Cast<DevComponents.DotNetBar.BaseItem>()
+                        .OfType<TorriDor.UI.RecentItem>().Single(i => (int)i.Tag == ticket), EventArgs.Empty);
+                    formTicket form = Program.frmMain.FindTicketForm(ticket);
+                    UI.Call(form, "IC_Journal_Navigate_Next_Click", form, EventArgs.Empty);
+                    Assert.Equal("Journal 2 of 2", form.btnJournal_List.Text);
+                    form.mCloseReason = formTicket.CloseReason.Saving;
+                    form.Close();
+
+                    // From a link in another program; a link without a number is passed over.
+                    Program.frmMain.InstanceActivate(new Microsoft.VisualBasic.ApplicationServices.StartupNextInstanceEventArgs(
+                        new System.Collections.ObjectModel.ReadOnlyCollection<string>(new[] { "ignitiondesk:Ticket" }), false));
+                    Program.frmMain.InstanceActivate(new Microsoft.VisualBasic.ApplicationServices.StartupNextInstanceEventArgs(
+                        new System.Collections.ObjectModel.ReadOnlyCollection<string>(new[] { "ignitiondesk:Ticket?" + ticket }), false));
+                    form = Program.frmMain.FindTicketForm(ticket);
+                    form.mCloseReason = formTicket.CloseReason.Saving;
+                    form.Close();
+
+                    // From a double click in the ticket lists.
+                    int query = Db.Insert("INSERT INTO Queries (QueryTitle, QuerySearch) VALUES ('Numbered', @Q)", "@Q", "SELECT * FROM Tickets WHERE TicketID=" + ticket);
+                    Program.frmTicketLists.GetData(query);
+                    UI.Call(Program.frmTicketLists, "OutlookGrid1_CellMouseDoubleClick", Program.frmTicketLists.OutlookGrid1,
+                        new DataGridViewCellMouseEventArgs(0, 0, 1, 1, new MouseEventArgs(MouseButtons.Left, 2, 1, 1, 0)));
+                    form = Program.frmMain.FindTicketForm(ticket);
+                    form.mCloseReason = formTicket.CloseReason.Saving;
+                    form.Close();
+                }
+                finally
+                {
+                    Db.Exec("DELETE FROM Journals WHERE TicketID=@T; DELETE FROM RecentTickets WHERE TicketID=@T; DELETE FROM Tickets WHERE TicketID=@T; DELETE FROM Queries WHERE QueryTitle='Numbered'", "@T", ticket);
+                }
+            });
+        }
+
         [Fact]
         public void FormatText_RibbonCommands_FormatTheSelectedIncidentText()
         {

@@ -83,6 +83,10 @@ namespace IgnitionDesk
             {
                 return false;
             }
+            finally
+            {
+                _pingSender.Dispose();
+            }
         }
     }
 }

@@ -137,6 +137,7 @@ namespace IgnitionDesk
                     }
                 }
             }
+            sqlConnection1.Close();
         }
 
         /// <summary>
@@ -203,17 +204,15 @@ namespace IgnitionDesk
         {
             TorriDor.UI.RecentItem recentItem = (TorriDor.UI.RecentItem)sender;
 
-            // Tag is converted to a 16-bit value, so ticket IDs above 32767 cannot be opened from
-            // this list.
-            if (FindTicketForm(Convert.ToInt16(recentItem.Tag)) == null)
+            if (FindTicketForm(Convert.ToInt32(recentItem.Tag)) == null)
             {
-                formTicket form = new formTicket(Convert.ToInt16(recentItem.Tag));
+                formTicket form = new formTicket(Convert.ToInt32(recentItem.Tag));
                 form.MdiParent = this;
                 form.Show();
             }
             else
             {
-                FindTicketForm(Convert.ToInt16(recentItem.Tag)).Activate();
+                FindTicketForm(Convert.ToInt32(recentItem.Tag)).Activate();
             }
         }
 
@@ -245,12 +244,11 @@ namespace IgnitionDesk
             if (e.KeyCode == Keys.Return)
             {
                 IgnitionDesk.Data.TicketCollection colTickets = new IgnitionDesk.Data.TicketCollection();
-                short ticketNumber;
+                int ticketNumber;
 
-                // The text must parse as a short and name an existing ticket. Empty text,
-                // non-numeric text and values outside -32768..32767 all fail TryParse and show the
-                // error message.
-                if (short.TryParse(cbi_GoToTicket.ComboBoxEx.Text, out ticketNumber) == false || colTickets.Exists(ticketNumber) == false)
+                // The text must parse as a number and name an existing ticket. Empty text and
+                // non-numeric text fail TryParse and show the error message.
+                if (int.TryParse(cbi_GoToTicket.ComboBoxEx.Text, out ticketNumber) == false || colTickets.Exists(ticketNumber) == false)
                 {
                     MessageBox.Show("Invalid ticket number. Please try again.", "TorriDor IgnitionDesk", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
@@ -258,15 +256,15 @@ namespace IgnitionDesk
                 {
                     // The text is parsed again here. It is the same text that passed TryParse
                     // above, so this conversion cannot fail at this point.
-                    if (FindTicketForm(Convert.ToInt16(cbi_GoToTicket.ComboBoxEx.Text)) == null)
+                    if (FindTicketForm(Convert.ToInt32(cbi_GoToTicket.ComboBoxEx.Text)) == null)
                     {
-                        formTicket form = new formTicket(Convert.ToInt16((cbi_GoToTicket.ComboBoxEx.Text)));
+                        formTicket form = new formTicket(Convert.ToInt32((cbi_GoToTicket.ComboBoxEx.Text)));
                         form.MdiParent = Program.frmMain;
                         form.Show();
                     }
                     else
                     {
-                        FindTicketForm(Convert.ToInt16((cbi_GoToTicket.ComboBoxEx.Text))).Activate();
+                        FindTicketForm(Convert.ToInt32((cbi_GoToTicket.ComboBoxEx.Text))).Activate();
                     }
                 }
             }
@@ -320,23 +318,25 @@ namespace IgnitionDesk
                         if (strItems[0] == strIgnitionDeskProtocol + "Ticket" | strItems[0] == strIgnitionDeskProtocol + "ticket")
                         {
                             IgnitionDesk.Data.TicketCollection colTickets = new IgnitionDesk.Data.TicketCollection();
-                            // If the ticket does not exist, the method returns at once, so any
-                            // later arguments on the same command line are not processed.
-                            if (colTickets.Exists(Convert.ToInt16(strItems[1])) == false)
+                            int ticketNumber;
+                            // If there is no ticket number or the ticket does not exist, the method
+                            // returns at once, so any later arguments on the same command line are
+                            // not processed.
+                            if (strItems.Length < 2 || int.TryParse(strItems[1], out ticketNumber) == false || colTickets.Exists(ticketNumber) == false)
                             {
                                 return;
                             }
                             else
                             {
-                                if (FindTicketForm(Convert.ToInt16(strItems[1])) == null)
+                                if (FindTicketForm(Convert.ToInt32(strItems[1])) == null)
                                 {
-                                    formTicket form = new formTicket(Convert.ToInt16(strItems[1]));
+                                    formTicket form = new formTicket(Convert.ToInt32(strItems[1]));
                                     form.MdiParent = this;
                                     form.Show();
                                 }
                                 else
                                 {
-                                    FindTicketForm(Convert.ToInt16(strItems[1])).Activate();
+                                    FindTicketForm(Convert.ToInt32(strItems[1])).Activate();
                                 }
                             }
                         }

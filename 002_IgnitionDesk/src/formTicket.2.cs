@@ -281,6 +281,7 @@ namespace IgnitionDesk
                     Program.frmMain.RB_ES_ActiveDirectory_Unlock.Enabled = true;
                 }
 
+                Program.frmMain.RB_ES_ActiveDirectory.Enabled = true;
                 Program.frmMain.RB_ES_ActiveDirectory.RecalcLayout();
 			} catch {
 				// Any failure, such as a malformed username or a directory lookup error, disables
@@ -302,11 +303,11 @@ namespace IgnitionDesk
 
 		private void BarTicket_MapCustomer_Click(object sender, EventArgs e)
 		{
-			string sAddress = mCustomer.Address;
-			string sCity = mCustomer.City;
-			string sState = mCustomer.State;
+			string sAddress = Uri.EscapeDataString(mCustomer.Address);
+			string sCity = Uri.EscapeDataString(mCustomer.City);
+			string sState = Uri.EscapeDataString(mCustomer.State);
 			string sZIP = mCustomer.ZIPCode.ToString();
-			string sCountry = mCustomer.Country;
+			string sCountry = Uri.EscapeDataString(mCustomer.Country);
 			// The address parts go into the map query twice: once joined as one search string and
 			// once as separate o1 to o5 fields.
 			System.Diagnostics.Process.Start("http://maps.live.com/?v=2&where1=" + sAddress + ", " + sCity + ", " + sState + " " + sZIP + ", " + sCountry + "&encType=1&mkt=1033&o1=" + sAddress + "&o2=" + sCity + "&o3=" + sState + "&o4=" + sZIP + "&o5=" + sCountry);

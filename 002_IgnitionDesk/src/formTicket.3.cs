@@ -130,17 +130,19 @@ namespace IgnitionDesk
 					sqlComm.Parameters.AddWithValue("@TID", mTicket.ID);
 					sqlComm.Parameters.AddWithValue("@TITLE", JournalForm.Title);
 
-					// === Open
-					sqlConnDB.Open();
+					using ( sqlConnDB ) {
+						// === Open
+						sqlConnDB.Open();
 
-					// === Write data
-					sqlComm.ExecuteNonQuery();
+						// === Write data
+						sqlComm.ExecuteNonQuery();
 
-					// === Close Comm
-					sqlConnDB.Close();
+						// === Close Comm
+						sqlConnDB.Close();
+					}
 
 					// === Record action
-					Audit.RecordAction(Convert.ToInt16(mTicket.ID), Properties.Settings.Default.UserID, "Created journal '" + JournalForm.Title + "'");
+					Audit.RecordAction(Convert.ToInt32(mTicket.ID), Properties.Settings.Default.UserID, "Created journal '" + JournalForm.Title + "'");
 
 					// === LoadJournals
 					LoadJournals();
@@ -159,7 +161,7 @@ namespace IgnitionDesk
 			foreach ( ButtonItem Item in btnJournal_List.SubItems ) {
 				if ( Item.Checked ) {
 					// === Update journal
-					SaveJournal(Convert.ToInt16(Item.Name), HtmlEditorControl_Journal_External.InnerHtml);
+					SaveJournal(Convert.ToInt32(Item.Name), HtmlEditorControl_Journal_External.InnerHtml);
 					int NextItem = Convert.ToInt16(Item.Tag) + 1;
 					foreach ( ButtonItem SubItem in btnJournal_List.SubItems ) {
 						if ( Convert.ToInt16(SubItem.Tag) == NextItem ) {
@@ -176,7 +178,7 @@ namespace IgnitionDesk
 			foreach ( ButtonItem Item in btnJournal_List.SubItems ) {
 				if ( Item.Checked ) {
 					// === Update journal
-					SaveJournal(Convert.ToInt16(Item.Name), HtmlEditorControl_Journal_External.InnerHtml);
+					SaveJournal(Convert.ToInt32(Item.Name), HtmlEditorControl_Journal_External.InnerHtml);
 					int NextItem = Convert.ToInt16(Item.Tag) - 1;
 					foreach ( ButtonItem SubItem in btnJournal_List.SubItems ) {
 						if ( Convert.ToInt16(SubItem.Tag) == NextItem ) {
@@ -202,8 +204,8 @@ namespace IgnitionDesk
 			}
 			foreach ( ButtonItem Item in btnJournal_List.SubItems ) {
 				if ( Item.Checked ) {
-					Journals.DeleteJournal(Convert.ToInt16(Item.Name));
-					Audit.RecordAction(Convert.ToInt16(mTicket.ID), Properties.Settings.Default.UserID, "Deleted Journal");
+					Journals.DeleteJournal(Convert.ToInt32(Item.Name));
+					Audit.RecordAction(Convert.ToInt32(mTicket.ID), Properties.Settings.Default.UserID, "Deleted Journal");
 				}
 			}
 			// === Load records
@@ -228,7 +230,7 @@ namespace IgnitionDesk
 			} else if ( OfficeUtils.GetApplicationVersion(OfficeUtils.eOfficeApp.eOfficeApp_Outlook).ToString() == "eOfficeVersion_2003" ) {
 
 			} else {
-				Process.Start("mailto:" + mCustomer.Email + "?subject=Ticket%20#" + mTicket.ID + " - " + LabelItem_JournalTitle.Text);
+				Process.Start("mailto:" + mCustomer.Email + "?subject=" + Uri.EscapeDataString("Ticket #" + mTicket.ID + " - " + LabelItem_JournalTitle.Text));
 			}
 		}
 
@@ -272,7 +274,16 @@ namespace IgnitionDesk
 			} else if ( OfficeUtils.GetApplicationVersion(OfficeUtils.eOfficeApp.eOfficeApp_Outlook).ToString() == "eOfficeVersion_2003" ) {
 
 			} else {
-				Process.Start("mailto:" + mCustomer.Email + "?subject=Ticket%20#" + mTicket.ID + " - " + LabelItem_JournalTitle.Text);
+				// === Assign Valid recipients: the assignees, not the customer
+				var sbAssignees = new System.Text.StringBuilder();
+				var dadpAssignees = new SqlDataAdapter("SELECT Users.Email FROM Assignments INNER JOIN Users ON Users.UserID=Assignments.UserID WHERE Assignments.TicketID=@TID", Variables.IgnitionDeskDB);
+				dadpAssignees.SelectCommand.Parameters.AddWithValue("@TID", mTicket.ID);
+				var tblAssignees = new DataTable();
+				dadpAssignees.Fill(tblAssignees);
+				foreach ( DataRow DItem in tblAssignees.Rows ) {
+					sbAssignees.Append(DItem["Email"] + ",");
+				}
+				Process.Start("mailto:" + sbAssignees + "?subject=" + Uri.EscapeDataString("Ticket #" + mTicket.ID + " - " + LabelItem_JournalTitle.Text));
 			}
 		}
 
@@ -291,14 +302,16 @@ namespace IgnitionDesk
 			sqlComm.Parameters.AddWithValue("@AssignmentID", AssignmentID);
 			sqlComm.Parameters.AddWithValue("@NOTES", Notes);
 
-			// === Open
-			sqlConnDB.Open();
+			using ( sqlConnDB ) {
+				// === Open
+				sqlConnDB.Open();
 
-			// === Write data
-			sqlComm.ExecuteNonQuery();
+				// === Write data
+				sqlComm.ExecuteNonQuery();
 
-			// === Close Comm
-			sqlConnDB.Close();
+				// === Close Comm
+				sqlConnDB.Close();
+			}
 		}
 		public void LoadAssignments()
 		{

@@ -196,7 +196,7 @@ namespace IgnitionDesk
                     foreach (Node N in Assignee_Select.List_SelectedUsers.Nodes)
                     {
                         SelectedUserNode SUN = (SelectedUserNode)N;
-                        Data.Assignments.NewAssignment(Convert.ToInt16(this.mTicketID), Convert.ToInt16(SUN.UserID), Convert.ToInt16(SUN.GroupID));
+                        Data.Assignments.NewAssignment(Convert.ToInt32(this.mTicketID), Convert.ToInt32(SUN.UserID), Convert.ToInt32(SUN.GroupID));
                     }
 
                     this.LoadAssignments();
@@ -212,9 +212,9 @@ namespace IgnitionDesk
                 {
                     // Every checked assignment has its resolution cleared and its notes saved from
                     // the single shared notes box.
-                    Data.Assignments.ClearResolution(Convert.ToInt16(A.Name));
-                    SaveAssignment(Convert.ToInt16(A.Name), this.txtAssignment_Notes.Text);
-                    Data.Audit.RecordAction(Convert.ToInt16(this.mTicketID), Settings.Default.UserID, "Cleared Assignment Resolution");
+                    Data.Assignments.ClearResolution(Convert.ToInt32(A.Name));
+                    SaveAssignment(Convert.ToInt32(A.Name), this.txtAssignment_Notes.Text);
+                    Data.Audit.RecordAction(Convert.ToInt32(this.mTicketID), Settings.Default.UserID, "Cleared Assignment Resolution");
                 }
             }
 
@@ -223,9 +223,8 @@ namespace IgnitionDesk
 
         private void txtAssignment_Email_ButtonCustomClick(object sender, EventArgs e)
         {
-            // The ticket number goes into the subject line. "%20" encodes the space for the mailto
-            // URI.
-            Process.Start("mailto:" + this.txtAssignment_Email.Text + "?subject=Ticket%20#" + this.mTicketID);
+            // The ticket number goes into the subject line, encoded for the mailto URI.
+            Process.Start("mailto:" + this.txtAssignment_Email.Text + "?subject=" + Uri.EscapeDataString("Ticket #" + this.mTicketID));
         }
 
         private void TI_Assignments_Click(object sender, EventArgs e)
@@ -237,7 +236,7 @@ namespace IgnitionDesk
         {
             foreach (ButtonItem A in this.btnAssignment_List.SubItems)
             {
-                if (A.Checked) { IgnitionDesk.Data.Assignments.AcknowledgeAssignment(Convert.ToInt16(A.Name)); Data.Audit.RecordAction(this.mTicket.ID, Settings.Default.UserID, "Acknowledged Assignment"); }
+                if (A.Checked) { IgnitionDesk.Data.Assignments.AcknowledgeAssignment(Convert.ToInt32(A.Name)); Data.Audit.RecordAction(this.mTicket.ID, Settings.Default.UserID, "Acknowledged Assignment"); }
             }
 
             this.LoadAssignments();
@@ -252,7 +251,7 @@ namespace IgnitionDesk
                     foreach (Node N in Assignee_Select.List_SelectedUsers.Nodes)
                     {
                         SelectedUserNode SUN = (SelectedUserNode)N;
-                        Data.Assignments.NewAssignment(Convert.ToInt16(this.mTicketID), Convert.ToInt16(SUN.UserID),Convert.ToInt16(SUN.GroupID));
+                        Data.Assignments.NewAssignment(Convert.ToInt32(this.mTicketID), Convert.ToInt32(SUN.UserID),Convert.ToInt32(SUN.GroupID));
                     }
 
                     this.LoadAssignments();
@@ -320,13 +319,12 @@ namespace IgnitionDesk
             {
                 if (A.Checked)
                 {
-                    // Convert.ToInt16 throws OverflowException for IDs or minutes above 32767, and
-                    // FormatException for text that is not a number.
-                    Data.Assignments.ResolveAssignment(Convert.ToInt16(A.Name), Convert.ToInt16(this.txtAssignment_TimeSpent.Value.ToString()), Convert.ToInt16(((ComboItem)this.txtAssignment_LinkedJournal.SelectedItem).Tag));
+                    // Convert.ToInt32 throws FormatException for text that is not a number.
+                    Data.Assignments.ResolveAssignment(Convert.ToInt32(A.Name), Convert.ToInt32(this.txtAssignment_TimeSpent.Value.ToString()), Convert.ToInt32(((ComboItem)this.txtAssignment_LinkedJournal.SelectedItem).Tag));
                     // The resolution is written before the notes are saved, and the audit entry is
                     // recorded after both.
-                    SaveAssignment(Convert.ToInt16(A.Name), this.txtAssignment_Notes.Text);
-                    Data.Audit.RecordAction(Convert.ToInt16(this.mTicket.ID), Settings.Default.UserID, "Resolved Assignment");
+                    SaveAssignment(Convert.ToInt32(A.Name), this.txtAssignment_Notes.Text);
+                    Data.Audit.RecordAction(Convert.ToInt32(this.mTicket.ID), Settings.Default.UserID, "Resolved Assignment");
                 }
             }
 

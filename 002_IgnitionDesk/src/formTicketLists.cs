@@ -81,7 +81,7 @@ namespace IgnitionDesk
             }
             else
             {
-                int QueryID = Convert.ToUInt16(Utils.Key_GetValue(Utils.RegLocation.CurrentUser, @"Software\TorriDor\IgnitionDesk", "LastQuery"));
+                int QueryID = Convert.ToInt32(Utils.Key_GetValue(Utils.RegLocation.CurrentUser, @"Software\TorriDor\IgnitionDesk", "LastQuery"));
 
                 // Loop through combobox to locate query
                 foreach (DevComponents.Editors.ComboItem Item in Combo_Queries.Items)
@@ -237,7 +237,7 @@ namespace IgnitionDesk
             int idex = OutlookGrid1.Columns["TicketID"].Index;
             try
             {
-                SelectedTicket = Convert.ToInt16(OutlookGrid1.Rows[e.RowIndex].Cells[idex].Value.ToString());
+                SelectedTicket = Convert.ToInt32(OutlookGrid1.Rows[e.RowIndex].Cells[idex].Value.ToString());
             }
             catch
             {

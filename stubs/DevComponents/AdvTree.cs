@@ -80,7 +80,8 @@ namespace DevComponents.AdvTree
         public Color LineColor { get; set; } = SystemColors.ControlText;
     }
 
-    /// <summary>The cell of a node that an event names: its text, check and tag are the node's.</summary>
+    /// <summary>The cell of a node that an event names: its text and check are the node's; its
+    /// tag is its own.</summary>
     public class Cell
     {
         public Cell(Node parent)
@@ -95,10 +96,7 @@ namespace DevComponents.AdvTree
             get { return Parent.Text; }
         }
 
-        public object Tag
-        {
-            get { return Parent.Tag; }
-        }
+        public object Tag { get; set; }
 
         public bool Checked
         {

@@ -441,7 +441,7 @@ namespace IgnitionDesk.Administration
             {
                 using (var cmdUpdateCategories = new SqlCommand("UPDATE Categories SET CategoryName=@SEL WHERE CategoryID=@CID", cnCategories))
                 {
-                    cmdUpdateCategories.Parameters.AddWithValue("@CID", e.Cell.Tag);
+                    cmdUpdateCategories.Parameters.AddWithValue("@CID", e.Cell.Parent.Tag);
                     cmdUpdateCategories.Parameters.AddWithValue("@SEL", e.NewText);
                     cnCategories.Open();
                     cmdUpdateCategories.ExecuteNonQuery();
@@ -468,11 +468,10 @@ namespace IgnitionDesk.Administration
                     }
                 }
             }
-            // Convert.ToInt16 limits CategoryIDs to -32768..32767; larger values throw
-            // OverflowException. The selection is updated only after the load, so a failed load
-            // keeps the previous category as current.
-            LoadCategory(Convert.ToInt16(e.Node.Tag));
-            m_SelectedCategory = Convert.ToInt16(e.Node.Tag);
+            // The selection is updated only after the load, so a failed load keeps the previous
+            // category as current.
+            LoadCategory(Convert.ToInt32(e.Node.Tag));
+            m_SelectedCategory = Convert.ToInt32(e.Node.Tag);
         }
 
         private void AdvTree1_AfterCheck(object sender, AdvTreeCellEventArgs e)
@@ -482,7 +481,7 @@ namespace IgnitionDesk.Administration
             {
                 using (var cmdUpdateCategories = new SqlCommand("UPDATE Categories SET Selectable=@SEL WHERE CategoryID=@CID", cnCategories))
                 {
-                    cmdUpdateCategories.Parameters.AddWithValue("@CID", e.Cell.Tag);
+                    cmdUpdateCategories.Parameters.AddWithValue("@CID", e.Cell.Parent.Tag);
                     cmdUpdateCategories.Parameters.AddWithValue("@SEL", e.Cell.Checked);
                     cnCategories.Open();
                     cmdUpdateCategories.ExecuteNonQuery();

@@ -104,7 +104,7 @@ namespace IgnitionDesk.Administration
         {
             if (LV_Users.SelectedItems.Count == 1)
             {
-                using (formUser frmUser = new formUser(Convert.ToInt16(LV_Users.FocusedItem.Name)))
+                using (formUser frmUser = new formUser(Convert.ToInt32(LV_Users.FocusedItem.Name)))
                 {
                     if (frmUser.ShowDialog(ParentForm) == DialogResult.OK)
                     {

@@ -652,9 +652,11 @@ namespace IgnitionDesk.Administration
                     SqlConnection conn = new SqlConnection(IgnitionDesk.Variables.IgnitionDeskDB);
                     SqlCommand cmd = new SqlCommand("INSERT INTO Groups (GroupName) VALUES (@GNAME)", conn);
                     cmd.Parameters.AddWithValue("@GNAME", open.DivisionName);
-                    conn.Open();
-                    cmd.ExecuteNonQuery();
-                    conn.Close();
+                    using (conn) {
+                        conn.Open();
+                        cmd.ExecuteNonQuery();
+                        conn.Close();
+                    }
                 }
 			}
 			Load_AvailableGroups();
@@ -754,9 +756,11 @@ namespace IgnitionDesk.Administration
             SqlCommand cmd = new SqlCommand("INSERT INTO GroupMemberships (GroupID, UserID) VALUES (@GID, @UID)", conn2);
             cmd.Parameters.AddWithValue("@GID", List_AvailableGroups.SelectedNode.Tag);
             cmd.Parameters.AddWithValue("@UID", mUserID);
-            conn2.Open();
-            cmd.ExecuteNonQuery();
-            conn2.Close();
+            using (conn2) {
+                conn2.Open();
+                cmd.ExecuteNonQuery();
+                conn2.Close();
+            }
             Load_Memberships();
 		}
 		
@@ -919,9 +923,11 @@ namespace IgnitionDesk.Administration
                     cmd.Parameters.AddWithValue("@DisplayName", txtUser_DisplayName.Text);
                     cmd.Parameters.AddWithValue("@Username", txtUser_ADUsername.Text);
                     cmd.Parameters.AddWithValue("@IsAdmin", chkAdmin.Checked);
-                    conn.Open();
-                    cmd.ExecuteNonQuery();
-                    conn.Close();
+                    using (conn) {
+                        conn.Open();
+                        cmd.ExecuteNonQuery();
+                        conn.Close();
+                    }
                     // The new UserID is not read back, so a caller that reopens the form must look
                     // it up by other means.
                     this.Close();
@@ -945,9 +951,11 @@ namespace IgnitionDesk.Administration
                     cmd.Parameters.AddWithValue("@DisplayName", txtUser_DisplayName.Text);
                     cmd.Parameters.AddWithValue("@Username", txtUser_ADUsername.Text);
                     cmd.Parameters.AddWithValue("@IsAdmin", chkAdmin.Checked);
-                    conn.Open();
-                    cmd.ExecuteNonQuery();
-                    conn.Close();
+                    using (conn) {
+                        conn.Open();
+                        cmd.ExecuteNonQuery();
+                        conn.Close();
+                    }
                 }
                 base.DialogResult = DialogResult.OK;
 			    base.Close();   

@@ -13,9 +13,12 @@ namespace IgnitionDesk.Data
             SqlCommand deleteAssigmentCommand = new SqlCommand("DELETE FROM Assignments WHERE AssignmentID=@AssignmentID", myConnection);
             deleteAssigmentCommand.Parameters.AddWithValue("@AssignmentID", assignmentID);
 
-            myConnection.Open();
-            deleteAssigmentCommand.ExecuteNonQuery();
-            myConnection.Close();
+            using (myConnection)
+            {
+                myConnection.Open();
+                deleteAssigmentCommand.ExecuteNonQuery();
+                myConnection.Close();
+            }
         }
 
         public static void AcknowledgeMyAssignment(int TicketID)
@@ -44,7 +47,7 @@ namespace IgnitionDesk.Data
                         myConnection2.Close();
                     }
                     else
-                        return;
+                        continue;
                 }
             }
             myConnection.Close();
@@ -115,9 +118,12 @@ namespace IgnitionDesk.Data
             addAssigmentCommand2.Parameters.AddWithValue("@GroupID", GroupID);
             addAssigmentCommand2.Parameters.AddWithValue("@CreatedBy", Properties.Settings.Default.UserID);
             addAssigmentCommand2.Parameters.AddWithValue("@CreatedDate", DateTime.Now);
-            myConnection.Open();
-            addAssigmentCommand2.ExecuteNonQuery();
-            myConnection.Close();
+            using (myConnection)
+            {
+                myConnection.Open();
+                addAssigmentCommand2.ExecuteNonQuery();
+                myConnection.Close();
+            }
         }
     }
 }

@@ -36,9 +36,12 @@ namespace IgnitionDesk.Data
                 ConfigWriteCommand.Parameters.AddWithValue("@CONFIG_VALUE", DBNull.Value);
             else
                 ConfigWriteCommand.Parameters.AddWithValue("@CONFIG_VALUE", configValue);
-            ConfigDatabase.Open();
-            ConfigWriteCommand.ExecuteNonQuery();
-            ConfigDatabase.Close();
+            using (ConfigDatabase)
+            {
+                ConfigDatabase.Open();
+                ConfigWriteCommand.ExecuteNonQuery();
+                ConfigDatabase.Close();
+            }
         }
 
         #region new div,sec,build for sec buildings
@@ -55,7 +58,7 @@ namespace IgnitionDesk.Data
             SqlConnection NewDivDB = new SqlConnection(Variables.IgnitionDeskDB);
             DataSet NewDivDB_GetData = new DataSet();
             SqlDataAdapter NewDivDB_DataAdap = null;
-            NewDivDB_DataAdap = new SqlDataAdapter("SELECT * FROM Divisions WHERE DivisionName=@DIVNAME", NewDivDB);
+            NewDivDB_DataAdap = new SqlDataAdapter("SELECT * FROM Divisions WHERE DivisionName=@DIVNAME ORDER BY DivisionID DESC", NewDivDB);
             NewDivDB_DataAdap.SelectCommand.Parameters.AddWithValue("@DIVNAME", divName);
             NewDivDB_DataAdap.Fill(NewDivDB_GetData);
             foreach (DataTable DataT in NewDivDB_GetData.Tables)
@@ -82,7 +85,7 @@ namespace IgnitionDesk.Data
             SqlConnection NewDivDB = new SqlConnection(Variables.IgnitionDeskDB);
             DataSet NewDivDB_GetData = new DataSet();
             SqlDataAdapter NewDivDB_DataAdap = null;
-            NewDivDB_DataAdap = new SqlDataAdapter("SELECT * FROM Sections WHERE SectionName=@SECNAME AND DivisionID=@DIVID", NewDivDB);
+            NewDivDB_DataAdap = new SqlDataAdapter("SELECT * FROM Sections WHERE SectionName=@SECNAME AND DivisionID=@DIVID ORDER BY SectionID DESC", NewDivDB);
             NewDivDB_DataAdap.SelectCommand.Parameters.AddWithValue("@SECNAME", secName);
             NewDivDB_DataAdap.SelectCommand.Parameters.AddWithValue("@DIVID", divID);
             NewDivDB_DataAdap.Fill(NewDivDB_GetData);
@@ -109,7 +112,7 @@ namespace IgnitionDesk.Data
             SqlConnection NewDivDB = new SqlConnection(Variables.IgnitionDeskDB);
             DataSet NewDivDB_GetData = new DataSet();
             SqlDataAdapter NewDivDB_DataAdap = null;
-            NewDivDB_DataAdap = new SqlDataAdapter("SELECT * FROM Buildings WHERE BuildingName=@DIVNAME", NewDivDB);
+            NewDivDB_DataAdap = new SqlDataAdapter("SELECT * FROM Buildings WHERE BuildingName=@DIVNAME ORDER BY BuildingID DESC", NewDivDB);
             NewDivDB_DataAdap.SelectCommand.Parameters.AddWithValue("@DIVNAME", buildingName);
             NewDivDB_DataAdap.Fill(NewDivDB_GetData);
             foreach (DataTable DataT in NewDivDB_GetData.Tables)

@@ -13,11 +13,14 @@ namespace IgnitionDesk.Data {
             myCommand.Parameters.AddWithValue("@QID", queryID);
             myCommand.Parameters.AddWithValue("@UID", Properties.Settings.Default.UserID);
 
-            myConnection.Open();
-            // SQL Server returns COUNT(*) as int, so the cast holds. Zero means the user is not
-            // yet a member.
-            int count = (int)myCommand.ExecuteScalar();
-            myConnection.Close();
+            int count;
+            using (myConnection) {
+                myConnection.Open();
+                // SQL Server returns COUNT(*) as int, so the cast holds. Zero means the user is not
+                // yet a member.
+                count = (int)myCommand.ExecuteScalar();
+                myConnection.Close();
+            }
             if (count != 0)
                 return;
 

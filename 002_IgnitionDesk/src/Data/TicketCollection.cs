@@ -28,13 +28,13 @@ namespace IgnitionDesk.Data
 						(int)drow["TicketID"],
 						(int)drow["CustomerID"],
 						(string)ConvertNull(drow["TicketIncident"]),
-						(int)ConvertNull(drow["Category"]),
-						(int)ConvertNull(drow["Priority"]),
-						(int)ConvertNull(drow["Impact"]),
-						(int)ConvertNull(drow["Source"]),
-						(DateTime)ConvertNull(drow["TargetDate"]),
-                        (DateTime)ConvertNull(drow["TrackerDate"]),
-                        (int)ConvertNull(drow["TrackerID"])
+						(int)(ConvertNull(drow["Category"]) ?? 0),
+						(int)(ConvertNull(drow["Priority"]) ?? 0),
+						(int)(ConvertNull(drow["Impact"]) ?? 0),
+						(int)(ConvertNull(drow["Source"]) ?? 0),
+						(DateTime)(ConvertNull(drow["TargetDate"]) ?? DateTime.MinValue),
+                        (DateTime)(ConvertNull(drow["TrackerDate"]) ?? DateTime.MinValue),
+                        (int)(ConvertNull(drow["TrackerID"]) ?? 0)
                         );
 
 

@@ -25,6 +25,7 @@ namespace IgnitionDesk.Data
             // nothing in the settings or the main form is touched.
             if (((int)comm.ExecuteScalar()) == 0)
             {
+                conn.Close();
                 return false;
             }
             else
@@ -48,6 +49,7 @@ namespace IgnitionDesk.Data
                     {
                         Program.frmMain.RTI_Admin.Visible = false;
                     }
+                conn.Close();
                 return true;
             }
         }

@@ -183,7 +183,11 @@ namespace IgnitionDesk.Dialogs
 
         private void OK_Button_Click(object sender, EventArgs e)
         {
-            DivisionID = Convert.ToInt16(((DevComponents.Editors.ComboItem)ComboBoxEx1.SelectedItem).Tag);
+            if (ComboBoxEx1.SelectedItem == null)
+            {
+                return;
+            }
+            DivisionID = Convert.ToInt32(((DevComponents.Editors.ComboItem)ComboBoxEx1.SelectedItem).Tag);
             DialogResult = DialogResult.OK;
             Close();
         }

@@ -137,9 +137,9 @@ namespace IgnitionDesk.Dialogs
                 Microsoft.ConsultingServices.HtmlEditor.HtmlEditorControl mEditor = formTicket.mEditor;
                 string[] array = new string[5];
                 array[0] = "<a href='";
-                array[1] = txt_URL.Text;
+                array[1] = System.Net.WebUtility.HtmlEncode(txt_URL.Text);
                 array[2] = "'>";
-                array[3] = txt_DisplayText.Text;
+                array[3] = System.Net.WebUtility.HtmlEncode(txt_DisplayText.Text);
                 array[4] = "</a>";
                 mEditor.SelectedHtml = string.Concat(array);
             }

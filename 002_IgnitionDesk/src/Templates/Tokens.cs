@@ -26,7 +26,7 @@ namespace IgnitionDesk.Templates
             _html = _html.Replace("{CUSTOMER:COUNTRY}", WebUtility.HtmlEncode(ticketForm.mCustomer.Country));
             _html = _html.Replace("{CUSTOMER:DOMAIN}", WebUtility.HtmlEncode(ticketForm.mCustomer.DomainUsername.Split(System.Convert.ToChar("\\"))[0]));
             _html = _html.Replace("{CUSTOMER:DOMAINUSERNAME}", WebUtility.HtmlEncode(ticketForm.mCustomer.DomainUsername));
-            _html = _html.Replace("{CUSTOMER:USERNAME}", WebUtility.HtmlEncode(ticketForm.mCustomer.DomainUsername.Split(System.Convert.ToChar("\\"))[1]));
+            _html = _html.Replace("{CUSTOMER:USERNAME}", WebUtility.HtmlEncode(ticketForm.mCustomer.DomainUsername.Substring(ticketForm.mCustomer.DomainUsername.IndexOf('\\') + 1)));
             _html = _html.Replace("{CUSTOMER:FAX}", WebUtility.HtmlEncode(ticketForm.mCustomer.Fax));
             _html = _html.Replace("{CUSTOMER:INITIAL}", WebUtility.HtmlEncode(ticketForm.mCustomer.MiddleInitial));
             _html = _html.Replace("{CUSTOMER:STATE}", WebUtility.HtmlEncode(ticketForm.mCustomer.State));
