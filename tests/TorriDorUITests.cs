@@ -101,6 +101,9 @@ namespace IgnitionDesk.Tests
 
             Type(calculator, "-5\r");
             Assert.Equal("75", calculator.Value);
+
+            Type(calculator, "6=");
+            Assert.Equal("1", calculator.Value);
             form.Close();
         }
 
@@ -171,6 +174,14 @@ namespace IgnitionDesk.Tests
 
             ((ButtonX)itemButton.Controls[0]).PerformClick();
             Assert.True(pinnedInHandler);
+
+            RecentItem copy = (RecentItem)item.Copy();
+            Assert.Equal("Ticket #7 - Ann Lee", copy.ItemText);
+            Assert.True(copy.IsPinned);
+            pinnedInHandler = null;
+            copy.ButtonPin_Click(itemButton.Controls[0], EventArgs.Empty);
+            Assert.True(pinnedInHandler);
+
             ((ButtonX)itemButton.Controls[0]).PerformClick();
             Assert.False(item.IsPinned);
 

@@ -132,11 +132,15 @@ namespace TorriDor.UI
             }
 
             // The right operand is pushed only on the first equals. Later presses reuse the
-            // operand that DoLastOp pushes back.
+            // operand that DoLastOp pushes back, with a number typed since then as the left one.
             if (!m_IsInEquals)
             {
                 m_IsInEquals = true;
                 m_Stack.Push(DisplayValue);
+            }
+            else if (!m_Restart)
+            {
+                m_Stack = new Stack<double>(new[] { DisplayValue, m_Stack.Peek() });
             }
 
             DoLastOp();
@@ -361,7 +365,7 @@ namespace TorriDor.UI
 
         private void m_Btn_Num_Dot_Click(object sender, EventArgs e)
         {
-            AddChar(((DevComponents.DotNetBar.ButtonX)sender).Text[0]);
+            AddChar(GetSeparatorChar());
 
         }
         #endregion
@@ -495,7 +499,7 @@ namespace TorriDor.UI
             // m_Btn_Num_Dot
             // 
             this.m_Btn_Num_Dot.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
-            this.m_Btn_Num_Dot.Enabled = false;
+            this.m_Btn_Num_Dot.Enabled = true;
             this.m_Btn_Num_Dot.Location = new System.Drawing.Point(67, 123);
             this.m_Btn_Num_Dot.Name = "m_Btn_Num_Dot";
             this.m_Btn_Num_Dot.Size = new System.Drawing.Size(30, 28);

@@ -240,8 +240,11 @@ namespace TorriDor.UI
 
         public override BaseItem Copy()
         {
-            var copyItem = new ComboBoxItem(Name);
+            var copyItem = new RecentItem();
             CopyToItem(copyItem);
+            copyItem.ItemText = ItemText;
+            copyItem.IsPinned = IsPinned;
+            copyItem.PinClick = PinClick;
             return copyItem;
         }
 

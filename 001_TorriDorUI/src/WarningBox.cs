@@ -222,7 +222,7 @@ namespace TorriDor.UI
 
         public void ResetWarningImage()
         {
-            m_WarningIcon = null;
+            WarningImage = null;
         }
     }
 }
