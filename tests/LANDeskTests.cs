@@ -16,27 +16,32 @@ namespace IgnitionDesk.Tests
         }
 
         [Fact]
-        public void LANDeskSearch_FindsADeviceByLoginIpAndServiceTag_AndShowsIt()
+        public void LANDeskSearch_FindsADeviceByLoginIpServiceTagAndName_AndShowsIt()
         {
             string inventory = m_Program.LANDesk;
             Db.ExecOn(inventory, "INSERT INTO Computer (Computer_Idn, DeviceName, FullName, LoginName) VALUES (7, 'WS-0007', 'Ann Lee', 'CORP\\ALEE')");
-            Db.ExecOn(inventory, "INSERT INTO TCP (Computer_Idn, Address, DeviceName, FullName, LoginName) VALUES (7, '10.1.2.7', 'WS-0007', 'Ann Lee', 'CORP\\ALEE')");
+            Db.ExecOn(inventory, "INSERT INTO TCP (Computer_Idn, Address) VALUES (7, '10.1.2.7')");
             Db.ExecOn(inventory, "INSERT INTO Operating_System (Computer_Idn, LastStartUpTime) VALUES (7, @D)", "@D", new DateTime(2026, 12, 1, 8, 30, 0));
             Db.ExecOn(inventory, "INSERT INTO BIOS (Computer_Idn, ServiceTag) VALUES (7, 'SVC77')");
-            Db.ExecOn(inventory, "INSERT INTO CompSystem (Computer_Idn, ServiceTag, Model, ChassisType, DeviceName, FullName, LoginName) VALUES (7, 'SVC77', 'Latitude', 'Notebook', 'WS-0007', 'Ann Lee', 'CORP\\ALEE')");
+            Db.ExecOn(inventory, "INSERT INTO CompSystem (Computer_Idn, Model, ChassisType) VALUES (7, 'Latitude', 'Notebook')");
+            // A device that no one has logged on to has no user name recorded.
+            Db.ExecOn(inventory, "INSERT INTO Computer (Computer_Idn, DeviceName) VALUES (8, 'WS-0008')");
+            Db.ExecOn(inventory, "INSERT INTO TCP (Computer_Idn, Address) VALUES (8, '10.1.2.8')");
+            Db.ExecOn(inventory, "INSERT INTO Operating_System (Computer_Idn, LastStartUpTime) VALUES (8, @D)", "@D", new DateTime(2026, 12, 2, 9, 0, 0));
             DataQueryConfig("LANDesk_Connection", inventory);
             UI.Run(delegate
             {
                 formLANDesk_Search search = new formLANDesk_Search();
                 search.Show();
                 ListView found = UI.Find<ListView>(search, "LV_LANDesk");
-                foreach (string[] filter in new[] { new[] { "FilterItem_Login", "corp\\alee" }, new[] { "FilterItem_IP", "10.1.2.7" }, new[] { "FilterItem_ServiceTag", "svc77" } })
+                foreach (string[] filter in new[] { new[] { "FilterItem_DeviceName", "ws-0008", "WS-0008", "10.1.2.8" }, new[] { "FilterItem_Login", "corp\\alee", "WS-0007", "10.1.2.7" },
+                    new[] { "FilterItem_IP", "10.1.2.7", "WS-0007", "10.1.2.7" }, new[] { "FilterItem_ServiceTag", "svc77", "WS-0007", "10.1.2.7" } })
                 {
                     UI.Get<DevComponents.DotNetBar.Controls.ComboBoxEx>(search, "comboBoxEx1").SelectedItem = UI.Get<object>(search, filter[0]);
                     search.QueryText = filter[1];
                     search.Query();
                     Assert.Equal(1, found.Items.Count);
-                    Assert.Equal(new[] { "WS-0007", "10.1.2.7" }, new[] { found.Items[0].SubItems[0].Text, found.Items[0].SubItems[1].Text });
+                    Assert.Equal(new[] { filter[2], filter[3] }, new[] { found.Items[0].SubItems[0].Text, found.Items[0].SubItems[1].Text });
                 }
                 // The person clicks the device.
                 found.Focus();

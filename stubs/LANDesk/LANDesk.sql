@@ -1,7 +1,7 @@
 -- Stands in for the LANDesk inventory database: only the tables and columns that the help-desk
 -- program's LANDesk search reads (T-SQL; tables are created only when missing).
--- The search lists DeviceName, FullName and LoginName from the rows it finds, whether it
--- searched Computer, CompSystem (by ServiceTag) or TCP (by Address), so those tables carry them.
+-- Computer holds each device's DeviceName, FullName and LoginName; the search by service tag
+-- (BIOS) or by address (TCP) finds the Computer rows through Computer_Idn.
 
 IF OBJECT_ID(N'dbo.Computer', N'U') IS NULL
 CREATE TABLE dbo.Computer (
@@ -15,10 +15,7 @@ GO
 IF OBJECT_ID(N'dbo.TCP', N'U') IS NULL
 CREATE TABLE dbo.TCP (
     Computer_Idn INT NOT NULL,
-    Address NVARCHAR(50),
-    DeviceName NVARCHAR(255),
-    FullName NVARCHAR(255),
-    LoginName NVARCHAR(255)
+    Address NVARCHAR(50)
 )
 GO
 
@@ -40,11 +37,7 @@ GO
 IF OBJECT_ID(N'dbo.CompSystem', N'U') IS NULL
 CREATE TABLE dbo.CompSystem (
     Computer_Idn INT NOT NULL,
-    ServiceTag NVARCHAR(50),
     Model NVARCHAR(255),
-    ChassisType NVARCHAR(100),
-    DeviceName NVARCHAR(255),
-    FullName NVARCHAR(255),
-    LoginName NVARCHAR(255)
+    ChassisType NVARCHAR(100)
 )
 GO

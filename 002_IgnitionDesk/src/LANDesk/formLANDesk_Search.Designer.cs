@@ -330,8 +330,8 @@ namespace IgnitionDesk.LANDesk
 							itemLANDesk.Tag = ResultRow["Computer_Idn"].ToString();
 							itemLANDesk.SubItems.Add((string)LANDeskData.GetField("TCP", "Address", "Computer_Idn='" + ResultRow["Computer_Idn"] + "'"));
 							itemLANDesk.SubItems.Add(LANDeskData.GetField("Operating_System", "LastStartUpTime", "Computer_Idn='" + ResultRow["Computer_Idn"] + "'").ToString());
-							itemLANDesk.SubItems.Add((string)ResultRow["FullName"]);
-							itemLANDesk.SubItems.Add((string)ResultRow["LoginName"]);
+							itemLANDesk.SubItems.Add(ResultRow["FullName"].ToString());
+							itemLANDesk.SubItems.Add(ResultRow["LoginName"].ToString());
 						}
 					}
 					myConnection.Close();
@@ -356,8 +356,8 @@ namespace IgnitionDesk.LANDesk
 							itemLANDesk.Tag = ResultRow["Computer_Idn"].ToString();
 							itemLANDesk.SubItems.Add((string)LANDeskData.GetField("TCP", "Address", "Computer_Idn='" + ResultRow["Computer_Idn"] + "'"));
 							itemLANDesk.SubItems.Add(LANDeskData.GetField("Operating_System", "LastStartUpTime", "Computer_Idn='" + ResultRow["Computer_Idn"] + "'").ToString());
-							itemLANDesk.SubItems.Add((string)ResultRow["FullName"]);
-							itemLANDesk.SubItems.Add((string)ResultRow["LoginName"]);
+							itemLANDesk.SubItems.Add(ResultRow["FullName"].ToString());
+							itemLANDesk.SubItems.Add(ResultRow["LoginName"].ToString());
 						}
 					}
 					myConnection.Close();
@@ -370,7 +370,7 @@ namespace IgnitionDesk.LANDesk
 					System.Data.DataSet DataSet1 = new System.Data.DataSet();
 					System.Data.SqlClient.SqlDataAdapter DataAdapter1 = null;
 					
-					DataAdapter1 = new System.Data.SqlClient.SqlDataAdapter("SELECT * FROM dbo.CompSystem WHERE ServiceTag=@TAG", myConnection);
+					DataAdapter1 = new System.Data.SqlClient.SqlDataAdapter("SELECT * FROM dbo.Computer WHERE Computer_Idn IN (SELECT Computer_Idn FROM dbo.BIOS WHERE ServiceTag=@TAG)", myConnection);
 					DataAdapter1.SelectCommand.Parameters.AddWithValue("@TAG", QueryText.ToUpper());
 					DataAdapter1.Fill(DataSet1);
 					
@@ -382,8 +382,8 @@ namespace IgnitionDesk.LANDesk
 							itemLANDesk.Tag = ResultRow["Computer_Idn"].ToString();
 							itemLANDesk.SubItems.Add((string)LANDeskData.GetField("TCP", "Address", "Computer_Idn='" + ResultRow["Computer_Idn"] + "'"));
 							itemLANDesk.SubItems.Add(LANDeskData.GetField("Operating_System", "LastStartUpTime", "Computer_Idn='" + ResultRow["Computer_Idn"] + "'").ToString());
-							itemLANDesk.SubItems.Add((string)ResultRow["FullName"]);
-							itemLANDesk.SubItems.Add((string)ResultRow["LoginName"]);
+							itemLANDesk.SubItems.Add(ResultRow["FullName"].ToString());
+							itemLANDesk.SubItems.Add(ResultRow["LoginName"].ToString());
 						}
 					}
 					myConnection.Close();
@@ -396,7 +396,7 @@ namespace IgnitionDesk.LANDesk
 					System.Data.DataSet DataSet1 = new System.Data.DataSet();
 					System.Data.SqlClient.SqlDataAdapter DataAdapter1 = null;
 					
-					DataAdapter1 = new System.Data.SqlClient.SqlDataAdapter("SELECT * FROM dbo.TCP WHERE Address=@IP", myConnection);
+					DataAdapter1 = new System.Data.SqlClient.SqlDataAdapter("SELECT * FROM dbo.Computer WHERE Computer_Idn IN (SELECT Computer_Idn FROM dbo.TCP WHERE Address=@IP)", myConnection);
 					DataAdapter1.SelectCommand.Parameters.AddWithValue("@IP", QueryText.ToUpper());
 					DataAdapter1.Fill(DataSet1);
 					
@@ -408,8 +408,8 @@ namespace IgnitionDesk.LANDesk
 							itemLANDesk.Tag = ResultRow["Computer_Idn"].ToString();
 							itemLANDesk.SubItems.Add((string)LANDeskData.GetField("TCP", "Address", "Computer_Idn='" + ResultRow["Computer_Idn"] + "'"));
 							itemLANDesk.SubItems.Add(LANDeskData.GetField("Operating_System", "LastStartUpTime", "Computer_Idn='" + ResultRow["Computer_Idn"] + "'").ToString());
-							itemLANDesk.SubItems.Add((string)ResultRow["FullName"]);
-							itemLANDesk.SubItems.Add((string)ResultRow["LoginName"]);
+							itemLANDesk.SubItems.Add(ResultRow["FullName"].ToString());
+							itemLANDesk.SubItems.Add(ResultRow["LoginName"].ToString());
 						}
 					}
 					myConnection.Close();
