@@ -55,6 +55,16 @@ namespace IgnitionDesk.Tests
                     Assert.NotNull(opened);
                     opened.mCloseReason = formTicket.CloseReason.Saving;
                     opened.Close();
+
+                    // With the knowledge base out of reach, the search says so and still lists the tickets.
+                    Properties.Settings.Default["MSKB_SearchURL"] = "http://localhost:" + ProgramFixture.FreePort() + "/results.aspx";
+                    string warned = null;
+                    UI.Expect("MessageBoxForm", box => { warned = box.Text; UI.Click(box, "OK"); });
+                    search.Query();
+                    Assert.Equal("Search", warned);
+                    Assert.True(UI.Get<PanelEx>(search, "panelEx1").Visible);
+                    Assert.False(UI.Get<Label>(search, "lbLoad").Visible);
+                    Assert.Contains(UI.Get<Panel>(search, "panel_Tickets").Controls.OfType<SearchResult>(), r => r.TitleText == "Ticket #" + ticket);
                     search.Close();
                 });
             }

@@ -420,7 +420,15 @@ namespace IgnitionDesk.Dialogs
 
             // Each section is reset and its result panel cleared before searching, because the
             // Search_ methods only add controls; without the Clear calls, results from earlier
-            // queries would pile up under new ones.
+            // queries would pile up under new ones. Clear only removes them, so they are disposed.
+            foreach (Panel results in new[] { this.panel_Tickets, this.panel_Journals, this.panel_MSKB })
+            {
+                for (int i = results.Controls.Count - 1; i >= 0; i--)
+                {
+                    results.Controls[i].Dispose();
+                }
+            }
+
             this.expandablePanel1.TitleText = "<b>Tickets</b> 0 results";
             this.expandablePanel1.ExpandButtonVisible = false;
             this.expandablePanel1.ExpandOnTitleClick = false;
@@ -440,11 +448,18 @@ namespace IgnitionDesk.Dialogs
             this.panel_MSKB.Controls.Clear();
 
             // The three searches run one after another on the calling thread, and each one sets
-            // its own section title and expand state. If any of them throws, the lines below are
-            // not reached and panelEx1 stays hidden.
-            this.Search_Tickets(this.txtQuery.Text);
-            this.Search_Journals(this.txtQuery.Text);
-            this.Search_MSKB(this.txtQuery.Text);
+            // its own section title and expand state. If one of them throws, the ones after it
+            // do not run; the failure is shown and the results found so far are shown below.
+            try
+            {
+                this.Search_Tickets(this.txtQuery.Text);
+                this.Search_Journals(this.txtQuery.Text);
+                this.Search_MSKB(this.txtQuery.Text);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("The search could not be completed: " + ex.Message, "Search", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
 
             this.panelEx1.Visible = true;
             this.lbLoad.Visible = false;
@@ -631,14 +646,14 @@ namespace IgnitionDesk.Dialogs
                     // InnerText drops the HTML stored in TicketIncident so the body shows plain
                     // text. A NULL TicketIncident makes the (string) cast above throw.
                     srTicket.BodyText = heControl.InnerText;
+                    heControl.Dispose();
                     srTicket.LocationText = "Ticket > " + Access_DataRow["TicketID"];
                     srTicket.Click += this.SrTicketClick;
                     // Docking is laid out from the last-added control first, so with Dock Top each
                     // new row lands above the previous ones. The section therefore lists rows in
                     // reverse of the query order.
                     srTicket.Dock = DockStyle.Top;
-                    // SrTicketClick reads this back through Convert.ToInt16. An ID outside the
-                    // Int16 range (above 32767) throws OverflowException on click.
+                    // SrTicketClick reads this back through Convert.ToInt32.
                     srTicket.Tag = Access_DataRow["TicketID"];
 
                     // Add the result to the result panel
@@ -663,15 +678,15 @@ namespace IgnitionDesk.Dialogs
 
             // A new MDI child is opened only when FindTicketForm finds no open form for this ID;
             // otherwise the existing form is brought forward.
-            if (Program.frmMain.FindTicketForm(Convert.ToInt16(clickedResult.Tag)) == null)
+            if (Program.frmMain.FindTicketForm(Convert.ToInt32(clickedResult.Tag)) == null)
             {
-                formTicket newForm = new formTicket(Convert.ToInt16(clickedResult.Tag), null);
+                formTicket newForm = new formTicket(Convert.ToInt32(clickedResult.Tag), null);
                 newForm.MdiParent = Program.frmMain;
                 newForm.Show();
             }
             else
             {
-                Program.frmMain.FindTicketForm(Convert.ToInt16(clickedResult.Tag)).Activate();
+                Program.frmMain.FindTicketForm(Convert.ToInt32(clickedResult.Tag)).Activate();
             }
         }
 
@@ -735,12 +750,13 @@ namespace IgnitionDesk.Dialogs
 
                     srJournal.SearchImage = Resources.ResultType_Journal;
                     srJournal.BodyText = heControl.InnerText;
+                    heControl.Dispose();
                     // The Title cast throws on a NULL Title, as the ExternalNotes cast does above.
                     srJournal.LocationText = "Ticket > " + Access_DataRow["TicketID"] + " > Journals > " + (string)Access_DataRow["Title"];
                     srJournal.Click += this.SrJournalClick;
                     srJournal.Dock = DockStyle.Top;
                     // Tag holds the parent ticket's ID, not a journal ID, so clicking a journal
-                    // opens its ticket. The same Int16 range applies as for tickets.
+                    // opens its ticket.
                     srJournal.Tag = Access_DataRow["TicketID"];
 
                     // Add the search result to the result panel
@@ -763,15 +779,15 @@ namespace IgnitionDesk.Dialogs
             // journal's parent ticket.
             SearchResult clickedResult = (SearchResult)sender;
 
-            if (Program.frmMain.FindTicketForm(Convert.ToInt16(clickedResult.Tag)) == null)
+            if (Program.frmMain.FindTicketForm(Convert.ToInt32(clickedResult.Tag)) == null)
             {
-                formTicket newForm = new formTicket(Convert.ToInt16(clickedResult.Tag), null);
+                formTicket newForm = new formTicket(Convert.ToInt32(clickedResult.Tag), null);
                 newForm.MdiParent = Program.frmMain;
                 newForm.Show();
             }
             else
             {
-                Program.frmMain.FindTicketForm(Convert.ToInt16(clickedResult.Tag)).Activate();
+                Program.frmMain.FindTicketForm(Convert.ToInt32(clickedResult.Tag)).Activate();
             }
         }
 
@@ -781,15 +797,25 @@ namespace IgnitionDesk.Dialogs
         /// <param name="SearchString">String to search library with.</param>
         private void Search_MSKB(string SearchString)
         {
-            this.rssReader = new XmlTextReader(Settings.Default.MSKB_SearchURL + "?q=site%3Asupport.microsoft.com+" + SearchString + "+language%3Aen&num=10&format=rss&AppId=YOUR_APP_ID");
+            this.rssReader = new XmlTextReader(Settings.Default.MSKB_SearchURL + "?q=site%3Asupport.microsoft.com+" + Uri.EscapeDataString(SearchString) + "+language%3Aen&num=10&format=rss&AppId=YOUR_APP_ID");
             // With Ignore, a DOCTYPE in the response is skipped instead of being processed.
             this.rssReader.DtdProcessing = DtdProcessing.Ignore;
             this.rssDoc = new XmlDocument();
             // The feed is downloaded while Load reads it, on the calling thread. Network or XML
-            // errors surface here as exceptions.
-            this.rssDoc.Load(this.rssReader);
+            // errors surface here as exceptions. Closing the reader closes the response.
+            try
+            {
+                this.rssDoc.Load(this.rssReader);
+            }
+            finally
+            {
+                this.rssReader.Close();
+            }
 
-            // Loop through the XML document and get the parent RSS node
+            // Loop through the XML document and get the parent RSS node; nodes of an earlier
+            // search are not reused.
+            this.nodeRss = null;
+            this.nodeChannel = null;
             int i;
             // The loop does not break, so if several top-level nodes are named "rss", the last one
             // wins. The channel search below works the same way.
@@ -802,12 +828,18 @@ namespace IgnitionDesk.Dialogs
             }
 
             // Loop through to get the now attached channel node from the parent RSS node
-            for (i = 0; i < this.nodeRss.ChildNodes.Count; i++)
+            for (i = 0; this.nodeRss != null && i < this.nodeRss.ChildNodes.Count; i++)
             {
                 if (this.nodeRss.ChildNodes[i].Name == "channel")
                 {
                     this.nodeChannel = this.nodeRss.ChildNodes[i];
                 }
+            }
+
+            // A response that is no RSS feed fails the search, as a network or XML error does.
+            if (this.nodeChannel == null)
+            {
+                throw new XmlException("The response is no RSS feed.");
             }
 
             // We didn't find anything so reset the title and disable expanding
