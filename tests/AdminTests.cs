@@ -79,8 +79,11 @@ namespace IgnitionDesk.Tests
         {
             string share = Path.Combine(m_Program.Folder, "newshare");
             Directory.CreateDirectory(share);
-            string connection = (string)Registry.LocalMachine.OpenSubKey(@"Software\TorriDor\IgnitionDesk").GetValue("IgnitionDeskDB");
+            string connection = Utils.Unprotect((string)Registry.LocalMachine.OpenSubKey(@"Software\TorriDor\IgnitionDesk").GetValue("IgnitionDeskDB"));
             string server = connection.Split(';')[0].Substring("Server=".Length);
+            // The inventory database is reached with the person's Windows login.
+            Db.Exec("UPDATE Configurations SET ConfigValue='inventory' WHERE ConfigName='LANDesk_Server'");
+            Db.Exec("UPDATE Configurations SET ConfigValue='Server=inventory;Database=LANDesk;Trusted_Connection=yes;' WHERE ConfigName='LANDesk_Connection'");
             try
             {
                 UI.Run(delegate
@@ -98,7 +101,11 @@ namespace IgnitionDesk.Tests
                     Program.frmMain.menu_Options.RaiseClick();
                 });
                 RegistryKey key = Registry.LocalMachine.OpenSubKey(@"Software\TorriDor\IgnitionDesk");
-                Assert.Equal(connection, key.GetValue("IgnitionDeskDB"));
+                Assert.Equal(connection, Utils.Unprotect((string)key.GetValue("IgnitionDeskDB")));
+                // Other users of the machine cannot read the password.
+                Assert.DoesNotContain("Pwd=test", (string)key.GetValue("IgnitionDeskDB"));
+                Assert.NotEqual("test", key.GetValue("DB_Pass"));
+                Assert.Contains("Trusted_Connection=yes", (string)Db.Scalar("SELECT ConfigValue FROM Configurations WHERE ConfigName='LANDesk_Connection'"));
                 Assert.Equal(server, key.GetValue("DB_Server"));
                 Assert.Equal("SQL", key.GetValue("DB_AuthType"));
                 Assert.Equal(connection, Variables.IgnitionDeskDB);
@@ -111,6 +118,7 @@ namespace IgnitionDesk.Tests
             finally
             {
                 Db.Exec("UPDATE Configurations SET ConfigValue=@V WHERE ConfigName='SharePath'", "@V", m_Program.Share);
+                Db.Exec("UPDATE Configurations SET ConfigValue=NULL WHERE ConfigName LIKE 'LANDesk%'");
             }
         }
     

@@ -40,7 +40,7 @@ namespace IgnitionDesk.Tests
                 "@U", Environment.UserName.ToLower());
 
             // The program starts as formOptions leaves it: the connection string in the registry.
-            Utils.Key_SetValue(Utils.RegLocation.LocalMachine, "Software\\TorriDor\\IgnitionDesk", "IgnitionDeskDB", Variables.IgnitionDeskDB);
+            Utils.Key_SetValue(Utils.RegLocation.LocalMachine, "Software\\TorriDor\\IgnitionDesk", "IgnitionDeskDB", Utils.Protect(Variables.IgnitionDeskDB));
             Variables.IgnitionDeskDB = "";
             UI.Run(delegate
             {

@@ -1,4 +1,7 @@
+using System;
 using System.Net.NetworkInformation;
+using System.Security.Cryptography;
+using System.Text;
 using Microsoft.Win32;
 
 namespace IgnitionDesk
@@ -60,6 +63,30 @@ namespace IgnitionDesk
             else
             {
                 return null;
+            }
+        }
+
+        /// <summary>
+        /// Protects a saved secret (the database password and connection) for the current
+        /// Windows user, so other users of the machine cannot read it from the registry.
+        /// </summary>
+        public static string Protect(string value)
+        {
+            return Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(value), null, DataProtectionScope.CurrentUser));
+        }
+
+        /// <summary>
+        /// Reads a value saved with Protect; one saved before it was protected comes back as it stands.
+        /// </summary>
+        public static string Unprotect(string value)
+        {
+            try
+            {
+                return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(value), null, DataProtectionScope.CurrentUser));
+            }
+            catch
+            {
+                return value;
             }
         }
 

@@ -113,7 +113,7 @@ namespace IgnitionDesk
         /// </summary>
         private bool OpenDatabase()
         {
-            Variables.IgnitionDeskDB = (string)Utils.Key_GetValue(Utils.RegLocation.LocalMachine, RegistryPath, "IgnitionDeskDB") ?? "";
+            Variables.IgnitionDeskDB = Utils.Unprotect((string)Utils.Key_GetValue(Utils.RegLocation.LocalMachine, RegistryPath, "IgnitionDeskDB")) ?? "";
             while (true)
             {
                 if (Variables.IgnitionDeskDB == "")

@@ -75,6 +75,8 @@ namespace IgnitionDesk.Dialogs
                                                                                     "ConfigName='LANDesk_Username'");
                 txtLANDesk_Password.TextBox.Text = (string) Data.DataQuery.GetField("Configurations", "ConfigValue",
                                                                                     "ConfigName='LANDesk_Password'");
+                CheckBoxItem1.Checked = Convert.ToString(Data.DataQuery.GetField("Configurations", "ConfigValue",
+                                                                                 "ConfigName='LANDesk_Connection'")).Contains("Trusted_Connection=yes");
             }
             else
             {
@@ -104,8 +106,8 @@ namespace IgnitionDesk.Dialogs
                 (string)
                 Utils.Key_GetValue(Utils.RegLocation.LocalMachine, "Software\\TorriDor\\IgnitionDesk", "DB_User");
             txt_Database_Password.Text =
-                (string)
-                Utils.Key_GetValue(Utils.RegLocation.LocalMachine, "Software\\TorriDor\\IgnitionDesk", "DB_Pass");
+                Utils.Unprotect((string)
+                Utils.Key_GetValue(Utils.RegLocation.LocalMachine, "Software\\TorriDor\\IgnitionDesk", "DB_Pass"));
 
             //Authentication Type
             if (
@@ -209,9 +211,9 @@ namespace IgnitionDesk.Dialogs
 
             //Database
             Utils.Key_SetValue(Utils.RegLocation.LocalMachine, "Software\\TorriDor\\IgnitionDesk", "IgnitionDeskDB",
-                               New_ConnectionString("IgnitionDesk", txt_Database_Server.Text,
+                               Utils.Protect(New_ConnectionString("IgnitionDesk", txt_Database_Server.Text,
                                                     txt_Database_Username.Text, txt_Database_Password.Text,
-                                                    m_AuthType));
+                                                    m_AuthType)));
             Utils.Key_SetValue(Utils.RegLocation.LocalMachine, "Software\\TorriDor\\IgnitionDesk", "DB_Server",
                                txt_Database_Server.Text);
             Utils.Key_SetValue(Utils.RegLocation.LocalMachine, "Software\\TorriDor\\IgnitionDesk", "DB_AuthType",
@@ -221,7 +223,7 @@ namespace IgnitionDesk.Dialogs
                 Utils.Key_SetValue(Utils.RegLocation.LocalMachine, "Software\\TorriDor\\IgnitionDesk", "DB_User",
                                    txt_Database_Username.Text);
                 Utils.Key_SetValue(Utils.RegLocation.LocalMachine, "Software\\TorriDor\\IgnitionDesk", "DB_Pass",
-                                   txt_Database_Password.Text);
+                                   Utils.Protect(txt_Database_Password.Text));
 
             }
             else
