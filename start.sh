@@ -28,8 +28,8 @@ start() {
 
 start data/sqlserver.log stubs/SqlServer/$bin/SqlServer.exe --port 14330 --data data/sql \
     --user helpdesk --password helpdesk \
-    --run IgnitionDesk=002_IgnitionDesk/Database/IgnitionDesk.sql --run LANDesk=stubs/LANDesk/LANDesk.sql
+    --run IgnitionDesk=IgnitionDesk/Database/IgnitionDesk.sql --run LANDesk=stubs/LANDesk/LANDesk.sql
 start data/feedback-service.log stubs/FeedbackService/$bin/FeedbackService.exe --port 8731 --log data/feedback.log
 start data/searchfeed.log stubs/SearchFeed/$bin/SearchFeed.exe --port 8732 --folder data/kb
 
-MONO_IOMAP=all mono 002_IgnitionDesk/$bin/IgnitionDesk.exe "$@"
+MONO_IOMAP=all mono IgnitionDesk/$bin/IgnitionDesk.exe "$@"
