@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using System.Diagnostics;
 namespace TorriDor.UI
 {
     [Serializable()]
