@@ -118,7 +118,6 @@ namespace TorriDor.UI
 
         public void ButtonItem_Click(object sender, EventArgs e)
         {
-            var testButtonX = ((ButtonX) sender);
             RaiseClick();
         }
 
@@ -128,7 +127,6 @@ namespace TorriDor.UI
         /// </summary>
         public void ButtonPin_Click(object sender, EventArgs e)
         {
-            var testButtonX = ((ButtonX) sender);
             if (IsPinned)
             {
                 IsPinned = false;
