@@ -99,7 +99,7 @@ namespace TorriDor.UI
             this.Visible = false;
             if (CloseEvent != null)
             {
-                CloseEvent(RuntimeHelpers.GetObjectValue(sender), e);
+                CloseEvent(sender, e);
             }
         }
 
@@ -127,7 +127,7 @@ namespace TorriDor.UI
         {
             if (OptionsClickEvent != null)
             {
-                OptionsClickEvent(RuntimeHelpers.GetObjectValue(sender), e);
+                OptionsClickEvent(sender, e);
             }
         }
 
@@ -157,26 +157,26 @@ namespace TorriDor.UI
         {
             // With no global renderer set, the bar keeps the colours from InitializeComponent,
             // which match the Black branch below.
-            DevComponents.DotNetBar.Rendering.Office2007Renderer rr = (DevComponents.DotNetBar.Rendering.Office2007Renderer)DevComponents.DotNetBar.Rendering.GlobalManager.Renderer;
-            if (rr == null)
+            DevComponents.DotNetBar.Rendering.Office2007Renderer renderer = (DevComponents.DotNetBar.Rendering.Office2007Renderer)DevComponents.DotNetBar.Rendering.GlobalManager.Renderer;
+            if (renderer == null)
                 return;
 
             //Use Renderer Colors to define the control's color scheme
-            if (rr.ColorTable.InitialColorScheme == DevComponents.DotNetBar.Rendering.eOffice2007ColorScheme.Blue)
+            if (renderer.ColorTable.InitialColorScheme == DevComponents.DotNetBar.Rendering.eOffice2007ColorScheme.Blue)
             {
                 this.BackColor = System.Drawing.Color.FromArgb(255, 196, 219, 249);
                 Panel_Warning.Style.BorderColor.Color = System.Drawing.Color.FromArgb(255, 162, 188, 213);
                 Panel_Warning.Style.BackColor1.Color = System.Drawing.Color.FromArgb(255, 255, 255, 255);
                 Panel_Warning.Style.BackColor2.Color = System.Drawing.Color.FromArgb(255, 229, 244, 254);
             }
-            else if (rr.ColorTable.InitialColorScheme == DevComponents.DotNetBar.Rendering.eOffice2007ColorScheme.Black)
+            else if (renderer.ColorTable.InitialColorScheme == DevComponents.DotNetBar.Rendering.eOffice2007ColorScheme.Black)
             {
                 this.BackColor = System.Drawing.Color.FromArgb(255, 64, 64, 64);
                 Panel_Warning.Style.BorderColor.Color = System.Drawing.Color.FromArgb(86, 86, 86);
                 Panel_Warning.Style.BackColor1.Color = System.Drawing.Color.FromArgb(255, 255, 255, 255);
                 Panel_Warning.Style.BackColor2.Color = System.Drawing.Color.FromArgb(255, 234, 234, 234);
             }
-            else if (rr.ColorTable.InitialColorScheme == DevComponents.DotNetBar.Rendering.eOffice2007ColorScheme.Silver)
+            else if (renderer.ColorTable.InitialColorScheme == DevComponents.DotNetBar.Rendering.eOffice2007ColorScheme.Silver)
             {
                 this.BackColor = System.Drawing.Color.FromArgb(255, 212, 216, 219);
                 Panel_Warning.Style.BorderColor.Color = System.Drawing.Color.FromArgb(180, 180, 180);
