@@ -94,7 +94,7 @@ namespace TorriDor.UI
         #endregion
 
 
-        #region Private Calulator Methods
+        #region Private Calculator Methods
 
         /// <summary>
         /// Focusing first keeps keyboard focus in the box, so typed keys keep reaching the KeyPress
@@ -274,7 +274,7 @@ namespace TorriDor.UI
 
         #endregion
 
-        #region Calulator Button Click-Events
+        #region Calculator Button Click-Events
 
         private void m_Btn_Num_7_Click(object sender, System.EventArgs e)
         {
