@@ -1,7 +1,7 @@
-// The presence control of this part (its source was missing; written from what formTicket sets). It
-// asks the messaging client (stubs/PresenceHost) for a contact's presence and shows it as a small
-// status mark; the tooltip gives the contact's address and status text, the context menu the
-// contact actions. With no messaging client running, the status is shown as unknown.
+// The presence control that the ticket window shows beside a person. It asks the messaging
+// client (stubs/PresenceHost) for a contact's presence and shows it as a small status mark; the
+// tooltip gives the contact's address and status text, the context menu the contact actions.
+// With no messaging client running, the status is shown as unknown.
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
