@@ -1,6 +1,5 @@
 // Stand-in for DotNetBar's TabControl and TabControlPanel: a TabStrip of headers above (or beside)
 // the panels; the selected tab's panel is the one shown.
-using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
