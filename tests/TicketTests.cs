@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using DevComponents.Editors;
 using Xunit;
 
 namespace IgnitionDesk.Tests
