@@ -133,7 +133,7 @@ namespace IgnitionDesk.Tests
                     Name("Network Team");
                     UI.Click(dialog, "New Group");
                     DevComponents.AdvTree.AdvTree available = UI.Get<DevComponents.AdvTree.AdvTree>(dialog, "List_AvailableGroups");
-                    DevComponents.AdvTree.Node group = available.Nodes.Cast<DevComponents.AdvTree.Node>().Single(n => n.Text == "Network Team");
+                    DevComponents.AdvTree.Node group = available.Nodes.Single(n => n.Text == "Network Team");
                     available.SelectedNode = group;
                     UI.Call(dialog, "List_AvailableGroups_NodeDoubleClick", available, new DevComponents.AdvTree.TreeNodeMouseEventArgs(group, MouseButtons.Left, 2, 0, 0, 0));
                     UI.Call(dialog, "List_AvailableGroups_NodeDoubleClick", available, new DevComponents.AdvTree.TreeNodeMouseEventArgs(group, MouseButtons.Left, 2, 0, 0, 0));

@@ -11,7 +11,7 @@ namespace IgnitionDesk.Tests
         private static RecentItem[] Gallery()
         {
             UI.Call(Program.frmMain, "LoadRecentTickets");
-            return Program.frmMain.galleryContainer2.SubItems.Cast<BaseItem>().OfType<RecentItem>().ToArray();
+            return Program.frmMain.galleryContainer2.SubItems.OfType<RecentItem>().ToArray();
         }
 
         [Fact]

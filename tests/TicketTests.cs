@@ -225,7 +225,7 @@ namespace IgnitionDesk.Tests
                     // From the recent tickets; its journals page forward, each saved on the way.
                     Program.frmMain.AddRecentTicket(ticket);
                     UI.Call(Program.frmMain, "LoadRecentTickets");
-                    Program.frmMain.RecentTicket_Click(Program.frmMain.galleryContainer2.SubItems.Cast<DevComponents.DotNetBar.BaseItem>()
+                    Program.frmMain.RecentTicket_Click(Program.frmMain.galleryContainer2.SubItems
                         .OfType<TorriDor.UI.RecentItem>().Single(i => (int)i.Tag == ticket), EventArgs.Empty);
                     formTicket form = Program.frmMain.FindTicketForm(ticket);
                     UI.Call(form, "IC_Journal_Navigate_Next_Click", form, EventArgs.Empty);
