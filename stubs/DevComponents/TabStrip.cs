@@ -327,10 +327,9 @@ namespace DevComponents.DotNetBar
             foreach (Form child in children)
             {
                 if (FindTab(child) != null || child.IsDisposed) continue;
-                Form form = child;
-                TabItem tab = new TabItem { Text = form.Text, AttachedControl = form };
-                form.TextChanged += delegate { tab.Text = form.Text; };
-                form.FormClosed += delegate { Tabs.Remove(tab); };
+                TabItem tab = new TabItem { Text = child.Text, AttachedControl = child };
+                child.TextChanged += delegate { tab.Text = child.Text; };
+                child.FormClosed += delegate { Tabs.Remove(tab); };
                 Tabs.Add(tab);
                 TabItemOpen?.Invoke(tab, EventArgs.Empty);
             }
