@@ -260,17 +260,17 @@ namespace DevComponents.DotNetBar
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            ItemStyle over = m_MouseOver && !StyleMouseOver.BackColor1.Color.IsEmpty ? StyleMouseOver : Style;
+            ItemStyle current = m_MouseOver && !StyleMouseOver.BackColor1.Color.IsEmpty ? StyleMouseOver : Style;
             Rectangle r = ClientRectangle;
             if (r.Width <= 0 || r.Height <= 0) return;
-            Color c1 = over.BackColor1.Resolve(BackColor);
-            Color c2 = over.BackColor2.Resolve(c1);
-            using (Brush b = new LinearGradientBrush(r, c1, c2, over.GradientAngle))
+            Color c1 = current.BackColor1.Resolve(BackColor);
+            Color c2 = current.BackColor2.Resolve(c1);
+            using (Brush b = new LinearGradientBrush(r, c1, c2, current.GradientAngle))
                 e.Graphics.FillRectangle(b, r);
             if (Style.BackgroundImage != null)
                 e.Graphics.DrawImage(Style.BackgroundImage, (r.Width - Style.BackgroundImage.Width) / 2, (r.Height - Style.BackgroundImage.Height) / 2);
             if (Style.Border != eBorderType.None)
-                ControlPaint.DrawBorder(e.Graphics, r, over.BorderColor.Resolve(SystemColors.ControlDark), ButtonBorderStyle.Solid);
+                ControlPaint.DrawBorder(e.Graphics, r, current.BorderColor.Resolve(SystemColors.ControlDark), ButtonBorderStyle.Solid);
             if (!string.IsNullOrEmpty(Text))
             {
                 Rectangle textRect = new Rectangle(r.X + Style.MarginLeft, r.Y, r.Width - Style.MarginLeft - Style.MarginRight, r.Height);
