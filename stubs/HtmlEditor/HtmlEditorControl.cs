@@ -657,8 +657,7 @@ namespace Microsoft.ConsultingServices.HtmlEditor
 
         private TagInfo Enclosing(int offset, params string[] names)
         {
-            List<TagInfo> open = OpenTags(offset);
-            return open.FindLast(t => Array.IndexOf(names, t.Name) >= 0);
+            return OpenTags(offset).FindLast(t => Array.IndexOf(names, t.Name) >= 0);
         }
 
         private static string Attribute(string tag, string name)
