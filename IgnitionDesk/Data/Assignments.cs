@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using IgnitionDesk.Data;
 using System.Data.SqlClient;
 
 namespace IgnitionDesk.Data

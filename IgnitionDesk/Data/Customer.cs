@@ -1,6 +1,3 @@
-using IgnitionDesk.Data;
-using System.Data.SqlClient;
-
 namespace IgnitionDesk.Data
 {
     public class Customer

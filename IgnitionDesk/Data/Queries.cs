@@ -1,6 +1,5 @@
 namespace IgnitionDesk.Data {
     using System.Data.SqlClient;
-    using IgnitionDesk;
 
     internal static class Queries {
         /// <summary>

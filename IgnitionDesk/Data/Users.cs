@@ -1,7 +1,5 @@
-using System;
 using System.Data;
 using System.Data.SqlClient;
-using System.Windows.Forms;
 
 
 namespace IgnitionDesk.Data

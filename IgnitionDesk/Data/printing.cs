@@ -1,10 +1,7 @@
-using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.IO;
 using System.Net;
-using IgnitionDesk.Data;
-using System.Xml.Serialization;
 
 
 namespace IgnitionDesk.Data
