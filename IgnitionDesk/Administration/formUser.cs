@@ -1,10 +1,8 @@
 using System;
-using System.ComponentModel;
 using System.Data.SqlClient;
 using System.Diagnostics;
 using System.Windows.Forms;
 using System.Data;
-using IgnitionDesk.Data;
 using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
 
