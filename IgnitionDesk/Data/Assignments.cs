@@ -9,13 +9,13 @@ namespace IgnitionDesk.Data
         public static void DeleteAssignment(int assignmentID)
         {
             SqlConnection myConnection = new SqlConnection(Variables.IgnitionDeskDB);
-            SqlCommand deleteAssigmentCommand = new SqlCommand("DELETE FROM Assignments WHERE AssignmentID=@AssignmentID", myConnection);
-            deleteAssigmentCommand.Parameters.AddWithValue("@AssignmentID", assignmentID);
+            SqlCommand deleteAssignmentCommand = new SqlCommand("DELETE FROM Assignments WHERE AssignmentID=@AssignmentID", myConnection);
+            deleteAssignmentCommand.Parameters.AddWithValue("@AssignmentID", assignmentID);
 
             using (myConnection)
             {
                 myConnection.Open();
-                deleteAssigmentCommand.ExecuteNonQuery();
+                deleteAssignmentCommand.ExecuteNonQuery();
                 myConnection.Close();
             }
         }
@@ -38,11 +38,11 @@ namespace IgnitionDesk.Data
                     {
                         //Acknowledge it!
                         SqlConnection myConnection2 = new SqlConnection(Variables.IgnitionDeskDB);
-                        SqlCommand addAssigmentCommand2 = new SqlCommand("UPDATE Assignments SET AcknowledgeDate=@DATE WHERE AssignmentID=@AssignmentID", myConnection2);
-                        addAssigmentCommand2.Parameters.AddWithValue("@AssignmentID", dr["AssignmentID"]);
-                        addAssigmentCommand2.Parameters.AddWithValue("@DATE", DateTime.Now);
+                        SqlCommand acknowledgeCommand = new SqlCommand("UPDATE Assignments SET AcknowledgeDate=@DATE WHERE AssignmentID=@AssignmentID", myConnection2);
+                        acknowledgeCommand.Parameters.AddWithValue("@AssignmentID", dr["AssignmentID"]);
+                        acknowledgeCommand.Parameters.AddWithValue("@DATE", DateTime.Now);
                         myConnection2.Open();
-                        addAssigmentCommand2.ExecuteNonQuery();
+                        acknowledgeCommand.ExecuteNonQuery();
                         myConnection2.Close();
                     }
                     else
@@ -68,11 +68,11 @@ namespace IgnitionDesk.Data
                     if ((int)dr["UserID"] == Properties.Settings.Default.UserID)
                     {
                         SqlConnection myConnection2 = new SqlConnection(Variables.IgnitionDeskDB);
-                        SqlCommand addAssigmentCommand2 = new SqlCommand("UPDATE Assignments SET AcknowledgeDate=@DATE WHERE AssignmentID=@AssignmentID", myConnection2);
-                        addAssigmentCommand2.Parameters.AddWithValue("@AssignmentID", AssignmentID);
-                        addAssigmentCommand2.Parameters.AddWithValue("@DATE", DateTime.Now);
+                        SqlCommand acknowledgeCommand = new SqlCommand("UPDATE Assignments SET AcknowledgeDate=@DATE WHERE AssignmentID=@AssignmentID", myConnection2);
+                        acknowledgeCommand.Parameters.AddWithValue("@AssignmentID", AssignmentID);
+                        acknowledgeCommand.Parameters.AddWithValue("@DATE", DateTime.Now);
                         myConnection2.Open();
-                        addAssigmentCommand2.ExecuteNonQuery();
+                        acknowledgeCommand.ExecuteNonQuery();
                         myConnection2.Close();
                     }
                     else
@@ -85,42 +85,42 @@ namespace IgnitionDesk.Data
         public static void ClearResolution(int AssignmentID)
         {
             SqlConnection myConnection = new SqlConnection(Variables.IgnitionDeskDB);
-            SqlCommand addAssigmentCommand2 = new SqlCommand("UPDATE Assignments SET ResolvedDate=@DATE, ResolvedTime=@TIME, ResolvedJournalID=@JOURNALID WHERE AssignmentID=@AssignmentID", myConnection);
-            addAssigmentCommand2.Parameters.AddWithValue("@AssignmentID", AssignmentID);
-            addAssigmentCommand2.Parameters.AddWithValue("@DATE", DBNull.Value);
-            addAssigmentCommand2.Parameters.AddWithValue("@TIME", DBNull.Value);
-            addAssigmentCommand2.Parameters.AddWithValue("@JOURNALID", DBNull.Value);
+            SqlCommand clearCommand = new SqlCommand("UPDATE Assignments SET ResolvedDate=@DATE, ResolvedTime=@TIME, ResolvedJournalID=@JOURNALID WHERE AssignmentID=@AssignmentID", myConnection);
+            clearCommand.Parameters.AddWithValue("@AssignmentID", AssignmentID);
+            clearCommand.Parameters.AddWithValue("@DATE", DBNull.Value);
+            clearCommand.Parameters.AddWithValue("@TIME", DBNull.Value);
+            clearCommand.Parameters.AddWithValue("@JOURNALID", DBNull.Value);
             myConnection.Open();
-            addAssigmentCommand2.ExecuteNonQuery();
+            clearCommand.ExecuteNonQuery();
             myConnection.Close();
         }
 
         public static void ResolveAssignment(int AssignmentID, int TimeSpent, int LinkedJournalID)
         {
             SqlConnection myConnection = new SqlConnection(Variables.IgnitionDeskDB);
-            SqlCommand addAssigmentCommand2 = new SqlCommand("UPDATE Assignments SET ResolvedDate=@DATE, ResolvedTime=@TIME, ResolvedJournalID=@JOURNALID WHERE AssignmentID=@AssignmentID", myConnection);
-            addAssigmentCommand2.Parameters.AddWithValue("@AssignmentID", AssignmentID);
-            addAssigmentCommand2.Parameters.AddWithValue("@DATE", DateTime.Now);
-            addAssigmentCommand2.Parameters.AddWithValue("@TIME", TimeSpent);
-            addAssigmentCommand2.Parameters.AddWithValue("@JOURNALID", LinkedJournalID);
+            SqlCommand resolveCommand = new SqlCommand("UPDATE Assignments SET ResolvedDate=@DATE, ResolvedTime=@TIME, ResolvedJournalID=@JOURNALID WHERE AssignmentID=@AssignmentID", myConnection);
+            resolveCommand.Parameters.AddWithValue("@AssignmentID", AssignmentID);
+            resolveCommand.Parameters.AddWithValue("@DATE", DateTime.Now);
+            resolveCommand.Parameters.AddWithValue("@TIME", TimeSpent);
+            resolveCommand.Parameters.AddWithValue("@JOURNALID", LinkedJournalID);
             myConnection.Open();
-            addAssigmentCommand2.ExecuteNonQuery();
+            resolveCommand.ExecuteNonQuery();
             myConnection.Close();
         }
 
         public static void NewAssignment(int TicketID, int UserID, int GroupID)
         {
             SqlConnection myConnection = new SqlConnection(Variables.IgnitionDeskDB);
-            SqlCommand addAssigmentCommand2 = new SqlCommand("INSERT INTO Assignments (UserID, GroupID, TicketID, CreatedBy, CreatedDate) VALUES (@UserID, @GroupID, @TicketID, @CreatedBy, @CreatedDate)", myConnection);
-            addAssigmentCommand2.Parameters.AddWithValue("@TicketID", TicketID);
-            addAssigmentCommand2.Parameters.AddWithValue("@UserID", UserID);
-            addAssigmentCommand2.Parameters.AddWithValue("@GroupID", GroupID);
-            addAssigmentCommand2.Parameters.AddWithValue("@CreatedBy", Properties.Settings.Default.UserID);
-            addAssigmentCommand2.Parameters.AddWithValue("@CreatedDate", DateTime.Now);
+            SqlCommand addAssignmentCommand = new SqlCommand("INSERT INTO Assignments (UserID, GroupID, TicketID, CreatedBy, CreatedDate) VALUES (@UserID, @GroupID, @TicketID, @CreatedBy, @CreatedDate)", myConnection);
+            addAssignmentCommand.Parameters.AddWithValue("@TicketID", TicketID);
+            addAssignmentCommand.Parameters.AddWithValue("@UserID", UserID);
+            addAssignmentCommand.Parameters.AddWithValue("@GroupID", GroupID);
+            addAssignmentCommand.Parameters.AddWithValue("@CreatedBy", Properties.Settings.Default.UserID);
+            addAssignmentCommand.Parameters.AddWithValue("@CreatedDate", DateTime.Now);
             using (myConnection)
             {
                 myConnection.Open();
-                addAssigmentCommand2.ExecuteNonQuery();
+                addAssignmentCommand.ExecuteNonQuery();
                 myConnection.Close();
             }
         }
