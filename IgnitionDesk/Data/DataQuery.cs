@@ -75,54 +75,54 @@ namespace IgnitionDesk.Data
         public static int? New_Section(string secName, int divID)
         {
             SqlConnection DatabaseConnection = new SqlConnection(Variables.IgnitionDeskDB);
-            SqlCommand NewDivCommand = new SqlCommand("INSERT INTO Sections (SectionName, DivisionID) VALUES (@SECNAME, @DIVID)", DatabaseConnection);
-            NewDivCommand.Parameters.AddWithValue("@SECNAME", secName);
-            NewDivCommand.Parameters.AddWithValue("@DIVID", divID);
+            SqlCommand NewSecCommand = new SqlCommand("INSERT INTO Sections (SectionName, DivisionID) VALUES (@SECNAME, @DIVID)", DatabaseConnection);
+            NewSecCommand.Parameters.AddWithValue("@SECNAME", secName);
+            NewSecCommand.Parameters.AddWithValue("@DIVID", divID);
             DatabaseConnection.Open();
-            NewDivCommand.ExecuteNonQuery();
+            NewSecCommand.ExecuteNonQuery();
             DatabaseConnection.Close();
 
-            SqlConnection NewDivDB = new SqlConnection(Variables.IgnitionDeskDB);
-            DataSet NewDivDB_GetData = new DataSet();
-            SqlDataAdapter NewDivDB_DataAdap = null;
-            NewDivDB_DataAdap = new SqlDataAdapter("SELECT * FROM Sections WHERE SectionName=@SECNAME AND DivisionID=@DIVID ORDER BY SectionID DESC", NewDivDB);
-            NewDivDB_DataAdap.SelectCommand.Parameters.AddWithValue("@SECNAME", secName);
-            NewDivDB_DataAdap.SelectCommand.Parameters.AddWithValue("@DIVID", divID);
-            NewDivDB_DataAdap.Fill(NewDivDB_GetData);
-            foreach (DataTable DataT in NewDivDB_GetData.Tables)
+            SqlConnection NewSecDB = new SqlConnection(Variables.IgnitionDeskDB);
+            DataSet NewSecDB_GetData = new DataSet();
+            SqlDataAdapter NewSecDB_DataAdap = null;
+            NewSecDB_DataAdap = new SqlDataAdapter("SELECT * FROM Sections WHERE SectionName=@SECNAME AND DivisionID=@DIVID ORDER BY SectionID DESC", NewSecDB);
+            NewSecDB_DataAdap.SelectCommand.Parameters.AddWithValue("@SECNAME", secName);
+            NewSecDB_DataAdap.SelectCommand.Parameters.AddWithValue("@DIVID", divID);
+            NewSecDB_DataAdap.Fill(NewSecDB_GetData);
+            foreach (DataTable DataT in NewSecDB_GetData.Tables)
             {
                 foreach (DataRow secData in DataT.Rows)
                 {
                     return (int)secData["SectionID"];
                 }
             }
-            NewDivDB.Close();
+            NewSecDB.Close();
             return null;
         }
 
         public static int? New_Building(string buildingName)
         {
             SqlConnection DatabaseConnection = new SqlConnection(Variables.IgnitionDeskDB);
-            SqlCommand NewDivCommand = new SqlCommand("INSERT INTO Buildings (BuildingName) VALUES (@DIVNAME)", DatabaseConnection);
-            NewDivCommand.Parameters.AddWithValue("@DIVNAME", buildingName);
+            SqlCommand NewBuildCommand = new SqlCommand("INSERT INTO Buildings (BuildingName) VALUES (@DIVNAME)", DatabaseConnection);
+            NewBuildCommand.Parameters.AddWithValue("@DIVNAME", buildingName);
             DatabaseConnection.Open();
-            NewDivCommand.ExecuteNonQuery();
+            NewBuildCommand.ExecuteNonQuery();
             DatabaseConnection.Close();
 
-            SqlConnection NewDivDB = new SqlConnection(Variables.IgnitionDeskDB);
-            DataSet NewDivDB_GetData = new DataSet();
-            SqlDataAdapter NewDivDB_DataAdap = null;
-            NewDivDB_DataAdap = new SqlDataAdapter("SELECT * FROM Buildings WHERE BuildingName=@DIVNAME ORDER BY BuildingID DESC", NewDivDB);
-            NewDivDB_DataAdap.SelectCommand.Parameters.AddWithValue("@DIVNAME", buildingName);
-            NewDivDB_DataAdap.Fill(NewDivDB_GetData);
-            foreach (DataTable DataT in NewDivDB_GetData.Tables)
+            SqlConnection NewBuildDB = new SqlConnection(Variables.IgnitionDeskDB);
+            DataSet NewBuildDB_GetData = new DataSet();
+            SqlDataAdapter NewBuildDB_DataAdap = null;
+            NewBuildDB_DataAdap = new SqlDataAdapter("SELECT * FROM Buildings WHERE BuildingName=@DIVNAME ORDER BY BuildingID DESC", NewBuildDB);
+            NewBuildDB_DataAdap.SelectCommand.Parameters.AddWithValue("@DIVNAME", buildingName);
+            NewBuildDB_DataAdap.Fill(NewBuildDB_GetData);
+            foreach (DataTable DataT in NewBuildDB_GetData.Tables)
             {
                 foreach (DataRow buildData in DataT.Rows)
                 {
                     return (int)buildData["BuildingID"];
                 }
             }
-            NewDivDB.Close();
+            NewBuildDB.Close();
             return null;
         }
 
