@@ -595,16 +595,16 @@ namespace IgnitionDesk.Administration
             da.Fill(ds);
             foreach (DataTable dt in ds.Tables) {
                 foreach (DataRow dr in dt.Rows) {
-                    Node newMemberships = new Node();
+                    Node membershipNode = new Node();
                     
                     // Uses the same "AG_" + GroupID naming as the available list. Tag keeps the
                     // raw GroupID for later deletes and inserts.
-                    newMemberships.Name = String.Concat("AG_", dr["GroupID"]);
+                    membershipNode.Name = String.Concat("AG_", dr["GroupID"]);
                     
-                    newMemberships.Text = (string)GetScalar("SELECT GroupName FROM Groups WHERE GroupID=@GID", "@GID", dr["GroupID"]);
-                    newMemberships.Tag = dr["GroupID"];
+                    membershipNode.Text = (string)GetScalar("SELECT GroupName FROM Groups WHERE GroupID=@GID", "@GID", dr["GroupID"]);
+                    membershipNode.Tag = dr["GroupID"];
                     
-                    List_SelectedGroups.Nodes.Add(newMemberships);
+                    List_SelectedGroups.Nodes.Add(membershipNode);
 				}
 			}
 			conn.Close();
@@ -625,13 +625,13 @@ namespace IgnitionDesk.Administration
 
             foreach (DataTable dt in ds.Tables) {
                 foreach (DataRow dr in dt.Rows) {
-                    Node newMemberships = new Node();
+                    Node groupNode = new Node();
                     
-                    newMemberships.Name = String.Concat("AG_", dr["GroupID"]);
+                    groupNode.Name = String.Concat("AG_", dr["GroupID"]);
                     
-                    newMemberships.Text = (string)dr["GroupName"];
-                    newMemberships.Tag = dr["GroupID"];
-                    List_AvailableGroups.Nodes.Add(newMemberships);
+                    groupNode.Text = (string)dr["GroupName"];
+                    groupNode.Tag = dr["GroupID"];
+                    List_AvailableGroups.Nodes.Add(groupNode);
 				}
 			}
 			conn.Close();
@@ -642,14 +642,14 @@ namespace IgnitionDesk.Administration
 		/// </summary>
 		private void btnNewGroup_Click(object sender, EventArgs e)
 		{
-            using (IgnitionDesk.Dialogs.formDialog_New_Division open = new IgnitionDesk.Dialogs.formDialog_New_Division()) {
-                open.Label1.Text = "Enter a name for this new group:";
-                open.Text = "New Group";
+            using (IgnitionDesk.Dialogs.formDialog_New_Division frmGroup = new IgnitionDesk.Dialogs.formDialog_New_Division()) {
+                frmGroup.Label1.Text = "Enter a name for this new group:";
+                frmGroup.Text = "New Group";
                 
-                if (open.ShowDialog(this.ParentForm) == DialogResult.OK) {
+                if (frmGroup.ShowDialog(this.ParentForm) == DialogResult.OK) {
                     SqlConnection conn = new SqlConnection(IgnitionDesk.Variables.IgnitionDeskDB);
                     SqlCommand cmd = new SqlCommand("INSERT INTO Groups (GroupName) VALUES (@GNAME)", conn);
-                    cmd.Parameters.AddWithValue("@GNAME", open.DivisionName);
+                    cmd.Parameters.AddWithValue("@GNAME", frmGroup.DivisionName);
                     using (conn) {
                         conn.Open();
                         cmd.ExecuteNonQuery();
