@@ -803,7 +803,7 @@ namespace IgnitionDesk.Administration
             Load_AvailableGroups();
 
             // Check to see if we have an ID. If we do not, it is a new user.
-            if (!(mUserID != null)) {
+            if (mUserID == null) {
                 // It is a new user.
                 
                 this.Text = "Untitled - User";
@@ -901,7 +901,7 @@ namespace IgnitionDesk.Administration
                 MessageBox.Show("The user record must contain an email address, display name, and network login.", "IgnitionDesk", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             } else {
                 // Check to see if it is a new user (no user ID).
-                if (!(mUserID != null)) {
+                if (mUserID == null) {
                     // It is a new user.
                     SqlConnection conn = new SqlConnection(IgnitionDesk.Variables.IgnitionDeskDB);
                     SqlCommand cmd = new SqlCommand("INSERT INTO Users (Email, WorkPhone, CellPhone, DisplayName, Username, IsAdmin) VALUES (@Email, @WorkPhone, @CellPhone, @DisplayName, @Username, @IsAdmin)", conn);
