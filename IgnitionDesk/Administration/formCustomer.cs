@@ -254,7 +254,7 @@ namespace IgnitionDesk.Administration
             {
                 return;
             }
-            Delete.DeleteTicket(mCustomerID.Value);
+            Delete.DeleteCustomerTickets(mCustomerID.Value);
             Delete.DeleteCustomer(mCustomerID.Value);
             mCustomerID = null;
             DialogResult = DialogResult.OK;

@@ -7,7 +7,7 @@ namespace IgnitionDesk.Data
     {
         /// <summary>
         /// Removes only the Customers row; the customer's tickets are removed separately by
-        /// DeleteTicket. An unknown ID deletes nothing and raises no error.
+        /// DeleteCustomerTickets. An unknown ID deletes nothing and raises no error.
         /// </summary>
         public static void DeleteCustomer(int customerID)
         {
@@ -20,10 +20,10 @@ namespace IgnitionDesk.Data
         }
 
         /// <summary>
-        /// Takes a customer ID, not a ticket ID, and removes every ticket of that customer. A
-        /// customer with no tickets leaves the loop empty and nothing is deleted.
+        /// Removes every ticket of the customer. A customer with no tickets leaves the loop empty
+        /// and nothing is deleted.
         /// </summary>
-        public static void DeleteTicket(int customerID)
+        public static void DeleteCustomerTickets(int customerID)
         {
             SqlConnection sqlCon = new SqlConnection(Variables.IgnitionDeskDB);
             DataSet dataSet = new DataSet();
@@ -42,7 +42,7 @@ namespace IgnitionDesk.Data
                     // leaves the earlier rows already gone.
                     DeleteRecentTicket((int)dr["TicketID"]);
                     DeleteTicketLogs((int)dr["TicketID"]);
-                    DeleteJournal((int)dr["TicketID"]);
+                    DeleteJournals((int)dr["TicketID"]);
                     DeleteAssignments((int)dr["TicketID"]);
 
                     SqlConnection sqlCon2 = new SqlConnection(Variables.IgnitionDeskDB);
@@ -86,7 +86,7 @@ namespace IgnitionDesk.Data
             sqlCon.Close();
         }
 
-        public static void DeleteJournal(int ticketID)
+        public static void DeleteJournals(int ticketID)
         {
             SqlConnection sqlCon = new SqlConnection(Variables.IgnitionDeskDB);
             SqlCommand sqlCmd = new SqlCommand("DELETE FROM Journals WHERE TicketID=@TicketID", sqlCon);
