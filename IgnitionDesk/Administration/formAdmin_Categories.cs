@@ -495,17 +495,17 @@ namespace IgnitionDesk.Administration
         /// </summary>
         private void CMB_NewCategory_Click(object sender, EventArgs e)
         {
-            using (var frmDivision = new formDialog_New_Division())
+            using (var frmCategory = new formDialog_New_Division())
             {
-                frmDivision.Label1.Text = "Enter a name for this new child category:";
-                frmDivision.Text = "New Child Category";
-                if (frmDivision.ShowDialog(ParentForm) == DialogResult.OK)
+                frmCategory.Label1.Text = "Enter a name for this new child category:";
+                frmCategory.Text = "New Child Category";
+                if (frmCategory.ShowDialog(ParentForm) == DialogResult.OK)
                 {
                     using (var cnCategories = new SqlConnection(Variables.IgnitionDeskDB))
                     {
                         using (var cmdInsertCategories = new SqlCommand("INSERT INTO Categories (CategoryName, ParentID, Selectable, CategoryTemplate) VALUES (@NAME, @PID, @SEL, @TEMP)", cnCategories))
                         {
-                            cmdInsertCategories.Parameters.AddWithValue("@NAME", frmDivision.DivisionName);
+                            cmdInsertCategories.Parameters.AddWithValue("@NAME", frmCategory.DivisionName);
                             cmdInsertCategories.Parameters.AddWithValue("@PID", AdvTree1.SelectedNode.Tag);
                             cmdInsertCategories.Parameters.AddWithValue("@SEL", true);
                             cmdInsertCategories.Parameters.AddWithValue("@TEMP", DBNull.Value);
@@ -539,17 +539,17 @@ namespace IgnitionDesk.Administration
         /// </summary>
         private void CMB_NewCategory_Parent_Click(object sender, EventArgs e)
         {
-            using (var frmDivision = new formDialog_New_Division())
+            using (var frmCategory = new formDialog_New_Division())
             {
-                frmDivision.Label1.Text = "Enter a name for this new parent category:";
-                frmDivision.Text = "New Parent Category";
-                if (frmDivision.ShowDialog(ParentForm) == DialogResult.OK)
+                frmCategory.Label1.Text = "Enter a name for this new parent category:";
+                frmCategory.Text = "New Parent Category";
+                if (frmCategory.ShowDialog(ParentForm) == DialogResult.OK)
                 {
                     using (var cnCategories = new SqlConnection(Variables.IgnitionDeskDB))
                     {
                         using (var cmdInsertCategories = new SqlCommand("INSERT INTO Categories (CategoryName, ParentID, Selectable, CategoryTemplate) VALUES (@NAME, @PID, @SEL, @TEMP)", cnCategories))
                         {
-                            cmdInsertCategories.Parameters.AddWithValue("@NAME", frmDivision.DivisionName);
+                            cmdInsertCategories.Parameters.AddWithValue("@NAME", frmCategory.DivisionName);
                             cmdInsertCategories.Parameters.AddWithValue("@PID", DBNull.Value);
                             cmdInsertCategories.Parameters.AddWithValue("@SEL", true);
                             cmdInsertCategories.Parameters.AddWithValue("@TEMP", DBNull.Value);
@@ -581,17 +581,17 @@ namespace IgnitionDesk.Administration
         /// </summary>
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            using (var frmDivision = new formDialog_New_Division())
+            using (var frmCategory = new formDialog_New_Division())
             {
-                frmDivision.Label1.Text = "Enter a name for this new parent category:";
-                frmDivision.Text = "New Parent Category";
-                if (frmDivision.ShowDialog(ParentForm) == DialogResult.OK)
+                frmCategory.Label1.Text = "Enter a name for this new parent category:";
+                frmCategory.Text = "New Parent Category";
+                if (frmCategory.ShowDialog(ParentForm) == DialogResult.OK)
                 {
                     using (var cnCategories = new SqlConnection(Variables.IgnitionDeskDB))
                     {
                         using (var cmdInsertCategories = new SqlCommand("INSERT INTO Categories (CategoryName, ParentID, Selectable, CategoryTemplate) VALUES (@NAME, @PID, @SEL, @TEMP)", cnCategories))
                         {
-                            cmdInsertCategories.Parameters.AddWithValue("@NAME", frmDivision.DivisionName);
+                            cmdInsertCategories.Parameters.AddWithValue("@NAME", frmCategory.DivisionName);
                             cmdInsertCategories.Parameters.AddWithValue("@PID", DBNull.Value);
                             cmdInsertCategories.Parameters.AddWithValue("@SEL", true);
                             cmdInsertCategories.Parameters.AddWithValue("@TEMP", DBNull.Value);
@@ -611,15 +611,15 @@ namespace IgnitionDesk.Administration
         /// </summary>
         private void btnReqField_Text_Click(object sender, EventArgs e)
         {
-            using (var frmDivision = new formDialog_New_Division())
+            using (var frmField = new formDialog_New_Division())
             {
-                frmDivision.Label1.Text = "Enter a name for this new required field:";
-                frmDivision.Text = "New Required Field";
-                if (frmDivision.ShowDialog(ParentForm) == DialogResult.OK)
+                frmField.Label1.Text = "Enter a name for this new required field:";
+                frmField.Text = "New Required Field";
+                if (frmField.ShowDialog(ParentForm) == DialogResult.OK)
                 {
-                    HtmlEditorControl1.SelectedHtml = "<label>" + frmDivision.DivisionName +
-                                                      " <input type=\"text\" name=\"" + frmDivision.DivisionName + "\" id=\"" +
-                                                      frmDivision.DivisionName + "\"isRequired=\"True\" /></label>";
+                    HtmlEditorControl1.SelectedHtml = "<label>" + frmField.DivisionName +
+                                                      " <input type=\"text\" name=\"" + frmField.DivisionName + "\" id=\"" +
+                                                      frmField.DivisionName + "\"isRequired=\"True\" /></label>";
                 }
             }
         }
