@@ -30,8 +30,9 @@ namespace IgnitionDesk.Data
 				foreach (DataRow row in table.Rows)
 				{
 					// Only the first row is used; CustomerID is expected to match at most one
-					// customer.
-					Customer obj = new Customer(
+					// customer. Returning here leaves the connection to be closed by Fill alone; Fill
+					// opens and closes it itself when it was closed beforehand.
+					return new Customer(
                         (int) row["CustomerID"],
                         (string) ConvertNull(row["LastName"]),
                         (string) ConvertNull(row["FirstName"]),
@@ -51,9 +52,6 @@ namespace IgnitionDesk.Data
 						(int?) ConvertNullInt(row["Building"]),
 			            (string) ConvertNull(row["Country"])
 					);
-					// Returning here leaves the connection to be closed by Fill alone; Fill opens
-					// and closes it itself when it was closed beforehand.
-					return obj;
 				}
 			}
 

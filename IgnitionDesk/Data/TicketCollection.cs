@@ -24,7 +24,7 @@ namespace IgnitionDesk.Data
 				{
 					// Only the first matching row is used, since TicketID is expected to match at
 					// most one row; null is returned when nothing matches.
-					Ticket theTicket = new Ticket(
+					return new Ticket(
 						(int)drow["TicketID"],
 						(int)drow["CustomerID"],
 						(string)ConvertNull(drow["TicketIncident"]),
@@ -36,9 +36,6 @@ namespace IgnitionDesk.Data
                         (DateTime)(ConvertNull(drow["TrackerDate"]) ?? DateTime.MinValue),
                         (int)(ConvertNull(drow["TrackerID"]) ?? 0)
                         );
-
-
-					return theTicket;
 				}
 
 				
