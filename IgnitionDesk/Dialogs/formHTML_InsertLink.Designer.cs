@@ -1,11 +1,9 @@
 using DevComponents.DotNetBar.Controls;
 using Microsoft.VisualBasic.CompilerServices;
 using System;
-using System.CodeDom.Compiler;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace IgnitionDesk.Dialogs
