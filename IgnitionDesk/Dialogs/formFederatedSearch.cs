@@ -5,11 +5,9 @@ namespace IgnitionDesk.Dialogs
     using IgnitionDesk.Controls;
     using IgnitionDesk.Properties;
     using Microsoft.ConsultingServices.HtmlEditor;
-    using TorriDor.UI;
     using System;
     using System.ComponentModel;
     using System.Drawing;
-    using System.Resources;
     using System.Windows.Forms;
     using System.Xml;
 

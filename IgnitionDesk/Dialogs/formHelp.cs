@@ -1,10 +1,5 @@
 #region Using Directives
 using System;
-using System.ComponentModel;
-using System.Drawing;
-
-using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Controls;
 
 #endregion
 
