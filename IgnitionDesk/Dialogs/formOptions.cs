@@ -90,11 +90,11 @@ namespace IgnitionDesk.Dialogs
                 Utils.Key_GetValue(Utils.RegLocation.CurrentUser, "Software\\TorriDor\\IgnitionDesk", "Theme") ==
                 "Black")
             {
-                CBI_Theme.SelectedItem = (DevComponents.Editors.ComboItem) Theme_Black;
+                CBI_Theme.SelectedItem = Theme_Black;
             }
             else
             {
-                CBI_Theme.SelectedItem = (DevComponents.Editors.ComboItem) Theme_Blue;
+                CBI_Theme.SelectedItem = Theme_Blue;
             }
 
             //Database server
