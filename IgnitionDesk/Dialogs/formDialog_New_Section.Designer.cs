@@ -13,8 +13,7 @@ namespace IgnitionDesk.Dialogs
         [DebuggerNonUserCode]
         protected override void Dispose(bool disposing)
         {
-            bool flag = disposing && components != null;
-            if (flag)
+            if (disposing && components != null)
             {
                 components.Dispose();
             }
@@ -147,8 +146,7 @@ namespace IgnitionDesk.Dialogs
             foreach (var item in eComboBox.Items)
             {
                 var comboItem = (DevComponents.Editors.ComboItem)item;
-                bool flag = comboItem.Tag.ToString() == tag.ToString();
-                if (flag)
+                if (comboItem.Tag.ToString() == tag.ToString())
                 {
                     eComboBox.SelectedItem = comboItem;
                 }

@@ -14,8 +14,7 @@ namespace IgnitionDesk.Dialogs
         [DebuggerNonUserCode]
         protected override void Dispose(bool disposing)
         {
-            bool flag = disposing && components != null;
-            if (flag)
+            if (disposing && components != null)
             {
                 components.Dispose();
             }
@@ -128,8 +127,7 @@ namespace IgnitionDesk.Dialogs
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            bool flag = Program.frmMain.ActiveMdiChild is formTicket;
-            if (flag)
+            if (Program.frmMain.ActiveMdiChild is formTicket)
             {
                 formTicket formTicket = (formTicket)Program.frmMain.ActiveMdiChild;
                 Microsoft.ConsultingServices.HtmlEditor.HtmlEditorControl mEditor = formTicket.mEditor;
@@ -146,19 +144,16 @@ namespace IgnitionDesk.Dialogs
         private void ComboBoxEx1_SelectedIndexChanged(object sender, EventArgs e)
         {
             DevComponents.Editors.ComboItem comboItem = (DevComponents.Editors.ComboItem)ComboBoxEx1.SelectedItem;
-            bool flag = comboItem.Text == "Web Page (URL)";
-            if (flag)
+            if (comboItem.Text == "Web Page (URL)")
             {
-                bool flag4 = string.IsNullOrEmpty(txt_URL.Text);
-                if (flag4)
+                if (string.IsNullOrEmpty(txt_URL.Text))
                 {
                     txt_URL.Text = "http://";
                 }
             }
             else
             {
-                flag = (comboItem.Text == "IgnitionDesk");
-                if (flag)
+                if (comboItem.Text == "IgnitionDesk")
                 {
                     txt_DisplayText.Text = "Ticket #";
                     txt_URL.Text = "ignitiondesk:Ticket?";
