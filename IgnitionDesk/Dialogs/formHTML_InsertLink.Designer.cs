@@ -131,13 +131,7 @@ namespace IgnitionDesk.Dialogs
             {
                 formTicket formTicket = (formTicket)Program.frmMain.ActiveMdiChild;
                 Microsoft.ConsultingServices.HtmlEditor.HtmlEditorControl mEditor = formTicket.mEditor;
-                string[] array = new string[5];
-                array[0] = "<a href='";
-                array[1] = System.Net.WebUtility.HtmlEncode(txt_URL.Text);
-                array[2] = "'>";
-                array[3] = System.Net.WebUtility.HtmlEncode(txt_DisplayText.Text);
-                array[4] = "</a>";
-                mEditor.SelectedHtml = string.Concat(array);
+                mEditor.SelectedHtml = "<a href='" + System.Net.WebUtility.HtmlEncode(txt_URL.Text) + "'>" + System.Net.WebUtility.HtmlEncode(txt_DisplayText.Text) + "</a>";
             }
         }
 
