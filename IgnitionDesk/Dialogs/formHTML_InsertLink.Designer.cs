@@ -129,8 +129,8 @@ namespace IgnitionDesk.Dialogs
         {
             if (Program.frmMain.ActiveMdiChild is formTicket)
             {
-                formTicket formTicket = (formTicket)Program.frmMain.ActiveMdiChild;
-                Microsoft.ConsultingServices.HtmlEditor.HtmlEditorControl mEditor = formTicket.mEditor;
+                formTicket ticket = (formTicket)Program.frmMain.ActiveMdiChild;
+                Microsoft.ConsultingServices.HtmlEditor.HtmlEditorControl mEditor = ticket.mEditor;
                 mEditor.SelectedHtml = "<a href='" + System.Net.WebUtility.HtmlEncode(txt_URL.Text) + "'>" + System.Net.WebUtility.HtmlEncode(txt_DisplayText.Text) + "</a>";
             }
         }
