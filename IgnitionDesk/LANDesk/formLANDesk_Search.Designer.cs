@@ -419,8 +419,8 @@ namespace IgnitionDesk.LANDesk
 			{
 				try
 				{
-					string PingThis = LV_LANDesk.FocusedItem.SubItems[0].Text;
-					System.Diagnostics.Process x = System.Diagnostics.Process.Start("C:\\Program Files\\LANDesk\\ServerManager\\RCViewer\\isscntr.exe", "-a" + PingThis + " -c\"Remote Control\"");
+					string deviceName = LV_LANDesk.FocusedItem.SubItems[0].Text;
+					System.Diagnostics.Process x = System.Diagnostics.Process.Start("C:\\Program Files\\LANDesk\\ServerManager\\RCViewer\\isscntr.exe", "-a" + deviceName + " -c\"Remote Control\"");
 				}
 				catch
 				{
@@ -508,8 +508,8 @@ namespace IgnitionDesk.LANDesk
 		{
 			try
 			{
-				string PingThis = LV_LANDesk.FocusedItem.SubItems[0].Text;
-				System.Diagnostics.Process x = System.Diagnostics.Process.Start("C:\\Program Files\\LANDesk\\ServerManager\\RCViewer\\isscntr.exe", "-a" + PingThis + " -c\"Remote Control\"");
+				string deviceName = LV_LANDesk.FocusedItem.SubItems[0].Text;
+				System.Diagnostics.Process x = System.Diagnostics.Process.Start("C:\\Program Files\\LANDesk\\ServerManager\\RCViewer\\isscntr.exe", "-a" + deviceName + " -c\"Remote Control\"");
 			}
 			catch
 			{
