@@ -420,7 +420,7 @@ namespace IgnitionDesk.LANDesk
 				try
 				{
 					string deviceName = LV_LANDesk.FocusedItem.SubItems[0].Text;
-					System.Diagnostics.Process x = System.Diagnostics.Process.Start("C:\\Program Files\\LANDesk\\ServerManager\\RCViewer\\isscntr.exe", "-a" + deviceName + " -c\"Remote Control\"");
+					System.Diagnostics.Process.Start("C:\\Program Files\\LANDesk\\ServerManager\\RCViewer\\isscntr.exe", "-a" + deviceName + " -c\"Remote Control\"");
 				}
 				catch
 				{
@@ -509,7 +509,7 @@ namespace IgnitionDesk.LANDesk
 			try
 			{
 				string deviceName = LV_LANDesk.FocusedItem.SubItems[0].Text;
-				System.Diagnostics.Process x = System.Diagnostics.Process.Start("C:\\Program Files\\LANDesk\\ServerManager\\RCViewer\\isscntr.exe", "-a" + deviceName + " -c\"Remote Control\"");
+				System.Diagnostics.Process.Start("C:\\Program Files\\LANDesk\\ServerManager\\RCViewer\\isscntr.exe", "-a" + deviceName + " -c\"Remote Control\"");
 			}
 			catch
 			{
