@@ -450,38 +450,38 @@ namespace IgnitionDesk.LANDesk
 
 			// Here we format the picture
 			//==== Laptop
-			if (DeviceType.ToString().StartsWith("Portable"))
+			if (DeviceType.StartsWith("Portable"))
 			{
                 PictureBox1.Image = ImageList_Devices.Images["Laptop.png"];
             }
-            else if (DeviceType.ToString().StartsWith("Notebook"))
+            else if (DeviceType.StartsWith("Notebook"))
 			{
                 PictureBox1.Image = ImageList_Devices.Images["Laptop.png"];
             }
-            else if (DeviceType.ToString().StartsWith("Sub Notebook"))
+            else if (DeviceType.StartsWith("Sub Notebook"))
 			{
                 PictureBox1.Image = ImageList_Devices.Images["Laptop.png"];
 
             }
             //==== Computer
-            else if (DeviceType.ToString().StartsWith("Space-saving"))
+            else if (DeviceType.StartsWith("Space-saving"))
 			{
                 PictureBox1.Image = ImageList_Devices.Images["Computer.png"];
             }
-            else if (DeviceType.ToString().StartsWith("Desktop"))
+            else if (DeviceType.StartsWith("Desktop"))
 			{
                 PictureBox1.Image = ImageList_Devices.Images["Computer.png"];
             }
-            else if (DeviceType.ToString().StartsWith("Mini Tower"))
+            else if (DeviceType.StartsWith("Mini Tower"))
 			{
                 PictureBox1.Image = ImageList_Devices.Images["Computer.png"];
             }
-            else if (DeviceType.ToString().StartsWith("Low Profile Desktop"))
+            else if (DeviceType.StartsWith("Low Profile Desktop"))
 			{
                 PictureBox1.Image = ImageList_Devices.Images["Computer.png"];
             }
             //==== Server
-            else if (DeviceType.ToString().StartsWith("Rack Mount Chassis"))
+            else if (DeviceType.StartsWith("Rack Mount Chassis"))
 			{
                 PictureBox1.Image = ImageList_Devices.Images["Server.png"];
             }
@@ -539,7 +539,7 @@ namespace IgnitionDesk.LANDesk
 
         private void txtQuery_TextChanged(object sender, EventArgs e)
         {
-            if (txtQuery.Text.ToString() == "")
+            if (txtQuery.Text == "")
             {
                 txtQuery.ButtonCustom.Enabled = false;
             }
