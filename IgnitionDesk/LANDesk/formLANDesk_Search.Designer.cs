@@ -552,7 +552,7 @@ namespace IgnitionDesk.LANDesk
 
         private void txtQuery_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (Char)13)
+            if (e.KeyChar == (Char)Keys.Enter)
             {
                 Query();
             } 
