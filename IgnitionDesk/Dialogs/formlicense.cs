@@ -1,15 +1,7 @@
 namespace IgnitionDesk.Dialogs
 {
-	using System;
-	using System.ComponentModel;
-	using System.Drawing;
-	using System.Data;
-	using System.Net.Sockets;
 	using System.Windows.Forms;
-	using Microsoft.Win32;
-	using DevComponents.DotNetBar;
 	using Infralution.Licensing;
-	using TorriDor.UI;
 	using IgnitionDesk.Properties;
 
 	public class formLicense : DevComponents.DotNetBar.Office2007Form
