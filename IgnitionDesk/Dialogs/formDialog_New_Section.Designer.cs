@@ -1,10 +1,8 @@
 using Microsoft.VisualBasic.CompilerServices;
 using System;
-using System.CodeDom.Compiler;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace IgnitionDesk.Dialogs
@@ -15,8 +13,7 @@ namespace IgnitionDesk.Dialogs
         [DebuggerNonUserCode]
         protected override void Dispose(bool disposing)
         {
-            bool flag = disposing && components != null;
-            if (flag)
+            if (disposing && components != null)
             {
                 components.Dispose();
             }
@@ -149,8 +146,7 @@ namespace IgnitionDesk.Dialogs
             foreach (var item in eComboBox.Items)
             {
                 var comboItem = (DevComponents.Editors.ComboItem)item;
-                bool flag = comboItem.Tag.ToString() == tag.ToString();
-                if (flag)
+                if (comboItem.Tag.ToString() == tag.ToString())
                 {
                     eComboBox.SelectedItem = comboItem;
                 }

@@ -1,11 +1,9 @@
 using DevComponents.DotNetBar.Controls;
 using Microsoft.VisualBasic.CompilerServices;
 using System;
-using System.CodeDom.Compiler;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace IgnitionDesk.Dialogs
@@ -16,8 +14,7 @@ namespace IgnitionDesk.Dialogs
         [DebuggerNonUserCode]
         protected override void Dispose(bool disposing)
         {
-            bool flag = disposing && components != null;
-            if (flag)
+            if (disposing && components != null)
             {
                 components.Dispose();
             }
@@ -130,37 +127,27 @@ namespace IgnitionDesk.Dialogs
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            bool flag = Program.frmMain.ActiveMdiChild is formTicket;
-            if (flag)
+            if (Program.frmMain.ActiveMdiChild is formTicket)
             {
-                formTicket formTicket = (formTicket)Program.frmMain.ActiveMdiChild;
-                Microsoft.ConsultingServices.HtmlEditor.HtmlEditorControl mEditor = formTicket.mEditor;
-                string[] array = new string[5];
-                array[0] = "<a href='";
-                array[1] = System.Net.WebUtility.HtmlEncode(txt_URL.Text);
-                array[2] = "'>";
-                array[3] = System.Net.WebUtility.HtmlEncode(txt_DisplayText.Text);
-                array[4] = "</a>";
-                mEditor.SelectedHtml = string.Concat(array);
+                formTicket ticket = (formTicket)Program.frmMain.ActiveMdiChild;
+                Microsoft.ConsultingServices.HtmlEditor.HtmlEditorControl mEditor = ticket.mEditor;
+                mEditor.SelectedHtml = "<a href='" + System.Net.WebUtility.HtmlEncode(txt_URL.Text) + "'>" + System.Net.WebUtility.HtmlEncode(txt_DisplayText.Text) + "</a>";
             }
         }
 
         private void ComboBoxEx1_SelectedIndexChanged(object sender, EventArgs e)
         {
             DevComponents.Editors.ComboItem comboItem = (DevComponents.Editors.ComboItem)ComboBoxEx1.SelectedItem;
-            bool flag = comboItem.Text == "Web Page (URL)";
-            if (flag)
+            if (comboItem.Text == "Web Page (URL)")
             {
-                bool flag4 = string.IsNullOrEmpty(txt_URL.Text);
-                if (flag4)
+                if (string.IsNullOrEmpty(txt_URL.Text))
                 {
                     txt_URL.Text = "http://";
                 }
             }
             else
             {
-                flag = (comboItem.Text == "IgnitionDesk");
-                if (flag)
+                if (comboItem.Text == "IgnitionDesk")
                 {
                     txt_DisplayText.Text = "Ticket #";
                     txt_URL.Text = "ignitiondesk:Ticket?";

@@ -1,9 +1,6 @@
 using System;
-using System.Drawing;
-using System.ComponentModel;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Controls;
 
 
 namespace IgnitionDesk.LANDesk
@@ -422,8 +419,8 @@ namespace IgnitionDesk.LANDesk
 			{
 				try
 				{
-					string PingThis = LV_LANDesk.FocusedItem.SubItems[0].Text;
-					System.Diagnostics.Process x = System.Diagnostics.Process.Start("C:\\Program Files\\LANDesk\\ServerManager\\RCViewer\\isscntr.exe", "-a" + PingThis + " -c\"Remote Control\"");
+					string deviceName = LV_LANDesk.FocusedItem.SubItems[0].Text;
+					System.Diagnostics.Process.Start("C:\\Program Files\\LANDesk\\ServerManager\\RCViewer\\isscntr.exe", "-a" + deviceName + " -c\"Remote Control\"");
 				}
 				catch
 				{
@@ -453,38 +450,38 @@ namespace IgnitionDesk.LANDesk
 
 			// Here we format the picture
 			//==== Laptop
-			if (DeviceType.ToString().StartsWith("Portable"))
+			if (DeviceType.StartsWith("Portable"))
 			{
                 PictureBox1.Image = ImageList_Devices.Images["Laptop.png"];
             }
-            else if (DeviceType.ToString().StartsWith("Notebook"))
+            else if (DeviceType.StartsWith("Notebook"))
 			{
                 PictureBox1.Image = ImageList_Devices.Images["Laptop.png"];
             }
-            else if (DeviceType.ToString().StartsWith("Sub Notebook"))
+            else if (DeviceType.StartsWith("Sub Notebook"))
 			{
                 PictureBox1.Image = ImageList_Devices.Images["Laptop.png"];
 
             }
             //==== Computer
-            else if (DeviceType.ToString().StartsWith("Space-saving"))
+            else if (DeviceType.StartsWith("Space-saving"))
 			{
                 PictureBox1.Image = ImageList_Devices.Images["Computer.png"];
             }
-            else if (DeviceType.ToString().StartsWith("Desktop"))
+            else if (DeviceType.StartsWith("Desktop"))
 			{
                 PictureBox1.Image = ImageList_Devices.Images["Computer.png"];
             }
-            else if (DeviceType.ToString().StartsWith("Mini Tower"))
+            else if (DeviceType.StartsWith("Mini Tower"))
 			{
                 PictureBox1.Image = ImageList_Devices.Images["Computer.png"];
             }
-            else if (DeviceType.ToString().StartsWith("Low Profile Desktop"))
+            else if (DeviceType.StartsWith("Low Profile Desktop"))
 			{
                 PictureBox1.Image = ImageList_Devices.Images["Computer.png"];
             }
             //==== Server
-            else if (DeviceType.ToString().StartsWith("Rack Mount Chassis"))
+            else if (DeviceType.StartsWith("Rack Mount Chassis"))
 			{
                 PictureBox1.Image = ImageList_Devices.Images["Server.png"];
             }
@@ -511,8 +508,8 @@ namespace IgnitionDesk.LANDesk
 		{
 			try
 			{
-				string PingThis = LV_LANDesk.FocusedItem.SubItems[0].Text;
-				System.Diagnostics.Process x = System.Diagnostics.Process.Start("C:\\Program Files\\LANDesk\\ServerManager\\RCViewer\\isscntr.exe", "-a" + PingThis + " -c\"Remote Control\"");
+				string deviceName = LV_LANDesk.FocusedItem.SubItems[0].Text;
+				System.Diagnostics.Process.Start("C:\\Program Files\\LANDesk\\ServerManager\\RCViewer\\isscntr.exe", "-a" + deviceName + " -c\"Remote Control\"");
 			}
 			catch
 			{
@@ -542,7 +539,7 @@ namespace IgnitionDesk.LANDesk
 
         private void txtQuery_TextChanged(object sender, EventArgs e)
         {
-            if (txtQuery.Text.ToString() == "")
+            if (txtQuery.Text == "")
             {
                 txtQuery.ButtonCustom.Enabled = false;
             }
@@ -555,7 +552,7 @@ namespace IgnitionDesk.LANDesk
 
         private void txtQuery_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (Char)13)
+            if (e.KeyChar == (Char)Keys.Enter)
             {
                 Query();
             } 
