@@ -1,15 +1,3 @@
-using System;
-using System.Collections.Generic;
-using System.Data.Sql;
-using System.Data.SqlClient;
-using System.IO.Compression;
-using System.Windows.Forms;
-using DevComponents;
-using DevComponents.DotNetBar;
-using Microsoft.Win32;
-using IgnitionDesk;
-using IgnitionDesk.Data;
-
 namespace IgnitionDesk
 {
     public partial class formTicketLists

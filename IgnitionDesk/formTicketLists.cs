@@ -1,19 +1,10 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
-using System.Linq;
 using System.Text;
 using System.Data;
-using System.Data.Sql;
 using System.Data.SqlClient;
-using System.IO.Compression;
 using System.Windows.Forms;
-using DevComponents;
-using DevComponents.DotNetBar;
-using Microsoft.Win32;
-using IgnitionDesk;
 using IgnitionDesk.Data;
-using IgnitionDesk.Dialogs;
 using System.Text.RegularExpressions;
 
 namespace IgnitionDesk
