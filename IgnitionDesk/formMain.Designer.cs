@@ -1,8 +1,6 @@
 using DevComponents.DotNetBar;
-using System;
 using System.Drawing;
 using System.Windows.Forms;
-using DevComponents.DotNetBar.Controls;
 
 namespace IgnitionDesk
 {

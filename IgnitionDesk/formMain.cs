@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using System.Data.SqlClient;
-using System.Linq;
 using Infralution.Licensing;
 
 namespace IgnitionDesk
