@@ -1,7 +1,5 @@
 namespace IgnitionDesk {
     using System;
-    using System.Collections.Generic;
-    using System.Linq;
     using System.Text;
 
 

@@ -2,7 +2,6 @@ namespace IgnitionDesk {
     using System;
     using System.Windows.Forms;
     using Microsoft.VisualBasic.ApplicationServices;
-    using Microsoft.VisualBasic;
 
     internal static class Program {
         public static formMain frmMain;
