@@ -28,15 +28,15 @@ namespace IgnitionDesk {
             {
             StringBuilder strResponse = new StringBuilder();
 
-            // Despite the name, this holds two newlines, so a blank line follows each field.
-            string vbLf = "\n\n";
+            // Two newlines, so a blank line follows each field.
+            string fieldEnd = "\n\n";
 
-            strResponse.Append("Exception Information:" + vbLf);
-            strResponse.Append("Message: " + ex.Message + vbLf);
-            strResponse.Append("Source: " + ex.Source + vbLf);
+            strResponse.Append("Exception Information:" + fieldEnd);
+            strResponse.Append("Message: " + ex.Message + fieldEnd);
+            strResponse.Append("Source: " + ex.Source + fieldEnd);
             // StackTrace and Source can be null, for example on an exception that was never
             // thrown. Concatenation then leaves just the label.
-            strResponse.Append("Stack Trace: " + ex.StackTrace + vbLf);
+            strResponse.Append("Stack Trace: " + ex.StackTrace + fieldEnd);
 
             return strResponse.ToString();
             }
