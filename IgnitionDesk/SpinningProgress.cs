@@ -13,7 +13,7 @@ namespace IgnitionDesk
     {
         private const int SegmentCount = 12;
         private readonly Timer m_Timer = new Timer();
-        private int m_TransistionSegment;
+        private int m_TransitionSegment;
 
         public SpinningProgress()
         {
@@ -27,17 +27,17 @@ namespace IgnitionDesk
         /// </summary>
         public int TransistionSegment
         {
-            get { return m_TransistionSegment; }
+            get { return m_TransitionSegment; }
             set
             {
-                m_TransistionSegment = ((value % SegmentCount) + SegmentCount) % SegmentCount;
+                m_TransitionSegment = ((value % SegmentCount) + SegmentCount) % SegmentCount;
                 Invalidate();
             }
         }
 
         private void Timer_Tick(object sender, EventArgs e)
         {
-            TransistionSegment = m_TransistionSegment + 1;
+            TransistionSegment = m_TransitionSegment + 1;
         }
 
         protected override void OnVisibleChanged(EventArgs e)
@@ -57,7 +57,7 @@ namespace IgnitionDesk
             for (int i = 0; i < SegmentCount; i++)
             {
                 // Spokes just behind the lit one stay darker, the rest are pale.
-                int behind = (m_TransistionSegment - i + SegmentCount) % SegmentCount;
+                int behind = (m_TransitionSegment - i + SegmentCount) % SegmentCount;
                 int alpha = Math.Max(40, 255 - behind * 50);
                 double angle = i * 2 * Math.PI / SegmentCount;
                 float cos = (float)Math.Cos(angle);
