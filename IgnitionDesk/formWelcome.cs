@@ -64,14 +64,14 @@ namespace IgnitionDesk
                         xmldoc.XmlResolver = null;
                         xmldoc.Load(file);
 
-                        System.Xml.XmlNodeList xmlnode;
+                        System.Xml.XmlNodeList templates;
 
-                        xmlnode = xmldoc.SelectNodes("/Template");
-                        if (!(xmlnode == null))
+                        templates = xmldoc.SelectNodes("/Template");
+                        if (!(templates == null))
                         {
-                            foreach (System.Xml.XmlElement xdenode in xmlnode)
+                            foreach (System.Xml.XmlElement template in templates)
                             {
-                                foreach (System.Xml.XmlElement node in xdenode.ChildNodes)
+                                foreach (System.Xml.XmlElement node in template.ChildNodes)
                                 {
                                     if ((node.Name == "TemplateName"))
                                     {
