@@ -111,7 +111,7 @@ namespace IgnitionDesk
             OutlookGrid1.Columns.Add("Building", "Building");
             OutlookGrid1.Columns.Add("TargetDate", "Target Date");
 
-            DateTime dt;
+            DateTime targetDate;
 
             using (SqlConnection con = new SqlConnection(Variables.IgnitionDeskDB)) 
             {
@@ -132,9 +132,9 @@ namespace IgnitionDesk
                     IgnitionDeskAdapter = new SqlDataAdapter(sql, con);
                     IgnitionDeskAdapter.Fill(IgnitionDeskDataSet);
 
-                    foreach (DataTable tabl in IgnitionDeskDataSet.Tables)
+                    foreach (DataTable table in IgnitionDeskDataSet.Tables)
                     {
-                        foreach (DataRow row in tabl.Rows)
+                        foreach (DataRow row in table.Rows)
                         {
 
                             string CustomerName = (string)(DataQuery.GetField("Customers", "FullName", "CustomerID='" + row["CustomerID"] + "'"));
@@ -142,16 +142,16 @@ namespace IgnitionDesk
                             int BuildingID = (int)(DataQuery.GetField("Customers", "Building", "CustomerID='" + row["CustomerID"] + "'"));
                             string Building = (string)(DataQuery.GetField("Buildings", "BuildingName", "BuildingID='" + BuildingID + "'"));
 
-                            dt = (DateTime)row["TargetDate"];
+                            targetDate = (DateTime)row["TargetDate"];
 
                             OutlookGrid.OutlookGridRow newrow = new OutlookGrid.OutlookGridRow();
-                            if (dt.ToString("M/d/yyyy") == DateTime.Today.ToString("M/d/yyyy"))
+                            if (targetDate.ToString("M/d/yyyy") == DateTime.Today.ToString("M/d/yyyy"))
                             {
                                 newrow.CreateCells(OutlookGrid1, row["TicketID"], CustomerName, Priority, Building, "Today");
                             }
                             else
                             {
-                                newrow.CreateCells(OutlookGrid1, row["TicketID"], CustomerName, Priority, Building, dt.ToString("D"));
+                                newrow.CreateCells(OutlookGrid1, row["TicketID"], CustomerName, Priority, Building, targetDate.ToString("D"));
                             }
 
                             OutlookGrid1.Rows.Add(newrow);
@@ -189,9 +189,9 @@ namespace IgnitionDesk
 
             IgnitionDeskAdapter.Fill(IgnitionDeskDataSet);
 
-            foreach (DataTable tabl in IgnitionDeskDataSet.Tables)
+            foreach (DataTable table in IgnitionDeskDataSet.Tables)
             {
-                foreach (DataRow row in tabl.Rows)
+                foreach (DataRow row in table.Rows)
                 {
 
                     DevComponents.Editors.ComboItem cbitem = new DevComponents.Editors.ComboItem();
@@ -225,10 +225,10 @@ namespace IgnitionDesk
 
         private void OutlookGrid1_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            int idex = OutlookGrid1.Columns["TicketID"].Index;
+            int ticketColumn = OutlookGrid1.Columns["TicketID"].Index;
             try
             {
-                SelectedTicket = Convert.ToInt32(OutlookGrid1.Rows[e.RowIndex].Cells[idex].Value.ToString());
+                SelectedTicket = Convert.ToInt32(OutlookGrid1.Rows[e.RowIndex].Cells[ticketColumn].Value.ToString());
             }
             catch
             {
@@ -280,14 +280,14 @@ namespace IgnitionDesk
             try
             {
                 DevComponents.Editors.ComboItem cbitem = (DevComponents.Editors.ComboItem)Combo_Queries.SelectedItem;
-                int i = (int)cbitem.Tag;
+                int queryID = (int)cbitem.Tag;
 
                 GetData((int)cbitem.Tag);
                 LoadQueries();
 
                 foreach (DevComponents.Editors.ComboItem itm in Combo_Queries.Items)
                 {
-                    if ((int)itm.Tag == i)
+                    if ((int)itm.Tag == queryID)
                     {
                         Combo_Queries.SelectedItem = itm;
                     }
@@ -313,8 +313,8 @@ namespace IgnitionDesk
         {
             OutlookGrid.OutlookGridRow row = (OutlookGrid.OutlookGridRow)OutlookGrid1.Rows[e.RowIndex];
 
-            int idex = OutlookGrid1.Columns["TicketID"].Index;
-            string TicketID = OutlookGrid1.Rows[e.RowIndex].Cells[idex].Value.ToString();
+            int ticketColumn = OutlookGrid1.Columns["TicketID"].Index;
+            string TicketID = OutlookGrid1.Rows[e.RowIndex].Cells[ticketColumn].Value.ToString();
 
             if (IsNumeric(TicketID))
             {
@@ -379,9 +379,9 @@ namespace IgnitionDesk
                 IgnitionDeskAdapter = new SqlDataAdapter(sql, con);
                 IgnitionDeskAdapter.Fill(IgnitionDeskDataSet);
 
-                foreach (DataTable tabl in IgnitionDeskDataSet.Tables)
+                foreach (DataTable table in IgnitionDeskDataSet.Tables)
                 {
-                    foreach (DataRow row in tabl.Rows)
+                    foreach (DataRow row in table.Rows)
                     {
 
                         string CustomerName = (string)(DataQuery.GetField("Customers", "FullName", "CustomerID='" + row["CustomerID"] + "'"));
@@ -490,9 +490,9 @@ namespace IgnitionDesk
                 IgnitionDeskAdapter.Fill(IgnitionDeskDataSet);
 
                 int i = 2;
-                foreach (DataTable tabl in IgnitionDeskDataSet.Tables)
+                foreach (DataTable table in IgnitionDeskDataSet.Tables)
                 {
-                    foreach (DataRow row in tabl.Rows)
+                    foreach (DataRow row in table.Rows)
                     {
 
                         string CustomerName = (string)(DataQuery.GetField("Customers", "FullName", "CustomerID='" + row["CustomerID"] + "'"));
