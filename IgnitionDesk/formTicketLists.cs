@@ -472,7 +472,7 @@ namespace IgnitionDesk
                 oSheet.Cells[1, 15] = "ZIPCode";
                 oSheet.Cells[1, 16] = "IsOpen";
 
-                Microsoft.Office.Interop.Excel.Range range = (Microsoft.Office.Interop.Excel.Range)oSheet.get_Range("a1", "p1");
+                Microsoft.Office.Interop.Excel.Range range = oSheet.get_Range("a1", "p1");
                 range.Font.Bold = true;
 
                 SqlConnection con = new SqlConnection(Variables.IgnitionDeskDB);
