@@ -313,7 +313,7 @@ namespace IgnitionDesk
                     {
                         // Splitting on '?' puts the ticket number in strItems[1]. For example,
                         // "ignitiondesk:ticket?57" splits into "ignitiondesk:ticket" and "57".
-                        strItems = item.Split(Convert.ToChar("?"));
+                        strItems = item.Split('?');
                         if (strItems[0] == strIgnitionDeskProtocol + "Ticket" | strItems[0] == strIgnitionDeskProtocol + "ticket")
                         {
                             IgnitionDesk.Data.TicketCollection colTickets = new IgnitionDesk.Data.TicketCollection();
