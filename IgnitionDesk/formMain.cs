@@ -273,18 +273,18 @@ namespace IgnitionDesk
         /// Returns the open ticket window for the given ticket ID, or null if none is open. It
         /// searches the MDI children of Program.frmMain, not of this instance.
         /// </summary>
-        public formTicket FindTicketForm(int? tag)
+        public formTicket FindTicketForm(int? ticketID)
         {
             foreach (Form frm in Program.frmMain.MdiChildren)
             {
                 // Every MDI child is cast to Office2007Form, so any child window of another type
                 // would make this cast throw.
                 Office2007Form frmOffice = (Office2007Form)frm;
-                // Ticket windows whose mTicketID has no value are skipped, so a null tag can never
-                // match one of them.
+                // Ticket windows whose mTicketID has no value are skipped, so a null ticketID can
+                // never match one of them.
                 if (frmOffice is formTicket && ((formTicket)frmOffice).mTicketID.HasValue)
                 {
-                    if ((((formTicket)frmOffice).mTicketID == tag))
+                    if ((((formTicket)frmOffice).mTicketID == ticketID))
                     {
                         return (formTicket)frmOffice;
                     }

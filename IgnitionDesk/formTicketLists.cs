@@ -258,14 +258,14 @@ namespace IgnitionDesk
             }
         }
 
-        public formTicket FindTicketForm(int? tag)
+        public formTicket FindTicketForm(int? ticketID)
         {
             foreach (Form child in Program.frmMain.MdiChildren)
             {
                 DevComponents.DotNetBar.Office2007Form form = (DevComponents.DotNetBar.Office2007Form)child;
                 if (form is formTicket)
                 {
-                    if (((formTicket)form).mTicketID.HasValue && ((formTicket)form).mTicketID == tag)
+                    if (((formTicket)form).mTicketID.HasValue && ((formTicket)form).mTicketID == ticketID)
                     {
                         return (formTicket)form;
                     }
