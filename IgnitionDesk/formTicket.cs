@@ -1,26 +1,4 @@
 #pragma warning disable 0436
-using System;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
-using System.Media;
-using System.Diagnostics;
-using System.Text.RegularExpressions;
-using System.Threading;
-using System.Collections.Generic;
-using System.Security.Permissions;
-using System.Security.Principal;
-using System.Net.Mail;
-using System.DirectoryServices;
-using Microsoft.Office.Interop.Excel;
-
-
-using TorriDor.UI;
-using DevComponents.DotNetBar;
-using Microsoft.Samples.Office.UnifiedCommunications.PresenceControls;
-using Microsoft.CSharp;
-using Microsoft.VisualBasic;
-using OutlookGrid;
 
 namespace IgnitionDesk
 {
