@@ -9,20 +9,11 @@ namespace IgnitionDesk
     using System.Text;
     using System.Windows.Forms;
     using SortOrder = System.Windows.Forms.SortOrder;
-    using System.Reflection;
     using DevComponents.AdvTree;
     using DevComponents.DotNetBar;
-    using DevComponents.DotNetBar.Controls;
     using DevComponents.Editors;
-    using DevComponents.Editors.DateTimeAdv;
     using IgnitionDesk.Data;
-    using IgnitionDesk.Dialogs;
     using IgnitionDesk.Properties;
-    using Microsoft.Samples.Office.UnifiedCommunications.PresenceControls;
-    using Microsoft.Win32;
-    using Microsoft.VisualBasic;
-    using OutlookGrid;
-    using TorriDor.UI;
 
     public partial class formTicket : Office2007Form
     {

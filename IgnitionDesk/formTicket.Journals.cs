@@ -1,14 +1,11 @@
 using System;
-using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
 using System.Diagnostics;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using IgnitionDesk.Data;
-using Microsoft.ConsultingServices.HtmlEditor;
 using Microsoft.Office.Interop.Outlook;
-using Microsoft.Samples.Office.UnifiedCommunications.PresenceControls;
 
 namespace IgnitionDesk
 {

@@ -2,7 +2,6 @@ namespace IgnitionDesk
 {
 	using System;
 	using System.Drawing;
-	using System.ComponentModel;
 	using System.Data;
 	using System.Windows.Forms;
 	using System.Data.SqlClient;
@@ -10,10 +9,7 @@ namespace IgnitionDesk
 	using DevComponents.DotNetBar;
 	using DevComponents.DotNetBar.Controls;
 	using DevComponents.Editors;
-	using DevComponents.Editors.DateTimeAdv;
 	using Microsoft.ConsultingServices.HtmlEditor;
-	using Microsoft.Samples.Office.UnifiedCommunications.PresenceControls;
-	using TorriDor.UI;
 
 	public partial class formTicket : Office2007Form
 	{

@@ -2,7 +2,6 @@ namespace IgnitionDesk.Templates {
     using System;
     using System.Windows.Forms;
     using System.Xml;
-    using IgnitionDesk;
 
     internal static class TicketTemplate {
         /// <summary>
