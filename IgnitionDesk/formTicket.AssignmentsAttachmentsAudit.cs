@@ -349,23 +349,23 @@ namespace IgnitionDesk
                 // gets the default icon, index 2.
                 string EXT = Path.GetExtension(item).TrimStart(Convert.ToChar(".")).ToLower();
 
-                ListViewItem bastard = this.LVE_Attachments.Items.Add(Name);
-                bastard.Tag = item;
-                bastard.ToolTipText = "file";
+                ListViewItem listItem = this.LVE_Attachments.Items.Add(Name);
+                listItem.Tag = item;
+                listItem.ToolTipText = "file";
 
-                if (EXT == "doc" | EXT == "docx" | EXT == "rtf") { bastard.ImageIndex = 8; }
-                else if (EXT == "xps") { bastard.ImageIndex = 7; }
-                else if (EXT == "jpg" | EXT == "jpeg" | EXT == "png" | EXT == "bmp" | EXT == "gif") { bastard.ImageIndex = 3; }
-                else if (EXT == "avi") { bastard.ImageIndex = 9; }
-                else if (EXT == "mp3") { bastard.ImageIndex = 10; }
-                else if (EXT == "mpeg" | EXT == "mpg") { bastard.ImageIndex = 11; }
-                else if (EXT == "wav") { bastard.ImageIndex = 12; }
-                else if (EXT == "wma") { bastard.ImageIndex = 13; }
-                else if (EXT == "wmv") { bastard.ImageIndex = 14; }
-                else if (EXT == "exe" | EXT == "bat" | EXT == "vbs" | EXT == "vbscript" | EXT == "msi" | EXT == "application") { bastard.ImageIndex = 15; }
-                else if (EXT == "zip" | EXT == "rar") { bastard.ImageIndex = 6; }
-                else if (EXT == "pdf") { bastard.ImageIndex = 16; }
-                else { bastard.ImageIndex = 2; }
+                if (EXT == "doc" | EXT == "docx" | EXT == "rtf") { listItem.ImageIndex = 8; }
+                else if (EXT == "xps") { listItem.ImageIndex = 7; }
+                else if (EXT == "jpg" | EXT == "jpeg" | EXT == "png" | EXT == "bmp" | EXT == "gif") { listItem.ImageIndex = 3; }
+                else if (EXT == "avi") { listItem.ImageIndex = 9; }
+                else if (EXT == "mp3") { listItem.ImageIndex = 10; }
+                else if (EXT == "mpeg" | EXT == "mpg") { listItem.ImageIndex = 11; }
+                else if (EXT == "wav") { listItem.ImageIndex = 12; }
+                else if (EXT == "wma") { listItem.ImageIndex = 13; }
+                else if (EXT == "wmv") { listItem.ImageIndex = 14; }
+                else if (EXT == "exe" | EXT == "bat" | EXT == "vbs" | EXT == "vbscript" | EXT == "msi" | EXT == "application") { listItem.ImageIndex = 15; }
+                else if (EXT == "zip" | EXT == "rar") { listItem.ImageIndex = 6; }
+                else if (EXT == "pdf") { listItem.ImageIndex = 16; }
+                else { listItem.ImageIndex = 2; }
             }
 
             LVE_Attachments.EndUpdate();
