@@ -5,9 +5,9 @@ namespace IgnitionDesk.Templates
 {
     static class Tokens
     {
-        public static void ReplaceTokens(string orginalHTML, IgnitionDesk.formTicket ticketForm)
+        public static void ReplaceTokens(string originalHTML, IgnitionDesk.formTicket ticketForm)
         {
-            string _html = orginalHTML;
+            string _html = originalHTML;
             string _division = (string)DataQuery.GetField("Divisions", "DivisionName", "DivisionID='" + ticketForm.mCustomer.DivisionID + "'");
             string _section = (string)DataQuery.GetField("Sections", "SectionName", "SectionID='" + ticketForm.mCustomer.SectionID + "'");
             string _building = (string)DataQuery.GetField("Buildings", "BuildingName", "BuildingID='" + ticketForm.mCustomer.BuildingID + "'");
