@@ -283,10 +283,10 @@ namespace IgnitionDesk
                 if (A.Checked)
                 {
                     // Same as Next, but one position lower.
-                    int NextID = Convert.ToInt16(A.Tag) - 1;
+                    int PreviousID = Convert.ToInt16(A.Tag) - 1;
                     foreach (ButtonItem B in this.btnAssignment_List.SubItems)
                     {
-                        if (Convert.ToInt16(B.Tag) == NextID)
+                        if (Convert.ToInt16(B.Tag) == PreviousID)
                         {
                             B.RaiseClick();
                             return;

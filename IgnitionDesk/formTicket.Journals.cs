@@ -176,9 +176,9 @@ namespace IgnitionDesk
 				if ( Item.Checked ) {
 					// === Update journal
 					SaveJournal(Convert.ToInt32(Item.Name), HtmlEditorControl_Journal_External.InnerHtml);
-					int NextItem = Convert.ToInt16(Item.Tag) - 1;
+					int PreviousItem = Convert.ToInt16(Item.Tag) - 1;
 					foreach ( ButtonItem SubItem in btnJournal_List.SubItems ) {
-						if ( Convert.ToInt16(SubItem.Tag) == NextItem ) {
+						if ( Convert.ToInt16(SubItem.Tag) == PreviousItem ) {
 							SubItem.RaiseClick();
 							return;
 						}
