@@ -180,18 +180,18 @@ namespace IgnitionDesk
 		public void LoadImpacts()
 		{
 			SqlConnection cn = new SqlConnection(Variables.IgnitionDeskDB);
-			DataSet cmd = new DataSet();
+			DataSet ds = new DataSet();
 			SqlDataAdapter adpt = default(SqlDataAdapter);
             adpt = new SqlDataAdapter("SELECT * FROM Impacts", cn);
 
             CBE_Impact.Items.Clear();
-            adpt.Fill(cmd);
+            adpt.Fill(ds);
 
 			// Every returned table is read, and each row becomes an item showing the name with the
 			// ID kept in Tag. The list is cleared first, so reloading does not duplicate entries.
-			foreach (DataTable tblState in cmd.Tables)
+			foreach (DataTable dt in ds.Tables)
 			{
-				foreach (DataRow dr in tblState.Rows) {
+				foreach (DataRow dr in dt.Rows) {
 					ComboItem ci = new ComboItem();
 					ci.Text = (string)dr["ImpactName"];
 					ci.Tag = dr["ImpactID"];
@@ -204,16 +204,16 @@ namespace IgnitionDesk
 		public void LoadPriorities()
 		{
 			SqlConnection cn = new SqlConnection(Variables.IgnitionDeskDB);
-			DataSet cmd = new DataSet();
+			DataSet ds = new DataSet();
 			SqlDataAdapter adpt = default(SqlDataAdapter);
             adpt = new SqlDataAdapter("SELECT * FROM Priorities", cn);
 
             CBE_Priority.Items.Clear();
-			adpt.Fill(cmd);
+			adpt.Fill(ds);
 
-			foreach (DataTable tblState in cmd.Tables)
+			foreach (DataTable dt in ds.Tables)
 			{
-				foreach (DataRow dr in tblState.Rows) {
+				foreach (DataRow dr in dt.Rows) {
 					ComboItem ci = new ComboItem();
 					ci.Text = (string)dr["PriorityName"];
 					ci.Tag = dr["PriorityID"];
@@ -226,16 +226,16 @@ namespace IgnitionDesk
 		public void LoadSources()
 		{
 			SqlConnection cn = new SqlConnection(Variables.IgnitionDeskDB);
-			DataSet cmd = new DataSet();
+			DataSet ds = new DataSet();
 			SqlDataAdapter adpt = default(SqlDataAdapter);
             adpt = new SqlDataAdapter("SELECT * FROM Sources", cn);
 
             CBE_Sources.Items.Clear();
-            adpt.Fill(cmd);
+            adpt.Fill(ds);
 
-			foreach (DataTable tblState in cmd.Tables)
+			foreach (DataTable dt in ds.Tables)
 			{
-				foreach (DataRow dr in tblState.Rows) {
+				foreach (DataRow dr in dt.Rows) {
 					ComboItem ci = new ComboItem();
 					ci.Text = (string)dr["SourceName"];
 					ci.Tag = dr["SourceID"];
@@ -368,16 +368,16 @@ namespace IgnitionDesk
                 ComboItem ci = (ComboItem)CBE_Priority.SelectedItem;
 
 				SqlConnection cn = new SqlConnection(Variables.IgnitionDeskDB);
-				DataSet cmd = new DataSet();
+				DataSet ds = new DataSet();
 				SqlDataAdapter adpt = default(SqlDataAdapter);
 				adpt = new SqlDataAdapter("SELECT * FROM Priorities WHERE PriorityID=@PID", cn);
 				adpt.SelectCommand.Parameters.AddWithValue("@PID", ci.Tag);
 
-				adpt.Fill(cmd);
+				adpt.Fill(ds);
 
-				foreach (DataTable tblState in cmd.Tables)
+				foreach (DataTable dt in ds.Tables)
 				{
-					foreach (DataRow dr in tblState.Rows) {
+					foreach (DataRow dr in dt.Rows) {
 						// The TargetDate column is a day offset from now, e.g. 3 gives now plus 3
 						// days. Null falls back to one day.
 						if (dr["TargetDate"] is DBNull) {
