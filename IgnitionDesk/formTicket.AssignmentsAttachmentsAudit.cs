@@ -315,7 +315,7 @@ namespace IgnitionDesk
                     // The resolution is written before the notes are saved, and the audit entry is
                     // recorded after both.
                     SaveAssignment(Convert.ToInt32(A.Name), this.txtAssignment_Notes.Text);
-                    Data.Audit.RecordAction(Convert.ToInt32(this.mTicket.ID), Settings.Default.UserID, "Resolved Assignment");
+                    Data.Audit.RecordAction(this.mTicket.ID, Settings.Default.UserID, "Resolved Assignment");
                 }
             }
 

@@ -139,7 +139,7 @@ namespace IgnitionDesk
 					}
 
 					// === Record action
-					Audit.RecordAction(Convert.ToInt32(mTicket.ID), Properties.Settings.Default.UserID, "Created journal '" + JournalForm.Title + "'");
+					Audit.RecordAction(mTicket.ID, Properties.Settings.Default.UserID, "Created journal '" + JournalForm.Title + "'");
 
 					// === LoadJournals
 					LoadJournals();
@@ -202,7 +202,7 @@ namespace IgnitionDesk
 			foreach ( ButtonItem Item in btnJournal_List.SubItems ) {
 				if ( Item.Checked ) {
 					Journals.DeleteJournal(Convert.ToInt32(Item.Name));
-					Audit.RecordAction(Convert.ToInt32(mTicket.ID), Properties.Settings.Default.UserID, "Deleted Journal");
+					Audit.RecordAction(mTicket.ID, Properties.Settings.Default.UserID, "Deleted Journal");
 				}
 			}
 			// === Load records
