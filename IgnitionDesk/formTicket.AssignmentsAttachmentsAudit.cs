@@ -187,7 +187,7 @@ namespace IgnitionDesk
                     foreach (Node N in Assignee_Select.List_SelectedUsers.Nodes)
                     {
                         SelectedUserNode SUN = (SelectedUserNode)N;
-                        Data.Assignments.NewAssignment(Convert.ToInt32(this.mTicketID), Convert.ToInt32(SUN.UserID), Convert.ToInt32(SUN.GroupID));
+                        Data.Assignments.NewAssignment(Convert.ToInt32(this.mTicketID), SUN.UserID, SUN.GroupID);
                     }
 
                     this.LoadAssignments();
@@ -242,7 +242,7 @@ namespace IgnitionDesk
                     foreach (Node N in Assignee_Select.List_SelectedUsers.Nodes)
                     {
                         SelectedUserNode SUN = (SelectedUserNode)N;
-                        Data.Assignments.NewAssignment(Convert.ToInt32(this.mTicketID), Convert.ToInt32(SUN.UserID),Convert.ToInt32(SUN.GroupID));
+                        Data.Assignments.NewAssignment(Convert.ToInt32(this.mTicketID), SUN.UserID,SUN.GroupID);
                     }
 
                     this.LoadAssignments();
