@@ -347,7 +347,7 @@ namespace IgnitionDesk
                 // Extensions are compared without the leading dot and in lower case, so
                 // "Report.DOCX" matches "docx". A file with no extension gives an empty string and
                 // gets the default icon, index 2.
-                string EXT = Path.GetExtension(item).TrimStart(Convert.ToChar(".")).ToLower();
+                string EXT = Path.GetExtension(item).TrimStart('.').ToLower();
 
                 ListViewItem listItem = this.LVE_Attachments.Items.Add(Name);
                 listItem.Tag = item;

@@ -260,7 +260,7 @@ namespace IgnitionDesk
 		public void LoadActiveDirectory()
 		{
 			try {
-				if (IgnitionDesk.Data.ActiveDirectory.isAccountDisabled(mCustomer.DomainUsername.Split(Convert.ToChar("\\"))[0], mCustomer.DomainUsername.Split(Convert.ToChar("\\"))[1]) == false) {
+				if (IgnitionDesk.Data.ActiveDirectory.isAccountDisabled(mCustomer.DomainUsername.Split('\\')[0], mCustomer.DomainUsername.Split('\\')[1]) == false) {
                     Program.frmMain.RB_ES_ActiveDirectory_Disable.Visible = true;
                     Program.frmMain.RB_ES_ActiveDirectory_Enable.Visible = false;
                 }
@@ -270,7 +270,7 @@ namespace IgnitionDesk
                 }
 
                 // The unlock button is only enabled while the account is locked.
-                if (IgnitionDesk.Data.ActiveDirectory.isAccountLocked(mCustomer.DomainUsername.Split(Convert.ToChar("\\"))[0], mCustomer.DomainUsername.Split(Convert.ToChar("\\"))[1]) == false) {
+                if (IgnitionDesk.Data.ActiveDirectory.isAccountLocked(mCustomer.DomainUsername.Split('\\')[0], mCustomer.DomainUsername.Split('\\')[1]) == false) {
                     Program.frmMain.RB_ES_ActiveDirectory_Unlock.Enabled = false;
                 }
                 else {

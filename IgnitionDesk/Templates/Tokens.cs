@@ -23,7 +23,7 @@ namespace IgnitionDesk.Templates
             _html = _html.Replace("{CUSTOMER:ADDRESS}", WebUtility.HtmlEncode(ticketForm.mCustomer.Address));
             _html = _html.Replace("{CUSTOMER:CITY}", WebUtility.HtmlEncode(ticketForm.mCustomer.City));
             _html = _html.Replace("{CUSTOMER:COUNTRY}", WebUtility.HtmlEncode(ticketForm.mCustomer.Country));
-            _html = _html.Replace("{CUSTOMER:DOMAIN}", WebUtility.HtmlEncode(ticketForm.mCustomer.DomainUsername.Split(System.Convert.ToChar("\\"))[0]));
+            _html = _html.Replace("{CUSTOMER:DOMAIN}", WebUtility.HtmlEncode(ticketForm.mCustomer.DomainUsername.Split('\\')[0]));
             _html = _html.Replace("{CUSTOMER:DOMAINUSERNAME}", WebUtility.HtmlEncode(ticketForm.mCustomer.DomainUsername));
             _html = _html.Replace("{CUSTOMER:USERNAME}", WebUtility.HtmlEncode(ticketForm.mCustomer.DomainUsername.Substring(ticketForm.mCustomer.DomainUsername.IndexOf('\\') + 1)));
             _html = _html.Replace("{CUSTOMER:FAX}", WebUtility.HtmlEncode(ticketForm.mCustomer.Fax));
