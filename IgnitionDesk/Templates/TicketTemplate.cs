@@ -13,7 +13,7 @@ namespace IgnitionDesk.Templates {
             // don't want the ticket to open
             formTicket frmTicket = null;
             using (formCustomer_Select frmCust = new formCustomer_Select()) {
-                if (frmCust.ShowDialog(((ContainerControl)Program.frmMain).ParentForm) == DialogResult.OK) {
+                if (frmCust.ShowDialog(Program.frmMain.ParentForm) == DialogResult.OK) {
                     frmTicket = new formTicket(null, frmCust.CustomerID);
                     frmTicket.MdiParent = Program.frmMain;
                     // The ticket is shown before the template loads. A missing or malformed file
