@@ -101,9 +101,8 @@ namespace IgnitionDesk
         {
             SqlConnection SqlConn = new SqlConnection(Variables.IgnitionDeskDB);
             DataSet DStore = new DataSet();
-            SqlDataAdapter Adapter = null;
 
-            Adapter = new SqlDataAdapter("SELECT * FROM Journals WHERE TicketID=@TID", SqlConn);
+            SqlDataAdapter Adapter = new SqlDataAdapter("SELECT * FROM Journals WHERE TicketID=@TID", SqlConn);
             Adapter.SelectCommand.Parameters.AddWithValue("@TID", this.mTicketID);
 
             // The combo is cleared before filling, so reloading never duplicates journal entries.
@@ -128,9 +127,8 @@ namespace IgnitionDesk
         {
             SqlConnection SqlConn = new SqlConnection(Variables.IgnitionDeskDB);
             DataSet DStore = new DataSet();
-            SqlDataAdapter Adapter = null;
 
-            Adapter = new SqlDataAdapter("SELECT * FROM Groups", SqlConn);
+            SqlDataAdapter Adapter = new SqlDataAdapter("SELECT * FROM Groups", SqlConn);
 
             this.txtAssignment_Group.Items.Clear();
 
@@ -153,9 +151,8 @@ namespace IgnitionDesk
         {
             SqlConnection SqlConn = new SqlConnection(Variables.IgnitionDeskDB);
             DataSet DStore = new DataSet();
-            SqlDataAdapter Adapter = null;
 
-            Adapter = new SqlDataAdapter("SELECT * FROM GroupMemberships WHERE GroupID=@GID", SqlConn);
+            SqlDataAdapter Adapter = new SqlDataAdapter("SELECT * FROM GroupMemberships WHERE GroupID=@GID", SqlConn);
             // The users shown are the members of the currently selected group.
             Adapter.SelectCommand.Parameters.AddWithValue("@GID", ((ComboItem)this.txtAssignment_Group.SelectedItem).Tag);
 
@@ -492,11 +489,10 @@ namespace IgnitionDesk
         {
             SqlConnection SqlConn = new SqlConnection(Variables.IgnitionDeskDB);
             DataSet DStore = new DataSet();
-            SqlDataAdapter Adapter = null;
 
             // Rows come newest first, by LogID, until a column header is clicked and a sort is
             // applied.
-            Adapter = new SqlDataAdapter("SELECT * FROM TicketLogs WHERE TicketID=@TID ORDER BY LogID DESC", SqlConn);
+            SqlDataAdapter Adapter = new SqlDataAdapter("SELECT * FROM TicketLogs WHERE TicketID=@TID ORDER BY LogID DESC", SqlConn);
             Adapter.SelectCommand.Parameters.AddWithValue("@TID", this.mTicket.ID);
 
             this.LVE_Audit.Items.Clear();

@@ -22,8 +22,7 @@ namespace IgnitionDesk
 			// === Create SQL DataSet
 			var IDataSet = new DataSet();
 			// === Create Command (Query)
-			SqlDataAdapter dadpQuery = null;
-			dadpQuery = new SqlDataAdapter("SELECT * FROM Journals " + "WHERE TicketID=@TID", sqlconnDB);
+			SqlDataAdapter dadpQuery = new SqlDataAdapter("SELECT * FROM Journals " + "WHERE TicketID=@TID", sqlconnDB);
 			dadpQuery.SelectCommand.Parameters.AddWithValue("@TID", mTicket.ID);
 			// === Fill dataset
 			dadpQuery.Fill(IDataSet);
@@ -247,8 +246,7 @@ namespace IgnitionDesk
 					// === Create SQL DataSet
 					var IDataSet = new DataSet();
 					// === Create Command (Query)
-					SqlDataAdapter dadpQuery = null;
-					dadpQuery = new SqlDataAdapter("SELECT * FROM Assignments " + "WHERE TicketID=@TID", sqlconnDB);
+					SqlDataAdapter dadpQuery = new SqlDataAdapter("SELECT * FROM Assignments " + "WHERE TicketID=@TID", sqlconnDB);
 					dadpQuery.SelectCommand.Parameters.AddWithValue("@TID", mTicket.ID);
 					dadpQuery.Fill(IDataSet);
 
@@ -320,8 +318,7 @@ namespace IgnitionDesk
 			// === Create SQL DataSet
 			var IDataSet = new DataSet();
 			// === Create Command (Query)
-			SqlDataAdapter dadpQuery = null;
-			dadpQuery = new SqlDataAdapter("SELECT * FROM Assignments " + "WHERE TicketID=@TID", sqlconnDB);
+			SqlDataAdapter dadpQuery = new SqlDataAdapter("SELECT * FROM Assignments " + "WHERE TicketID=@TID", sqlconnDB);
 			dadpQuery.SelectCommand.Parameters.AddWithValue("@TID", mTicket.ID);
 			// === Fill dataset
 			dadpQuery.Fill(IDataSet);

@@ -181,8 +181,7 @@ namespace IgnitionDesk
 		{
 			SqlConnection cn = new SqlConnection(Variables.IgnitionDeskDB);
 			DataSet ds = new DataSet();
-			SqlDataAdapter adpt = default(SqlDataAdapter);
-            adpt = new SqlDataAdapter("SELECT * FROM Impacts", cn);
+            SqlDataAdapter adpt = new SqlDataAdapter("SELECT * FROM Impacts", cn);
 
             CBE_Impact.Items.Clear();
             adpt.Fill(ds);
@@ -205,8 +204,7 @@ namespace IgnitionDesk
 		{
 			SqlConnection cn = new SqlConnection(Variables.IgnitionDeskDB);
 			DataSet ds = new DataSet();
-			SqlDataAdapter adpt = default(SqlDataAdapter);
-            adpt = new SqlDataAdapter("SELECT * FROM Priorities", cn);
+            SqlDataAdapter adpt = new SqlDataAdapter("SELECT * FROM Priorities", cn);
 
             CBE_Priority.Items.Clear();
 			adpt.Fill(ds);
@@ -227,8 +225,7 @@ namespace IgnitionDesk
 		{
 			SqlConnection cn = new SqlConnection(Variables.IgnitionDeskDB);
 			DataSet ds = new DataSet();
-			SqlDataAdapter adpt = default(SqlDataAdapter);
-            adpt = new SqlDataAdapter("SELECT * FROM Sources", cn);
+            SqlDataAdapter adpt = new SqlDataAdapter("SELECT * FROM Sources", cn);
 
             CBE_Sources.Items.Clear();
             adpt.Fill(ds);
@@ -369,8 +366,7 @@ namespace IgnitionDesk
 
 				SqlConnection cn = new SqlConnection(Variables.IgnitionDeskDB);
 				DataSet ds = new DataSet();
-				SqlDataAdapter adpt = default(SqlDataAdapter);
-				adpt = new SqlDataAdapter("SELECT * FROM Priorities WHERE PriorityID=@PID", cn);
+				SqlDataAdapter adpt = new SqlDataAdapter("SELECT * FROM Priorities WHERE PriorityID=@PID", cn);
 				adpt.SelectCommand.Parameters.AddWithValue("@PID", ci.Tag);
 
 				adpt.Fill(ds);
