@@ -308,7 +308,7 @@ namespace IgnitionDesk
                 if (A.Checked)
                 {
                     // Convert.ToInt32 throws FormatException for text that is not a number.
-                    Data.Assignments.ResolveAssignment(Convert.ToInt32(A.Name), Convert.ToInt32(this.txtAssignment_TimeSpent.Value.ToString()), Convert.ToInt32(((ComboItem)this.txtAssignment_LinkedJournal.SelectedItem).Tag));
+                    Data.Assignments.ResolveAssignment(Convert.ToInt32(A.Name), Convert.ToInt32(this.txtAssignment_TimeSpent.Value), Convert.ToInt32(((ComboItem)this.txtAssignment_LinkedJournal.SelectedItem).Tag));
                     // The resolution is written before the notes are saved, and the audit entry is
                     // recorded after both.
                     SaveAssignment(Convert.ToInt32(A.Name), this.txtAssignment_Notes.Text);
