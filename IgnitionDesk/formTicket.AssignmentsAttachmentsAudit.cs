@@ -9,20 +9,11 @@ namespace IgnitionDesk
     using System.Text;
     using System.Windows.Forms;
     using SortOrder = System.Windows.Forms.SortOrder;
-    using System.Reflection;
     using DevComponents.AdvTree;
     using DevComponents.DotNetBar;
-    using DevComponents.DotNetBar.Controls;
     using DevComponents.Editors;
-    using DevComponents.Editors.DateTimeAdv;
     using IgnitionDesk.Data;
-    using IgnitionDesk.Dialogs;
     using IgnitionDesk.Properties;
-    using Microsoft.Samples.Office.UnifiedCommunications.PresenceControls;
-    using Microsoft.Win32;
-    using Microsoft.VisualBasic;
-    using OutlookGrid;
-    using TorriDor.UI;
 
     public partial class formTicket : Office2007Form
     {
@@ -110,9 +101,8 @@ namespace IgnitionDesk
         {
             SqlConnection SqlConn = new SqlConnection(Variables.IgnitionDeskDB);
             DataSet DStore = new DataSet();
-            SqlDataAdapter Adapter = null;
 
-            Adapter = new SqlDataAdapter("SELECT * FROM Journals WHERE TicketID=@TID", SqlConn);
+            SqlDataAdapter Adapter = new SqlDataAdapter("SELECT * FROM Journals WHERE TicketID=@TID", SqlConn);
             Adapter.SelectCommand.Parameters.AddWithValue("@TID", this.mTicketID);
 
             // The combo is cleared before filling, so reloading never duplicates journal entries.
@@ -137,9 +127,8 @@ namespace IgnitionDesk
         {
             SqlConnection SqlConn = new SqlConnection(Variables.IgnitionDeskDB);
             DataSet DStore = new DataSet();
-            SqlDataAdapter Adapter = null;
 
-            Adapter = new SqlDataAdapter("SELECT * FROM Groups", SqlConn);
+            SqlDataAdapter Adapter = new SqlDataAdapter("SELECT * FROM Groups", SqlConn);
 
             this.txtAssignment_Group.Items.Clear();
 
@@ -162,9 +151,8 @@ namespace IgnitionDesk
         {
             SqlConnection SqlConn = new SqlConnection(Variables.IgnitionDeskDB);
             DataSet DStore = new DataSet();
-            SqlDataAdapter Adapter = null;
 
-            Adapter = new SqlDataAdapter("SELECT * FROM GroupMemberships WHERE GroupID=@GID", SqlConn);
+            SqlDataAdapter Adapter = new SqlDataAdapter("SELECT * FROM GroupMemberships WHERE GroupID=@GID", SqlConn);
             // The users shown are the members of the currently selected group.
             Adapter.SelectCommand.Parameters.AddWithValue("@GID", ((ComboItem)this.txtAssignment_Group.SelectedItem).Tag);
 
@@ -196,7 +184,7 @@ namespace IgnitionDesk
                     foreach (Node N in Assignee_Select.List_SelectedUsers.Nodes)
                     {
                         SelectedUserNode SUN = (SelectedUserNode)N;
-                        Data.Assignments.NewAssignment(Convert.ToInt32(this.mTicketID), Convert.ToInt32(SUN.UserID), Convert.ToInt32(SUN.GroupID));
+                        Data.Assignments.NewAssignment(Convert.ToInt32(this.mTicketID), SUN.UserID, SUN.GroupID);
                     }
 
                     this.LoadAssignments();
@@ -251,7 +239,7 @@ namespace IgnitionDesk
                     foreach (Node N in Assignee_Select.List_SelectedUsers.Nodes)
                     {
                         SelectedUserNode SUN = (SelectedUserNode)N;
-                        Data.Assignments.NewAssignment(Convert.ToInt32(this.mTicketID), Convert.ToInt32(SUN.UserID),Convert.ToInt32(SUN.GroupID));
+                        Data.Assignments.NewAssignment(Convert.ToInt32(this.mTicketID), SUN.UserID,SUN.GroupID);
                     }
 
                     this.LoadAssignments();
@@ -292,10 +280,10 @@ namespace IgnitionDesk
                 if (A.Checked)
                 {
                     // Same as Next, but one position lower.
-                    int NextID = Convert.ToInt16(A.Tag) - 1;
+                    int PreviousID = Convert.ToInt16(A.Tag) - 1;
                     foreach (ButtonItem B in this.btnAssignment_List.SubItems)
                     {
-                        if (Convert.ToInt16(B.Tag) == NextID)
+                        if (Convert.ToInt16(B.Tag) == PreviousID)
                         {
                             B.RaiseClick();
                             return;
@@ -320,11 +308,11 @@ namespace IgnitionDesk
                 if (A.Checked)
                 {
                     // Convert.ToInt32 throws FormatException for text that is not a number.
-                    Data.Assignments.ResolveAssignment(Convert.ToInt32(A.Name), Convert.ToInt32(this.txtAssignment_TimeSpent.Value.ToString()), Convert.ToInt32(((ComboItem)this.txtAssignment_LinkedJournal.SelectedItem).Tag));
+                    Data.Assignments.ResolveAssignment(Convert.ToInt32(A.Name), Convert.ToInt32(this.txtAssignment_TimeSpent.Value), Convert.ToInt32(((ComboItem)this.txtAssignment_LinkedJournal.SelectedItem).Tag));
                     // The resolution is written before the notes are saved, and the audit entry is
                     // recorded after both.
                     SaveAssignment(Convert.ToInt32(A.Name), this.txtAssignment_Notes.Text);
-                    Data.Audit.RecordAction(Convert.ToInt32(this.mTicket.ID), Settings.Default.UserID, "Resolved Assignment");
+                    Data.Audit.RecordAction(this.mTicket.ID, Settings.Default.UserID, "Resolved Assignment");
                 }
             }
 
@@ -356,25 +344,25 @@ namespace IgnitionDesk
                 // Extensions are compared without the leading dot and in lower case, so
                 // "Report.DOCX" matches "docx". A file with no extension gives an empty string and
                 // gets the default icon, index 2.
-                string EXT = Path.GetExtension(item).TrimStart(Convert.ToChar(".")).ToLower();
+                string EXT = Path.GetExtension(item).TrimStart('.').ToLower();
 
-                ListViewItem bastard = this.LVE_Attachments.Items.Add(Name);
-                bastard.Tag = item;
-                bastard.ToolTipText = "file";
+                ListViewItem listItem = this.LVE_Attachments.Items.Add(Name);
+                listItem.Tag = item;
+                listItem.ToolTipText = "file";
 
-                if (EXT == "doc" | EXT == "docx" | EXT == "rtf") { bastard.ImageIndex = 8; }
-                else if (EXT == "xps") { bastard.ImageIndex = 7; }
-                else if (EXT == "jpg" | EXT == "jpeg" | EXT == "png" | EXT == "bmp" | EXT == "gif") { bastard.ImageIndex = 3; }
-                else if (EXT == "avi") { bastard.ImageIndex = 9; }
-                else if (EXT == "mp3") { bastard.ImageIndex = 10; }
-                else if (EXT == "mpeg" | EXT == "mpg") { bastard.ImageIndex = 11; }
-                else if (EXT == "wav") { bastard.ImageIndex = 12; }
-                else if (EXT == "wma") { bastard.ImageIndex = 13; }
-                else if (EXT == "wmv") { bastard.ImageIndex = 14; }
-                else if (EXT == "exe" | EXT == "bat" | EXT == "vbs" | EXT == "vbscript" | EXT == "msi" | EXT == "application") { bastard.ImageIndex = 15; }
-                else if (EXT == "zip" | EXT == "rar") { bastard.ImageIndex = 6; }
-                else if (EXT == "pdf") { bastard.ImageIndex = 16; }
-                else { bastard.ImageIndex = 2; }
+                if (EXT == "doc" | EXT == "docx" | EXT == "rtf") { listItem.ImageIndex = 8; }
+                else if (EXT == "xps") { listItem.ImageIndex = 7; }
+                else if (EXT == "jpg" | EXT == "jpeg" | EXT == "png" | EXT == "bmp" | EXT == "gif") { listItem.ImageIndex = 3; }
+                else if (EXT == "avi") { listItem.ImageIndex = 9; }
+                else if (EXT == "mp3") { listItem.ImageIndex = 10; }
+                else if (EXT == "mpeg" | EXT == "mpg") { listItem.ImageIndex = 11; }
+                else if (EXT == "wav") { listItem.ImageIndex = 12; }
+                else if (EXT == "wma") { listItem.ImageIndex = 13; }
+                else if (EXT == "wmv") { listItem.ImageIndex = 14; }
+                else if (EXT == "exe" | EXT == "bat" | EXT == "vbs" | EXT == "vbscript" | EXT == "msi" | EXT == "application") { listItem.ImageIndex = 15; }
+                else if (EXT == "zip" | EXT == "rar") { listItem.ImageIndex = 6; }
+                else if (EXT == "pdf") { listItem.ImageIndex = 16; }
+                else { listItem.ImageIndex = 2; }
             }
 
             LVE_Attachments.EndUpdate();
@@ -501,11 +489,10 @@ namespace IgnitionDesk
         {
             SqlConnection SqlConn = new SqlConnection(Variables.IgnitionDeskDB);
             DataSet DStore = new DataSet();
-            SqlDataAdapter Adapter = null;
 
             // Rows come newest first, by LogID, until a column header is clicked and a sort is
             // applied.
-            Adapter = new SqlDataAdapter("SELECT * FROM TicketLogs WHERE TicketID=@TID ORDER BY LogID DESC", SqlConn);
+            SqlDataAdapter Adapter = new SqlDataAdapter("SELECT * FROM TicketLogs WHERE TicketID=@TID ORDER BY LogID DESC", SqlConn);
             Adapter.SelectCommand.Parameters.AddWithValue("@TID", this.mTicket.ID);
 
             this.LVE_Audit.Items.Clear();

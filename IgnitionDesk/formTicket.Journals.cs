@@ -1,14 +1,11 @@
 using System;
-using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
 using System.Diagnostics;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using IgnitionDesk.Data;
-using Microsoft.ConsultingServices.HtmlEditor;
 using Microsoft.Office.Interop.Outlook;
-using Microsoft.Samples.Office.UnifiedCommunications.PresenceControls;
 
 namespace IgnitionDesk
 {
@@ -25,8 +22,7 @@ namespace IgnitionDesk
 			// === Create SQL DataSet
 			var IDataSet = new DataSet();
 			// === Create Command (Query)
-			SqlDataAdapter dadpQuery = null;
-			dadpQuery = new SqlDataAdapter("SELECT * FROM Journals " + "WHERE TicketID=@TID", sqlconnDB);
+			SqlDataAdapter dadpQuery = new SqlDataAdapter("SELECT * FROM Journals " + "WHERE TicketID=@TID", sqlconnDB);
 			dadpQuery.SelectCommand.Parameters.AddWithValue("@TID", mTicket.ID);
 			// === Fill dataset
 			dadpQuery.Fill(IDataSet);
@@ -142,7 +138,7 @@ namespace IgnitionDesk
 					}
 
 					// === Record action
-					Audit.RecordAction(Convert.ToInt32(mTicket.ID), Properties.Settings.Default.UserID, "Created journal '" + JournalForm.Title + "'");
+					Audit.RecordAction(mTicket.ID, Properties.Settings.Default.UserID, "Created journal '" + JournalForm.Title + "'");
 
 					// === LoadJournals
 					LoadJournals();
@@ -179,9 +175,9 @@ namespace IgnitionDesk
 				if ( Item.Checked ) {
 					// === Update journal
 					SaveJournal(Convert.ToInt32(Item.Name), HtmlEditorControl_Journal_External.InnerHtml);
-					int NextItem = Convert.ToInt16(Item.Tag) - 1;
+					int PreviousItem = Convert.ToInt16(Item.Tag) - 1;
 					foreach ( ButtonItem SubItem in btnJournal_List.SubItems ) {
-						if ( Convert.ToInt16(SubItem.Tag) == NextItem ) {
+						if ( Convert.ToInt16(SubItem.Tag) == PreviousItem ) {
 							SubItem.RaiseClick();
 							return;
 						}
@@ -205,7 +201,7 @@ namespace IgnitionDesk
 			foreach ( ButtonItem Item in btnJournal_List.SubItems ) {
 				if ( Item.Checked ) {
 					Journals.DeleteJournal(Convert.ToInt32(Item.Name));
-					Audit.RecordAction(Convert.ToInt32(mTicket.ID), Properties.Settings.Default.UserID, "Deleted Journal");
+					Audit.RecordAction(mTicket.ID, Properties.Settings.Default.UserID, "Deleted Journal");
 				}
 			}
 			// === Load records
@@ -250,8 +246,7 @@ namespace IgnitionDesk
 					// === Create SQL DataSet
 					var IDataSet = new DataSet();
 					// === Create Command (Query)
-					SqlDataAdapter dadpQuery = null;
-					dadpQuery = new SqlDataAdapter("SELECT * FROM Assignments " + "WHERE TicketID=@TID", sqlconnDB);
+					SqlDataAdapter dadpQuery = new SqlDataAdapter("SELECT * FROM Assignments " + "WHERE TicketID=@TID", sqlconnDB);
 					dadpQuery.SelectCommand.Parameters.AddWithValue("@TID", mTicket.ID);
 					dadpQuery.Fill(IDataSet);
 
@@ -323,8 +318,7 @@ namespace IgnitionDesk
 			// === Create SQL DataSet
 			var IDataSet = new DataSet();
 			// === Create Command (Query)
-			SqlDataAdapter dadpQuery = null;
-			dadpQuery = new SqlDataAdapter("SELECT * FROM Assignments " + "WHERE TicketID=@TID", sqlconnDB);
+			SqlDataAdapter dadpQuery = new SqlDataAdapter("SELECT * FROM Assignments " + "WHERE TicketID=@TID", sqlconnDB);
 			dadpQuery.SelectCommand.Parameters.AddWithValue("@TID", mTicket.ID);
 			// === Fill dataset
 			dadpQuery.Fill(IDataSet);

@@ -2,7 +2,6 @@ namespace IgnitionDesk
 {
 	using System;
 	using System.Drawing;
-	using System.ComponentModel;
 	using System.Data;
 	using System.Windows.Forms;
 	using System.Data.SqlClient;
@@ -10,10 +9,7 @@ namespace IgnitionDesk
 	using DevComponents.DotNetBar;
 	using DevComponents.DotNetBar.Controls;
 	using DevComponents.Editors;
-	using DevComponents.Editors.DateTimeAdv;
 	using Microsoft.ConsultingServices.HtmlEditor;
-	using Microsoft.Samples.Office.UnifiedCommunications.PresenceControls;
-	using TorriDor.UI;
 
 	public partial class formTicket : Office2007Form
 	{
@@ -184,18 +180,17 @@ namespace IgnitionDesk
 		public void LoadImpacts()
 		{
 			SqlConnection cn = new SqlConnection(Variables.IgnitionDeskDB);
-			DataSet cmd = new DataSet();
-			SqlDataAdapter adpt = default(SqlDataAdapter);
-            adpt = new SqlDataAdapter("SELECT * FROM Impacts", cn);
+			DataSet ds = new DataSet();
+            SqlDataAdapter adpt = new SqlDataAdapter("SELECT * FROM Impacts", cn);
 
             CBE_Impact.Items.Clear();
-            adpt.Fill(cmd);
+            adpt.Fill(ds);
 
 			// Every returned table is read, and each row becomes an item showing the name with the
 			// ID kept in Tag. The list is cleared first, so reloading does not duplicate entries.
-			foreach (DataTable tblState in cmd.Tables)
+			foreach (DataTable dt in ds.Tables)
 			{
-				foreach (DataRow dr in tblState.Rows) {
+				foreach (DataRow dr in dt.Rows) {
 					ComboItem ci = new ComboItem();
 					ci.Text = (string)dr["ImpactName"];
 					ci.Tag = dr["ImpactID"];
@@ -208,16 +203,15 @@ namespace IgnitionDesk
 		public void LoadPriorities()
 		{
 			SqlConnection cn = new SqlConnection(Variables.IgnitionDeskDB);
-			DataSet cmd = new DataSet();
-			SqlDataAdapter adpt = default(SqlDataAdapter);
-            adpt = new SqlDataAdapter("SELECT * FROM Priorities", cn);
+			DataSet ds = new DataSet();
+            SqlDataAdapter adpt = new SqlDataAdapter("SELECT * FROM Priorities", cn);
 
             CBE_Priority.Items.Clear();
-			adpt.Fill(cmd);
+			adpt.Fill(ds);
 
-			foreach (DataTable tblState in cmd.Tables)
+			foreach (DataTable dt in ds.Tables)
 			{
-				foreach (DataRow dr in tblState.Rows) {
+				foreach (DataRow dr in dt.Rows) {
 					ComboItem ci = new ComboItem();
 					ci.Text = (string)dr["PriorityName"];
 					ci.Tag = dr["PriorityID"];
@@ -230,16 +224,15 @@ namespace IgnitionDesk
 		public void LoadSources()
 		{
 			SqlConnection cn = new SqlConnection(Variables.IgnitionDeskDB);
-			DataSet cmd = new DataSet();
-			SqlDataAdapter adpt = default(SqlDataAdapter);
-            adpt = new SqlDataAdapter("SELECT * FROM Sources", cn);
+			DataSet ds = new DataSet();
+            SqlDataAdapter adpt = new SqlDataAdapter("SELECT * FROM Sources", cn);
 
             CBE_Sources.Items.Clear();
-            adpt.Fill(cmd);
+            adpt.Fill(ds);
 
-			foreach (DataTable tblState in cmd.Tables)
+			foreach (DataTable dt in ds.Tables)
 			{
-				foreach (DataRow dr in tblState.Rows) {
+				foreach (DataRow dr in dt.Rows) {
 					ComboItem ci = new ComboItem();
 					ci.Text = (string)dr["SourceName"];
 					ci.Tag = dr["SourceID"];
@@ -264,7 +257,7 @@ namespace IgnitionDesk
 		public void LoadActiveDirectory()
 		{
 			try {
-				if (IgnitionDesk.Data.ActiveDirectory.isAccountDisabled(mCustomer.DomainUsername.Split(Convert.ToChar("\\"))[0], mCustomer.DomainUsername.Split(Convert.ToChar("\\"))[1]) == false) {
+				if (IgnitionDesk.Data.ActiveDirectory.isAccountDisabled(mCustomer.DomainUsername.Split('\\')[0], mCustomer.DomainUsername.Split('\\')[1]) == false) {
                     Program.frmMain.RB_ES_ActiveDirectory_Disable.Visible = true;
                     Program.frmMain.RB_ES_ActiveDirectory_Enable.Visible = false;
                 }
@@ -274,7 +267,7 @@ namespace IgnitionDesk
                 }
 
                 // The unlock button is only enabled while the account is locked.
-                if (IgnitionDesk.Data.ActiveDirectory.isAccountLocked(mCustomer.DomainUsername.Split(Convert.ToChar("\\"))[0], mCustomer.DomainUsername.Split(Convert.ToChar("\\"))[1]) == false) {
+                if (IgnitionDesk.Data.ActiveDirectory.isAccountLocked(mCustomer.DomainUsername.Split('\\')[0], mCustomer.DomainUsername.Split('\\')[1]) == false) {
                     Program.frmMain.RB_ES_ActiveDirectory_Unlock.Enabled = false;
                 }
                 else {
@@ -372,16 +365,15 @@ namespace IgnitionDesk
                 ComboItem ci = (ComboItem)CBE_Priority.SelectedItem;
 
 				SqlConnection cn = new SqlConnection(Variables.IgnitionDeskDB);
-				DataSet cmd = new DataSet();
-				SqlDataAdapter adpt = default(SqlDataAdapter);
-				adpt = new SqlDataAdapter("SELECT * FROM Priorities WHERE PriorityID=@PID", cn);
+				DataSet ds = new DataSet();
+				SqlDataAdapter adpt = new SqlDataAdapter("SELECT * FROM Priorities WHERE PriorityID=@PID", cn);
 				adpt.SelectCommand.Parameters.AddWithValue("@PID", ci.Tag);
 
-				adpt.Fill(cmd);
+				adpt.Fill(ds);
 
-				foreach (DataTable tblState in cmd.Tables)
+				foreach (DataTable dt in ds.Tables)
 				{
-					foreach (DataRow dr in tblState.Rows) {
+					foreach (DataRow dr in dt.Rows) {
 						// The TargetDate column is a day offset from now, e.g. 3 gives now plus 3
 						// days. Null falls back to one day.
 						if (dr["TargetDate"] is DBNull) {

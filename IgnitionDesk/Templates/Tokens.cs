@@ -1,4 +1,3 @@
-using System;
 using System.Net;
 using IgnitionDesk.Data;
 
@@ -6,9 +5,9 @@ namespace IgnitionDesk.Templates
 {
     static class Tokens
     {
-        public static void ReplaceTokens(string orginalHTML, IgnitionDesk.formTicket ticketForm)
+        public static void ReplaceTokens(string originalHTML, IgnitionDesk.formTicket ticketForm)
         {
-            string _html = orginalHTML;
+            string _html = originalHTML;
             string _division = (string)DataQuery.GetField("Divisions", "DivisionName", "DivisionID='" + ticketForm.mCustomer.DivisionID + "'");
             string _section = (string)DataQuery.GetField("Sections", "SectionName", "SectionID='" + ticketForm.mCustomer.SectionID + "'");
             string _building = (string)DataQuery.GetField("Buildings", "BuildingName", "BuildingID='" + ticketForm.mCustomer.BuildingID + "'");
@@ -24,7 +23,7 @@ namespace IgnitionDesk.Templates
             _html = _html.Replace("{CUSTOMER:ADDRESS}", WebUtility.HtmlEncode(ticketForm.mCustomer.Address));
             _html = _html.Replace("{CUSTOMER:CITY}", WebUtility.HtmlEncode(ticketForm.mCustomer.City));
             _html = _html.Replace("{CUSTOMER:COUNTRY}", WebUtility.HtmlEncode(ticketForm.mCustomer.Country));
-            _html = _html.Replace("{CUSTOMER:DOMAIN}", WebUtility.HtmlEncode(ticketForm.mCustomer.DomainUsername.Split(System.Convert.ToChar("\\"))[0]));
+            _html = _html.Replace("{CUSTOMER:DOMAIN}", WebUtility.HtmlEncode(ticketForm.mCustomer.DomainUsername.Split('\\')[0]));
             _html = _html.Replace("{CUSTOMER:DOMAINUSERNAME}", WebUtility.HtmlEncode(ticketForm.mCustomer.DomainUsername));
             _html = _html.Replace("{CUSTOMER:USERNAME}", WebUtility.HtmlEncode(ticketForm.mCustomer.DomainUsername.Substring(ticketForm.mCustomer.DomainUsername.IndexOf('\\') + 1)));
             _html = _html.Replace("{CUSTOMER:FAX}", WebUtility.HtmlEncode(ticketForm.mCustomer.Fax));
