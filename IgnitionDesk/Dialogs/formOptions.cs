@@ -63,7 +63,7 @@ namespace IgnitionDesk.Dialogs
             if (Variables.IgnitionDeskDB != "" && Data.Users.IsAdmin())
             {
                 OT_Admin.Visible = true;
-                txtLANDesk_Password.TextBox.PasswordChar = Convert.ToChar("*");
+                txtLANDesk_Password.TextBox.PasswordChar = '*';
                 txtAdmin_IgniteShare.TextBox.Text = (string) Data.DataQuery.GetField("Configurations", "ConfigValue",
                                                                                      "ConfigName='SharePath'");
                 txtLANDesk_Server.TextBox.Text = (string) Data.DataQuery.GetField("Configurations", "ConfigValue",
